@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using TS_500PC.Share;
 using TS_500PC.SoundLogic;
 using static TS_500PC.Base.ProgramBase;

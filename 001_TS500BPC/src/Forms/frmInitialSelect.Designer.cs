@@ -1,3 +1,4 @@
+using System;
 using TS_500PC.Properties;
 namespace TS_500PC
 {

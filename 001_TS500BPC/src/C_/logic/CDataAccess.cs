@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TS_500PC.ViewModel;
 using TS_500PC.Entities;
 using System.Data.Linq;
 

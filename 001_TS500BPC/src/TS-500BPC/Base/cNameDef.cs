@@ -8,7 +8,6 @@ using System.Drawing;
 
 using TS_500PC.Entities;
 using TS_500PC.SoundLogic;
-using TS_500PC.Forms;
 using TS_500PC.Logic;
 
 namespace TS_500PC.Base

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Timer = System.Timers.Timer;
 using ElapsedEventArgs = System.Timers.ElapsedEventArgs;
 using TS_500PC.Base;
-using TS_500PC.Data;
-using TS_500PC.Utility;
 using TS_500PC.Logic;
 using TS_500PC.Share;
 #endregion

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.IO;
-using SoundApp.Database;
 using TS_500PC.Database;
 using TS_500PC.SoundLogic;
 using TS_500PC.Entities;

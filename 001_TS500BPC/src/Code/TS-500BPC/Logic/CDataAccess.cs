@@ -14,9 +14,6 @@ namespace TS_500PC.Logic
 {
 	internal partial class CDataAccess
 	{
-		//u-Add-s[6.24-1 原因1]
-		public TS_500PC.Base.ActionMode ActionMode        { get; set; }
-		//u-Add-e
 
 		//************************************************************************
 		//機能説明:設定ファイルの書込み

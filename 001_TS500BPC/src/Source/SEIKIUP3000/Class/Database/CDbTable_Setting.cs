@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using FpMessageBoader.Classes;
 using TS_500PC.Entities;
 using System.Data.Linq;
 

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# 必要なものを入れ、ビルドし、全テストを Mono + Xvfb で実行する (README のテストコマンド)
+set -euo pipefail
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
+fi
+dotnet build TS-500BPC.slnx -nologo -v q
+export MONO_IOMAP=all
+RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+set +e
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Debug/TS-500BPC.Tests.dll -parallel none -noshadow | tee bin/test-output.txt
+rc=${PIPESTATUS[0]}
+set -e
+# 実行結果の集計行: "N passed, N failed"
+awk '/Total:/ { for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:" || $i == "Errors:") f += $(i+1) } }
+     END { gsub(",", "", t); printf "%d passed, %d failed\n", t - f, f }' bin/test-output.txt
+exit "$rc"
