@@ -6,8 +6,20 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
 fi
+# テンプレート ts-500.db はビルド時に sqlite3 で作る
+if ! command -v sqlite3 >/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq sqlite3 >/dev/null
+fi
+# 本体装置スタンドイン (stubs/unit) の FTP は Debian の python3-pyftpdlib
+if ! /usr/bin/python3 -c "import pyftpdlib" 2>/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq python3-pyftpdlib >/dev/null
+fi
 dotnet build TS-500BPC.slnx -nologo -v q
 export MONO_IOMAP=all
+# テストのデータフォルダ (%APPDATA% = $XDG_CONFIG_HOME) は毎回新しく
+export XDG_CONFIG_HOME="$(mktemp -d)"
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Debug/TS-500BPC.Tests.dll -parallel none -noshadow | tee bin/test-output.txt

@@ -1,12 +1,13 @@
 using System;
 using System.Windows.Forms;
-using Control = System.Windows.Forms.Control;
 using TS_500PC.Share;
 using TS_500PC.SoundLogic;
 using static TS_500PC.Base.ProgramBase;
 
 namespace TS_500PC.Base
 {
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// ウィンドウプロシージャを持つ基本フォーム
     /// </summary>

@@ -152,7 +152,7 @@ namespace TS_500PC.Control
             //共通
             MethodTryCatch(() =>
             {
-                if (kbn == FormKbn.PATTERN)
+                if (kbn == FormKbn.PATTERN_EDIT)
                 {
                     dgvPatternListSelect.CellMouseUp +=
                     new DataGridViewCellMouseEventHandler(dataGridView1_CellMouseUp);
@@ -191,7 +191,7 @@ namespace TS_500PC.Control
             //共通
             MethodTryCatch(() =>
             {
-                if (kbn == FormKbn.PATTERN)
+                if (kbn == FormKbn.PATTERN_EDIT)
                 {
                     dgvPatternListSelect.CellMouseUp -=
                     new DataGridViewCellMouseEventHandler(dataGridView1_CellMouseUp);

@@ -62,7 +62,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の読み込みに失敗しました。({0})", clsSettingLogic.ErrorMessage)
                     );
@@ -147,7 +147,7 @@ namespace TS_500PC
                     ) == DialogResult.Yes)
                 {// アプリケーション終了
                     // 終了ログ出力
-                    ProgramBase.WriteTextLog(LogType.INFO, (int)LogId.ID_0001, 0, "アプリケーション終了");
+                    ProgramBase.WriteTextLog(LogType.INFO, ProgramBase.LOG_CODE_INFO, 0, "アプリケーション終了");
                     // 初回起動状態解除
                     ProgramBase._stInitSelect.NewSet = false;
                     // アプリケーション終了
@@ -298,7 +298,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の書き込みに失敗しました。({0})", clsSetLogic.ErrorMessage)
                     );
@@ -461,7 +461,7 @@ namespace TS_500PC
                     // エラーログ出力
                     ProgramBase.WriteTextLog(
                         LogType.WARNING
-                        , (int)LogId.ID_0256
+                        , ProgramBase.LOG_CODE_WARNING
                         , 0
                         , string.Format("設定の読み込みに失敗しました。({0})", ex.Message)
                         );
@@ -522,13 +522,13 @@ namespace TS_500PC
 
             // データベース休日情報取得          
             if (!clsHolDbLogic.ReadHolidayTbl(
-                ref lstHoliday
+                out lstHoliday
                 ))
             {
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の読み込みに失敗しました。({0})", clsHolDbLogic.ErrorMessage)
                     );
@@ -589,7 +589,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の読み込みに失敗しました。1回目({0})", clsSqLite.ErrorMessage)
                     );
@@ -607,7 +607,7 @@ namespace TS_500PC
                     // エラーログ出力
                     ProgramBase.WriteTextLog(
                           LogType.WARNING
-                        , (int)LogId.ID_0256
+                        , ProgramBase.LOG_CODE_WARNING
                         , 0
                         , string.Format("設定の読み込みに失敗しました。2回目({0})", clsSqLite.ErrorMessage)
                         );
@@ -636,7 +636,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の書き込みに失敗しました。({0})", clsHolDbLogic.ErrorMessage)
                     );
@@ -673,7 +673,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の書き込みに失敗しました。({0})", clsSetDbLogic.ErrorMessage)
                     );
@@ -709,7 +709,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("設定の書き込みに失敗しました。({0})", clsSetDbLogic.ErrorMessage)
                     );
@@ -846,7 +846,7 @@ namespace TS_500PC
                 // エラーログ出力
                 ProgramBase.WriteTextLog(
                       LogType.WARNING
-                    , (int)LogId.ID_0256
+                    , ProgramBase.LOG_CODE_WARNING
                     , 0
                     , string.Format("本体装置との通信に失敗しました。({0})", ex.Message)
                     );

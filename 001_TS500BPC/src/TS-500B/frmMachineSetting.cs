@@ -309,7 +309,7 @@ namespace TS_500PC
 
             // 設定：パスワードの設定使用有無
             if ((ProgramBase._stSequrity.PassUse == "1")
-                && (ProgramBase._stLocalData.LoginUser != Share.CLASS_ENUM.DB_SETTING_USER_LOGIN_LEVEL.ADMIN))
+                && (ProgramBase._stLocalData.LoginUser != LoginUserMode.Master))
             {
                 // 操作権限がない場合は処理しない
                 MessageBox.Show("操作権限がありません。", "TS-500Bデータ入力ソフト",

@@ -47,8 +47,7 @@ namespace TS_500PC {
             lblDbVerson.Text = string.Format( "Ver.{0}", "1.2.1.0" );
 
             //ファイルバージョンの取得
-            ti = FileVersionInfo.GetVersionInfo( string.Format( @"{0}\{1}", Application.StartupPath, "TS-500BPC-MAG.exe" ) );
-            lblMag.Text = string.Format( "Ver.{0}", ti.ProductVersion );
+            lblMag.Text = GetFileVersion( "TS-500BPC-MAG.exe" );
             if( !setting.ReadSystemSetting( ref settings, "Base", "DatabaseVer" ) ) {
                 ProgramBase.WriteTextLog( LogType.WARNING, 256, 0, string.Format( "設定書き込みに失敗しました。({0})", setting.ErrorMessage ) );
                 MessageBox.Show( "設定読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -56,10 +55,19 @@ namespace TS_500PC {
             } else {
                 lblReadDbVerson.Text = string.Format( "({0})", settings[0].KeyValue );
             }
-            ti = FileVersionInfo.GetVersionInfo( string.Format( @"{0}\{1}", Application.StartupPath, "SoundApp.exe" ) );
-            lblSoundEdit.Text = string.Format( "Ver.{0}", ti.ProductVersion );
-            ti = FileVersionInfo.GetVersionInfo( string.Format( @"{0}\{1}", Application.StartupPath, "vt_jpn.dll" ) );
-            lblSynthesis.Text = string.Format( "Ver.{0}", ti.ProductVersion );
+            lblSoundEdit.Text = GetFileVersion( "SoundApp.exe" );
+            lblSynthesis.Text = GetFileVersion( "vt_jpn.dll" );
+        }
+
+        /// <summary>
+        /// 実行フォルダにあるファイルのバージョン (ファイルが無いときは空欄)
+        /// </summary>
+        private static string GetFileVersion( string fileName ) {
+            string path = System.IO.Path.Combine( Application.StartupPath, fileName );
+            if( !System.IO.File.Exists( path ) ) {
+                return string.Empty;
+            }
+            return string.Format( "Ver.{0}", FileVersionInfo.GetVersionInfo( path ).ProductVersion );
         }
 
         /// <summary>

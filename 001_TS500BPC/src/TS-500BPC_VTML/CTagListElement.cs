@@ -165,7 +165,10 @@ namespace TS_500PC.SoundLogic
             VTML_VOLUME,
             VTML_NUMBER,
             ACCENT_MARK,
-            BREAK_MARK
+            BREAK_MARK,
+            PauseLong,
+            PauseMiddle,
+            PauseShort
         }
 
         public enum VTML_TagType

@@ -223,7 +223,7 @@ namespace TS_500PC
             EventTryCatch(delegate
             {
                 String Message = "";
-                if (!ProgramBase.LengthCheck("パターン名", this.cmbPatternName.Text, 10, out Message))
+                if (!ProgramBase.LengthCheck("パターン名", this.cmbPatternName.Text, 10, ref Message))
                 {
                     MessageBox.Show(Message, "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
@@ -868,12 +868,12 @@ namespace TS_500PC
                 int time = -1;
 
                 // 時刻が範囲外は処理しない
-                if (colIndex == this.colStart.Index && !Utility.HourMinuteToRowIndex(text, out time, TimeDiv.Start))
+                if (colIndex == this.colStart.Index && !Utility.HourMinuteToRowIndex(text, ref time, TimeDiv.Start))
                 {
                     return;
                 }
 
-                if (colIndex == this.colEnd.Index && !Utility.HourMinuteToRowIndex(text, out time, TimeDiv.End))
+                if (colIndex == this.colEnd.Index && !Utility.HourMinuteToRowIndex(text, ref time, TimeDiv.End))
                 {
                     return;
                 }
@@ -900,7 +900,7 @@ namespace TS_500PC
                     if (colIndex == this.colStart.Index)
                     {
                         int endTimeRowIndex = -1;
-                        if (!Utility.HourMinuteToRowIndex(this.getEndHourTime(rowIndex), out endTimeRowIndex, TimeDiv.End))
+                        if (!Utility.HourMinuteToRowIndex(this.getEndHourTime(rowIndex), ref endTimeRowIndex, TimeDiv.End))
                         {
                             return;
                         }
@@ -910,7 +910,7 @@ namespace TS_500PC
                     else if (colIndex == this.colEnd.Index)
                     {
                         int startTimeRowIndex = -1;
-                        if (!Utility.HourMinuteToRowIndex(this.getStartHourTime(rowIndex), out startTimeRowIndex, TimeDiv.Start))
+                        if (!Utility.HourMinuteToRowIndex(this.getStartHourTime(rowIndex), ref startTimeRowIndex, TimeDiv.Start))
                         {
                             return;
                         }

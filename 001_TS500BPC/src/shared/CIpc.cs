@@ -32,7 +32,9 @@ namespace TS_500PC.Logic
             }
             BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
             provider.TypeFilterLevel = TypeFilterLevel.Low;
-            ChannelServices.RegisterChannel(new IpcServerChannel(properties, provider), true);
+            IpcServerChannel channel = new IpcServerChannel(properties, provider);
+            // Mono の IPC チャネル (Unix ドメインソケット) は ISecurableChannel ではない
+            ChannelServices.RegisterChannel(channel, (object)channel is ISecurableChannel);
 
             RemoteObject = new IpcRemoteObject();
             RemotingServices.Marshal(RemoteObject, "RegUpB", typeof(IpcRemoteObject));
@@ -45,7 +47,8 @@ namespace TS_500PC.Logic
         public IpcRemoteObject RemoteObject { get; set; }
         public CIpcClicent()
         {
-            ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+            IpcClientChannel channel = new IpcClientChannel();
+            ChannelServices.RegisterChannel(channel, (object)channel is ISecurableChannel);
             RemoteObject = Activator.GetObject(typeof(IpcRemoteObject), "ipc://IpcRegUpB/RegUpB") as IpcRemoteObject;
         }
 

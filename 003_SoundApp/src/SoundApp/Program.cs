@@ -19,7 +19,7 @@ namespace SoundApp
         const string APP_TITLE_TEXT_CLI = @"FENTEBEX 音声処理アプリ";
         public static bool _NewSet = true;
         public static Boolean _UseSchedule = true;
-        public static CDefines.BosaiMode _BosaiMode = CDefines.BosaiMode.NormalMode;
+        public static CDefines.BosaiMode _BosaiMode = CDefines.BosaiMode.DEFAULT;
 
         /// <summary>
         /// アプリケーションのメイン エントリ ポイントです。
@@ -70,11 +70,11 @@ namespace SoundApp
 
                         case 4:
                             if (word == "1")
-                                _BosaiMode = CDefines.BosaiMode.SaigaiMode1;
+                                _BosaiMode = CDefines.BosaiMode.BOSAI_GUIDE;
                             else if (word == "2")
-                                _BosaiMode = CDefines.BosaiMode.SaigaiMode2;
+                                _BosaiMode = CDefines.BosaiMode.EMERGENCY_GUIDE;
                             else
-                                _BosaiMode = CDefines.BosaiMode.NormalMode;
+                                _BosaiMode = CDefines.BosaiMode.DEFAULT;
 
                             break;
                     }
@@ -163,7 +163,7 @@ namespace SoundApp
             }
             catch (Exception ex)
             {
-                ProgramBase.WriteTextLog(LogType.Error, 4096, 0, string.Format("user.configのアクセスに失敗しました。{0}", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, 4096, 0, string.Format("user.configのアクセスに失敗しました。{0}", ex.Message));
 
                 isOk = false;
 
@@ -175,7 +175,7 @@ namespace SoundApp
                 }
                 catch (ConfigurationErrorsException ex2)
                 {
-                    ProgramBase.WriteTextLog(LogType.Error, 4096, 0, string.Format("user.configのパス取得に失敗しました。{0}", ex2.Message));
+                    ProgramBase.WriteTextLog(LogType.WARNING, 4096, 0, string.Format("user.configのパス取得に失敗しました。{0}", ex2.Message));
                     path = ex2.Filename; // ファイル名+行数のパスが入ってくることがあるそのため、とりあえず入れる
                 }
                 try

@@ -29,16 +29,16 @@ namespace SoundApp
             this.dgvChannelTab2.SelectionChanged += new EventHandler(this.dgvChannel_SelectionChanged);
 
             //防災案内の場合はフォーカスの制御をする
-            if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.eBosai || global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.eKinkyu)
+            if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE || global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
                 this.NativeWindow_btnDelete = new TS_500PC.Base.NativeWindowEx(this.btnDelete, "Button");
             }
-            if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.eBosai)
+            if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 this.Text = "防災案内";
                 this.dgvChannel.Columns[0].HeaderText = "No.";
             }
-            else if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.eKinkyu)
+            else if (global::SoundApp.Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
                 this.Text = "緊急案内編集";
         }
 
@@ -84,7 +84,7 @@ namespace SoundApp
             bool isUsing = false;
             DataGridView dgv = this.GetSelectedDataGridView();
 
-            if (Program._BosaiMode == CDefines.BosaiMode.eBosai)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 foreach (DataGridViewRow dr in dgv.SelectedRows)
                 {
@@ -117,7 +117,7 @@ namespace SoundApp
             switch (result)
             {
                 case DialogResult.Yes:
-                    if (Program._BosaiMode == CDefines.BosaiMode.eBosai)
+                    if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                     {
                         foreach (DataGridViewRow selectedRow in dgv.SelectedRows)
                         {
@@ -179,7 +179,7 @@ namespace SoundApp
 
             DataGridView dgv = this.GetSelectedDataGridView();
 
-            if (Program._BosaiMode == CDefines.BosaiMode.eBosai)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
 
                 if (
@@ -244,15 +244,15 @@ namespace SoundApp
             // 
             // SoundPlayCmp
             // 
-            this.SoundPlayCmp.BitPerSample = TS_500PC.SoundLogic.CWaveHeader.BitPerSample.eNB8;
-            this.SoundPlayCmp.ChannelNum = TS_500PC.SoundLogic.CWaveHeader.ChannelNum.eMONAURAL;
-            this.SoundPlayCmp.FormatId = TS_500PC.SoundLogic.CWaveHeader.FormatId.eWAVE_BFCH_4096_2937_MONO;
-            this.SoundPlayCmp.Freaquency = TS_500PC.SoundLogic.CWaveHeader.Frequency.eKHZHM8;
+            this.SoundPlayCmp.BitPerSample = TS_500PC.SoundLogic.CWaveHeader.BitPerSample.B8;
+            this.SoundPlayCmp.ChannelNum = TS_500PC.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
+            this.SoundPlayCmp.FormatId = TS_500PC.SoundLogic.CWaveHeader.FormatId.MU_LAW;
+            this.SoundPlayCmp.Freaquency = TS_500PC.SoundLogic.CWaveHeader.Frequency.F8;
             this.SoundPlayCmp.Location = new System.Drawing.Point(395, 80);
             this.SoundPlayCmp.MessageChannel = 1;
             this.SoundPlayCmp.Name = "SoundPlayCmp";
             this.SoundPlayCmp.PlayButtonEnable = true;
-            this.SoundPlayCmp.PlayMode = TS_500PC.Control.CSoundPlayCmp.PLAY_MODE.eSECTION;
+            this.SoundPlayCmp.PlayMode = TS_500PC.Control.CSoundPlayCmp.PLAY_MODE.SOUND_FILE_FROM_CHANNEL_ID;
             this.SoundPlayCmp.Size = new System.Drawing.Size(350, 110);
             this.SoundPlayCmp.TabIndex = 3;
             this.SoundPlayCmp.PlayClick += new System.EventHandler<TS_500PC.Control.PlayEventArgs>(this.SoundPlayCmp_PlayClick);

@@ -37,7 +37,7 @@ namespace SoundApp
             this.dgvChannelTab2.SelectionChanged += new EventHandler(dgvChannel_SelectionChanged);
             this.tabChannelList.SelectedIndexChanged += new EventHandler(tabChannelList_SelectedIndexChanged);
 
-            if ((Program._BosaiMode == CDefines.BosaiMode.NORMAL) || (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY))
+            if ((Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE) || (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE))
             {
                 NativeWindow_textFile = new NativeWindowEx(this.textFile, "TextBox");
                 NativeWindow_btnOpen = new NativeWindowEx(this.btnOpen, "Button");
@@ -47,12 +47,12 @@ namespace SoundApp
                 ofdFile.Title = "音声ファイル選択";
             }
 
-            if (Program._BosaiMode == CDefines.BosaiMode.NORMAL)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 this.Text = "防災案内";
                 dgvChannel.Columns[0].HeaderText = "No.";
             }
-            else if (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY)
+            else if (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
                 this.Text = "緊急案内編集";
             }
@@ -98,13 +98,13 @@ namespace SoundApp
         {
             switch (Program._BosaiMode)
             {
-                case CDefines.BosaiMode.NORMAL:
+                case CDefines.BosaiMode.BOSAI_GUIDE:
                     labChannel.Text = "        新規メッセージ";
                     break;
-                case CDefines.BosaiMode.EMERGENCY:
+                case CDefines.BosaiMode.EMERGENCY_GUIDE:
                     labChannel.Text = "        緊急案内";
                     break;
-                case CDefines.BosaiMode.BROADCAST:
+                case CDefines.BosaiMode.DEFAULT:
                     ShowChannelLabel(labChannel);
                     break;
             }
@@ -134,7 +134,7 @@ namespace SoundApp
                 SoundPlayCmp.WaveFile = textFile.Text;
 
                 CSoundPlayCmp.IMPORT_CHECK_RESULT Result = CSoundPlayCmp.IMPORT_CHECK_RESULT.OK;
-                if (Program._BosaiMode == CDefines.BosaiMode.NORMAL)
+                if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                 {
                     Result = SoundPlayCmp.SetImportFileInfo((int)BLogic.BosaiInfo.TotalRecordTime, (int)BLogic.BosaiInfo.RecordNum);
                 }
@@ -157,7 +157,7 @@ namespace SoundApp
 
                     case CSoundPlayCmp.IMPORT_CHECK_RESULT.TooLongFile:
                         int MaxRecordTimeMS = 0;
-                        if (Program._BosaiMode == CDefines.BosaiMode.NORMAL)
+                        if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                         {
                             MaxRecordTimeMS = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, (int)BLogic.BosaiInfo.TotalRecordTime * 1000, (int)BLogic.BosaiInfo.RecordNum);
                         }
@@ -190,7 +190,7 @@ namespace SoundApp
 
         private void btnChannelSave_Click(object sender, EventArgs e)
         {
-            if (Program._BosaiMode == CDefines.BosaiMode.NORMAL)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 ShowChannelSelect(0);
             }
@@ -199,23 +199,23 @@ namespace SoundApp
             {
                 btnChannelSave.Enabled = false;
 
-                ConvertFormat.FormatId = CWaveHeader.FormatId.APCM8K;
-                ConvertFormat.ChannelNum = CWaveHeader.ChannelNum.Mono;
-                ConvertFormat.Frequency = CWaveHeader.Frequency.F8000;
-                ConvertFormat.BitPerSample = CWaveHeader.BitPerSample.Bits8;
+                ConvertFormat.FormatId = CWaveHeader.FormatId.MU_LAW;
+                ConvertFormat.ChannelNum = CWaveHeader.ChannelNum.MONORAL;
+                ConvertFormat.Frequency = CWaveHeader.Frequency.F8;
+                ConvertFormat.BitPerSample = CWaveHeader.BitPerSample.B8;
 
                 int SaveChannel = 0;
 
                 // 指定ファイルとｃｈ記憶
                 switch (Program._BosaiMode)
                 {
-                    case CDefines.BosaiMode.NORMAL:
+                    case CDefines.BosaiMode.BOSAI_GUIDE:
                         SaveChannel = 200;
                         break;
-                    case CDefines.BosaiMode.EMERGENCY:
+                    case CDefines.BosaiMode.EMERGENCY_GUIDE:
                         SaveChannel = 330;
                         break;
-                    case CDefines.BosaiMode.BROADCAST:
+                    case CDefines.BosaiMode.DEFAULT:
                         SaveChannel = SelectedChannelId;
                         break;
                 }

@@ -3697,7 +3697,7 @@ namespace TS_500PC.Base
                 case LogType.INFO:
                     return "情報";
 
-                case LogType.REPLAY:
+                case LogType.RECOVERY:
                     return "復旧";
 
                 case LogType.CAUTION:

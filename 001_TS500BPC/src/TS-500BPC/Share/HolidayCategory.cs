@@ -16,6 +16,14 @@ namespace TS_500PC.Share
         /// <summary>
         /// 祝日設定
         /// </summary>
-        SETTING
+        SETTING,
+        /// <summary>
+        /// 初期祭日 (マスタデータベース)
+        /// </summary>
+        Fact = INITIAL,
+        /// <summary>
+        /// 祝日設定 (登録済みチェック対象)
+        /// </summary>
+        Master = SETTING
     }
 }

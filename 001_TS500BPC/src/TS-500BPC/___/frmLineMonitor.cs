@@ -220,7 +220,7 @@ namespace TS_500PC
                         }
                     }
 
-                    if (eCode == (int)InfoMode.INFO_RELEASEREPLY_NOTTIMER)
+                    if (eCode == (int)ModeStatus.ModeOff)
                     {
                         if (!_frmClose)
                         {
@@ -235,7 +235,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_SETREPLY_NOTTIMER)
+                    else if (eCode == (int)ModeStatus.ModeResponceOn)
                     {
                         if (!_frmClose)
                         {
@@ -250,7 +250,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if(eCode == (int)InfoMode.INFO_RELEASEREPLY_TIMERON)
+                    else if(eCode == (int)ModeStatus.ModeTimerOn)
                     {
                         if (!_frmClose)
                         {
@@ -265,7 +265,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_SETREPLY_TIMERON)
+                    else if (eCode == (int)ModeStatus.ModeTimerOnResponceOn)
                     {
                         if (!_frmClose)
                         {
@@ -280,7 +280,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_RELEASEREPLY_NORMAL)
+                    else if (eCode == (int)ModeStatus.ModeEmerOffResponceOff)
                     {
                         if (!_frmClose)
                         {
@@ -295,7 +295,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_SETREPLY_NORMAL)
+                    else if (eCode == (int)ModeStatus.ModeEmerOffResponceOn)
                     {
                         if (!_frmClose)
                         {
@@ -310,7 +310,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_RELEASEREPLY_EMERGENCY)
+                    else if (eCode == (int)ModeStatus.ModeEmerOnResponceOff)
                     {
                         if (!_frmClose)
                         {
@@ -325,7 +325,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (eCode == (int)InfoMode.INFO_SETREPLY_EMERGENCY)
+                    else if (eCode == (int)ModeStatus.ModeEmerOnResponceOn)
                     {
                         if (!_frmClose)
                         {

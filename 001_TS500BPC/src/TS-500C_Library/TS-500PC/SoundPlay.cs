@@ -133,7 +133,7 @@ namespace TS_500PC.SoundLogic {
     /// </summary>
     public int TotalTime {
       get {
-        return (int)((ulong)FormatInfo.SoundDataLength / (ushort)FormatInfo.ChannelNum / (ushort)(FormatInfo.BitPerSample / 8) * 1000 / (uint)FormatInfo.Frequency);
+        return (int)((ulong)FormatInfo.SoundDataLength / (ushort)FormatInfo.ChannelNum / (ushort)((ushort)FormatInfo.BitPerSample / 8) * 1000 / (uint)FormatInfo.Frequency);
       }
     }
 
@@ -142,7 +142,7 @@ namespace TS_500PC.SoundLogic {
     /// </summary>
     public int Level {
       get {
-        TimeStructur.wType = (uint)TimeType.Bytes;
+        TimeStructur.wType = (uint)TimeType.TIME_BYTES;
         waveOutGetPosition( WaveOutHandler, ref TimeStructur, (UInt32)Marshal.SizeOf( typeof( MMTIME ) ) );
         int maxlevel = 0;
         int level = 0;
@@ -235,7 +235,7 @@ namespace TS_500PC.SoundLogic {
     /// <returns> 再生できればtrue,できなければfalse </returns>
     public bool Play() {
       int Result;
-      PlayPosition = (ushort)FormatInfo.ChannelNum * (uint)FormatInfo.Frequency * (ushort)(FormatInfo.BitPerSample / 8) * ((uint)StartTime / 1000);
+      PlayPosition = (ushort)FormatInfo.ChannelNum * (uint)FormatInfo.Frequency * (ushort)((ushort)FormatInfo.BitPerSample / 8) * ((uint)StartTime / 1000);
       uint INIPosition = PlayPosition;
       int length = 0;
       StringBuilder ErrorBuffer = new StringBuilder( 256 );

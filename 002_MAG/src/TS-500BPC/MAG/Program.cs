@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -30,7 +33,7 @@ namespace TS_500PC_MAG {
 				return;
 			}
 
-			if(!_mutex.WaitOne(0, false)) {
+			if(!_mutex.WaitOne(0, false) || IsRunningOnOtherProcess()) {
 				MessageBox.Show("既に起動しています。",
 								_ApplicationTitle,
 								MessageBoxButtons.OK,
@@ -41,6 +44,22 @@ namespace TS_500PC_MAG {
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new frmMain());
+		}
+
+		/// <summary>
+		/// Mono では名前付きミューテックスがプロセス間で共有されないため、同じ exe を実行中の別プロセスを /proc/&lt;pid&gt;/cmdline で探す
+		/// </summary>
+		private static bool IsRunningOnOtherProcess() {
+			int self = Process.GetCurrentProcess().Id;
+			string exe = Path.GetFileName(Application.ExecutablePath);
+
+			return Process.GetProcesses().Any(p => {
+				try {
+					return p.Id != self && File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(arg => Path.GetFileName(arg) == exe);
+				} catch(Exception) {
+					return false; // /proc の無い Windows、または終了したプロセス
+				}
+			});
 		}
 	}
 }

@@ -51,7 +51,7 @@ namespace TS_500PC_MAG {
 			_DbReadErrCnt = 0;
 
 			if(!obj.ReadAutoAccount(ref ProgramBase._stAutoAccount)) {
-				ProgramBase.WriteTextLog(LogType.ERR, 256, 0,
+				ProgramBase.WriteTextLog(LogType.WARNING, 256, 0,
 					string.Format("自動集計読み込みに失敗しました。{0}", obj.ErrorMessage));
 				_DbReadErrCnt++;
 			}
@@ -88,7 +88,7 @@ namespace TS_500PC_MAG {
 				CSettingLogic obj = new CSettingLogic();
 
 				if(_DbReadErrCnt < RETRY_COUNT && !obj.ReadAutoAccount(ref ProgramBase._stAutoAccount)) {
-					ProgramBase.WriteTextLog(LogType.ERR, 256, 0,
+					ProgramBase.WriteTextLog(LogType.WARNING, 256, 0,
 						string.Format("自動集計読み込みに失敗しました。{0}", obj.ErrorMessage));
 					_DbReadErrCnt++;
 					return;
@@ -99,7 +99,7 @@ namespace TS_500PC_MAG {
 			}
 
 			if(ProgramBase._stAutoAccount.AutoAccount == true) {
-				if(ProgramBase._stAutoAccount.AutoStartMode == AutoAccountMode.TIME) {
+				if(ProgramBase._stAutoAccount.AutoStartMode == AutoAccountMode.Time) {
 					sttm = new DateTime(now.Year, now.Month, now.Day, now.Hour, ProgramBase._stAutoAccount.AutoStartTimeMinute, 0);
 					sttm = sttm.AddMinutes(-1); // 1分前に判定
 					if(now.Minute == sttm.Minute) {
@@ -111,7 +111,7 @@ namespace TS_500PC_MAG {
 								string.Format("TS-500BPC起動失敗（時集計）({0})", nRet));
 						}
 					}
-				} else if(ProgramBase._stAutoAccount.AutoStartMode == AutoAccountMode.DAY) {
+				} else if(ProgramBase._stAutoAccount.AutoStartMode == AutoAccountMode.Day) {
 					sttm = new DateTime(now.Year, now.Month, now.Day, ProgramBase._stAutoAccount.AutoStartTimeHour, ProgramBase._stAutoAccount.AutoStartTimeMinute, 0);
 					sttm = sttm.AddMinutes(-1); // 1分前に判定
 					if(now.Hour == sttm.Hour && now.Minute == sttm.Minute) {

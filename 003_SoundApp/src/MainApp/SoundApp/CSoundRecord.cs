@@ -132,7 +132,7 @@ namespace SoundApp.SoundLogic
             {
                 if (RecordStatus == RecordState.Recording)
                 {
-                    TimeStructur.wType = (uint)MMTIME.wType_TIME.TIME_BYTES;
+                    TimeStructur.wType = (uint)TimeType.TIME_BYTES;
                     waveInGetPosition(WaveInHandler, ref TimeStructur, (UInt32)Marshal.SizeOf(typeof(MMTIME)));
                     if (TimeStructur.cb > _MaxRecordLength)
                     {
@@ -336,7 +336,7 @@ namespace SoundApp.SoundLogic
             Int32 BufferBufferID;
             StringBuilder ErrorBuffer = new StringBuilder(256);
 
-            TimeStructur.wType = (uint)MMTIME.wType_TIME.TIME_BYTES;
+            TimeStructur.wType = (uint)TimeType.TIME_BYTES;
             waveInGetPosition(WaveInHandler, ref TimeStructur, (UInt32)Marshal.SizeOf(typeof(MMTIME)));
 
             RecordStatus = RecordState.Saving;
@@ -374,7 +374,7 @@ namespace SoundApp.SoundLogic
             //実際にファイルに保存する
             FileStream fs = new FileStream(file, FileMode.Create);
             //ヘッダー書き込み
-            byte[] WaveHeader = (new CWaveHeader(CDefines.TS_500, (uint)RecordLength, (CWaveHeader.FormatFlag)CDefines.TS_FORMATFLAG_TRANSLATED, CWaveHeader.ChannelType.MONAURAL, channel, CWaveHeader.ChannelNum.CH_ONE, CWaveHeader.ProtectFlag.PROTECT_NON, CWaveHeader.HoyaFlag.HOYA_NON, CWaveHeader.CreateFlag.TYPE_FINAL)).GetPrivateFileHeader();
+            byte[] WaveHeader = (new CWaveHeader(CWaveHeader.ProdactName.TS_500, (uint)RecordLength, CWaveHeader.GetFormatFlag(FormatInfo.FormatId, FormatInfo.Frequency), CWaveHeader.ChannelType.MESSAGE, channel, CWaveHeader.ChannelNum.MONORAL, CWaveHeader.ProtectFlag.NOT_PROTECT, CWaveHeader.HoyaFlag.NOT_HOYA, CWaveHeader.CreateFlag.PC_SOFTWARE)).GetPrivateFileHeader();
             fs.Write(WaveHeader, 0, WaveHeader.Length);
 
             FileStream fstemp = new FileStream(CDefines.TempRecordFile, FileMode.Open);

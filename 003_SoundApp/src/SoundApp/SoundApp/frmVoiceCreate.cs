@@ -46,19 +46,19 @@ namespace SoundApp
             // フォーム表示
             switch (Program._BosaiMode)
             {
-                case CDefines.BosaiMode.Hyakuban:
+                case CDefines.BosaiMode.EMERGENCY_GUIDE:
                     // 画面
                     this.labSaveChannel.Visible = true;
                     this.labSaveChannel.Text = "        緊急案内";
                     this.cmbChannel.Visible = false;
                     break;
-                case CDefines.BosaiMode.Bosai:
+                case CDefines.BosaiMode.BOSAI_GUIDE:
                     // 画面
                     this.labSaveChannel.Visible = true;
                     this.labSaveChannel.Text = "        新規メッセージ";
                     this.cmbChannel.Visible = false;
                     break;
-                case CDefines.BosaiMode.YobouTsuuhou:
+                case CDefines.BosaiMode.DEFAULT:
                     break;
             }
 
@@ -67,8 +67,8 @@ namespace SoundApp
 
             // フォーム初期化
             this.VCLogic = new CVoiceCreateLogic();
-            this.Talker = CDefines.Talker.Risa;
-            this.Format = CWaveHeader.FormatFlag.Format20;
+            this.Talker = CDefines.Talker.RISA;
+            this.Format = CWaveHeader.FormatFlag.MU_LAW8;
             this.ChannelSpeechText = "";
             if (!this.VCLogic.ReadSetting())
             {
@@ -89,7 +89,7 @@ namespace SoundApp
             this.dgvChannelTab2.SelectionChanged += dgvChannel_SelectionChanged;
             this.tabChannelList.SelectedIndexChanged += tabChannelList_SelectedIndexChanged;
 
-            if (Program._BosaiMode == CDefines.BosaiMode.Bosai || Program._BosaiMode == CDefines.BosaiMode.Hyakuban)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE || Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
                 this.NativeWindow_btnReadSentence = new NativeWindowEx(this.btnReadSentence, "Button");
                 this.NativeWindow_btnReadTemplate = new NativeWindowEx(this.btnReadTemplate, "Button");
@@ -104,13 +104,13 @@ namespace SoundApp
             }
 
             // 防災案内 
-            if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 this.Text = "防災案内";
 
                 this.dgvChannel.Columns[0].HeaderText = "No.";
             }
-            else if (Program._BosaiMode == CDefines.BosaiMode.Hyakuban)
+            else if (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
                 this.Text = "緊急案内編集";
             }
@@ -133,19 +133,19 @@ namespace SoundApp
             // フォーム表示
             switch (Program._BosaiMode)
             {
-                case CDefines.BosaiMode.Hyakuban:
+                case CDefines.BosaiMode.EMERGENCY_GUIDE:
                     // 画面
                     this.labSaveChannel.Visible = true;
                     this.labSaveChannel.Text = "        緊急案内";
                     this.cmbChannel.Visible = false;
                     break;
-                case CDefines.BosaiMode.Bosai:
+                case CDefines.BosaiMode.BOSAI_GUIDE:
                     // 画面
                     this.labSaveChannel.Visible = true;
                     this.labSaveChannel.Text = "        新規メッセージ";
                     this.cmbChannel.Visible = false;
                     break;
-                case CDefines.BosaiMode.YobouTsuuhou:
+                case CDefines.BosaiMode.DEFAULT:
                     break;
             }
 
@@ -154,8 +154,8 @@ namespace SoundApp
 
             // フォーム初期化
             this.VCLogic = new CVoiceCreateLogic();
-            this.Talker = CDefines.Talker.Risa;
-            this.Format = CWaveHeader.FormatFlag.Format20;
+            this.Talker = CDefines.Talker.RISA;
+            this.Format = CWaveHeader.FormatFlag.MU_LAW8;
             this.ChannelSpeechText = "";
             if (!this.VCLogic.ReadSetting())
             {
@@ -242,7 +242,7 @@ namespace SoundApp
 
         private void dgvChannel_SelectionChanged(object sender, EventArgs e)
         {
-            if(Program._BosaiMode != CDefines.BosaiMode.Bosai ||
+            if(Program._BosaiMode != CDefines.BosaiMode.BOSAI_GUIDE ||
                this.ShowMessage_DeleteVoiceCreateSentence != false)
             {
                 // 読み上げ文章が変更されている場合
@@ -342,7 +342,7 @@ namespace SoundApp
         private void btnChannelSave_Click(object sender, EventArgs e)
         {
             // 防災案内
-            if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 // チャンネル指定用のイベント発火を抑止
                 this.dgvChannel.SelectionChanged -= dgvChannel_SelectionChanged;
@@ -385,23 +385,23 @@ namespace SoundApp
                     int nChannelId = 0;
                     switch (Program._BosaiMode)
                     {
-                        case CDefines.BosaiMode.Bosai:
+                        case CDefines.BosaiMode.BOSAI_GUIDE:
                             nChannelId = 200;
                             break;
 
-                        case CDefines.BosaiMode.Hyakuban:
+                        case CDefines.BosaiMode.EMERGENCY_GUIDE:
                             nChannelId = 330;
                             break;
 
-                        case CDefines.BosaiMode.YobouTsuuhou:
+                        case CDefines.BosaiMode.DEFAULT:
                             nChannelId = this.SelectedChannelId;
                             break;
                     }
 
                     long nMaxRecLeng = 0;
-                    if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+                    if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                     {
-                        nMaxRecLeng = CCommonLogic.GetMaxRecordLength(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * CSoundPlayLogic.SAMPLING_RATE_8000HZ, this.BLogic.BosaiInfo.RecordNum);
+                        nMaxRecLeng = CCommonLogic.GetMaxRecordLength(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * (uint)CWaveHeader.Frequency.F8, this.BLogic.BosaiInfo.RecordNum);
                     }
                     else
                     {
@@ -414,9 +414,9 @@ namespace SoundApp
                         this.Cursor = Cursors.Default;
 
                         int nMaxRecTime = 0;
-                        if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+                        if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                         {
-                            nMaxRecTime = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * CDefines.ONE_SECOND, this.BLogic.BosaiInfo.RecordNum);
+                            nMaxRecTime = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * (uint)CWaveHeader.Frequency.F8, this.BLogic.BosaiInfo.RecordNum);
                         }
                         else
                         {
@@ -488,12 +488,12 @@ namespace SoundApp
 
                 if (cursorIndex != cursorLastIndex)
                 {
-                    VCLogic.DeleteTag(CTagListElement.VTML_TagSet.TagSet_VoiceQuality, cursorIndex, cursorLastIndex);
+                    VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_ACCENT, cursorIndex, cursorLastIndex);
 
                     // 通常タグ（標準）以外の場合は、タグを作成
-                    if (AccentLevel != CTagListElement.AccentLevel.Normal)
+                    if (AccentLevel != CTagListElement.AccentLevel.Standard)
                     {
-                        VCLogic.AddTag(CTagListElement.VTML_TagSet.TagSet_VoiceQuality, (int)AccentLevel, cursorIndex, cursorLastIndex, CTagListElement.PauseTypeList.Pst_Long);
+                        VCLogic.AddTag(CTagListElement.VTML_TagSet.VTML_ACCENT, (int)AccentLevel, cursorIndex, cursorLastIndex, CTagListElement.PauseTypeList.LONG);
                     }
 
                     // コントロールを再描画
@@ -520,18 +520,18 @@ namespace SoundApp
                 {
                     for (int i = cursorIndex; i <= cursorLastIndex; i++)
                     {
-                        VCLogic.DeleteTag(CTagListElement.VTML_TagSet.TagSet_PauseLength, i);
+                        VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_PAUSE, i, i);
                     }
                 }
                 else
                 {
                     // ポーズは一文字目以外は先頭用タグを削除して作る
-                    VCLogic.DeleteTag(CTagListElement.VTML_TagSet.TagSet_PauseLength, cursorIndex);
+                    VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_PAUSE, cursorIndex, cursorIndex);
 
                     // 無音の場合は、タグを作成しない
                     if (nPauseLength != 0)
                     {
-                        VCLogic.AddTag(CTagListElement.VTML_TagSet.TagSet_PauseLength, nPauseLength, cursorIndex, -1, PauseType);
+                        VCLogic.AddTag(CTagListElement.VTML_TagSet.VTML_PAUSE, nPauseLength, cursorIndex, -1, PauseType);
                     }
                 }
 
@@ -635,9 +635,9 @@ namespace SoundApp
                     FileStream fStreamCreateVoice = new FileStream(CDefines.TempVoiceFile, FileMode.Open);
 
                     long nMaxRecLeng = 0;
-                    if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+                    if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                     {
-                        nMaxRecLeng = CCommonLogic.GetMaxRecordLength(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * CSoundPlayLogic.SAMPLING_RATE_8000HZ, this.BLogic.BosaiInfo.RecordNum);
+                        nMaxRecLeng = CCommonLogic.GetMaxRecordLength(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * (uint)CWaveHeader.Frequency.F8, this.BLogic.BosaiInfo.RecordNum);
                     }
                     else
                     {
@@ -649,9 +649,9 @@ namespace SoundApp
                         this.Cursor = Cursors.Default;
 
                         int nMaxRecTime = 0;
-                        if (Program._BosaiMode == CDefines.BosaiMode.Bosai)
+                        if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                         {
-                            nMaxRecTime = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * CDefines.ONE_SECOND, this.BLogic.BosaiInfo.RecordNum);
+                            nMaxRecTime = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, this.BLogic.BosaiInfo.TotalRecordTime * (uint)CWaveHeader.Frequency.F8, this.BLogic.BosaiInfo.RecordNum);
                         }
                         else
                         {
@@ -832,22 +832,22 @@ namespace SoundApp
             switch (cmbIndex)
             {
                 case 0:
-                    return CTagListElement.AccentLevel.Strongly;
+                    return CTagListElement.AccentLevel.Strongest;
 
                 case 1:
-                    return CTagListElement.AccentLevel.Strong;
+                    return CTagListElement.AccentLevel.Stronger;
 
                 case 2:
-                    return CTagListElement.AccentLevel.Normal;
+                    return CTagListElement.AccentLevel.Standard;
 
                 case 3:
-                    return CTagListElement.AccentLevel.Weak;
+                    return CTagListElement.AccentLevel.Weeker;
 
                 case 4:
-                    return CTagListElement.AccentLevel.Weakly;
+                    return CTagListElement.AccentLevel.Weekest;
 
                 default:
-                    return CTagListElement.AccentLevel.Normal;
+                    return CTagListElement.AccentLevel.Standard;
             }
         }
 

@@ -114,19 +114,19 @@ namespace SoundApp.SoundLogic
         {
             switch (fs)
             {
-                case CWaveHeader.Frequency.freq8KHz:
+                case CWaveHeader.Frequency.F8:
                     this.IIRFactor = IIR_8K;
                     break;
 
-                case CWaveHeader.Frequency.freq16KHz:
+                case CWaveHeader.Frequency.F16:
                     this.IIRFactor = IIR_16K;
                     break;
 
-                case CWaveHeader.Frequency.freq22KHz:
+                case CWaveHeader.Frequency.F22:
                     this.IIRFactor = IIR_22K;
                     break;
 
-                case CWaveHeader.Frequency.freq44KHz:
+                case CWaveHeader.Frequency.F44:
                     this.IIRFactor = IIR_44K;
                     break;
 

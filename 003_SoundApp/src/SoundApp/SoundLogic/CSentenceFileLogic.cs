@@ -219,7 +219,7 @@ namespace TS_500PC.SoundLogic
                                    (elm.Attributes(atrValue).Any()) ? int.Parse(elm.Attribute(atrValue).Value) : -1,
                                    int.Parse(elm.Attribute(atrInsertIndex).Value),
                                    (elm.Attributes(atrEndIndex).Any()) ? int.Parse(elm.Attribute(atrEndIndex).Value) : -1,
-                                   (elm.Attributes(atrPauseType).Any()) ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), elm.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.Default);
+                                   (elm.Attributes(atrPauseType).Any()) ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), elm.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.NON);
                     }
                 }
                 else
@@ -271,7 +271,7 @@ namespace TS_500PC.SoundLogic
                     {
                         xtag.Add(new XAttribute(atrEndIndex, elm.EndIndex));
                     }
-                    if (elm.PauseType != CTagListElement.PauseTypeList.Default)
+                    if (elm.PauseType != CTagListElement.PauseTypeList.NON)
                     {
                         xtag.Add(new XAttribute(atrPauseType, elm.PauseType));
                     }
@@ -314,7 +314,7 @@ namespace TS_500PC.SoundLogic
                     {
                         xtag.Add(new XAttribute(atrEndIndex, elm.EndIndex));
                     }
-                    if (elm.PauseType != CTagListElement.PauseTypeList.Default)
+                    if (elm.PauseType != CTagListElement.PauseTypeList.NON)
                     {
                         xtag.Add(new XAttribute(atrPauseType, elm.PauseType));
                     }
@@ -409,7 +409,7 @@ namespace TS_500PC.SoundLogic
                                    (elm.Attributes(atrValue).Any()) ? int.Parse(elm.Attribute(atrValue).Value) : -1,
                                    int.Parse(elm.Attribute(atrInsertIndex).Value),
                                    (elm.Attributes(atrEndIndex).Any()) ? int.Parse(elm.Attribute(atrEndIndex).Value) : -1,
-                                   (elm.Attributes(atrPauseType).Any()) ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), elm.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.Default);
+                                   (elm.Attributes(atrPauseType).Any()) ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), elm.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.NON);
                     }
                 }
                 else
@@ -453,7 +453,7 @@ namespace TS_500PC.SoundLogic
                 {
                     xtag.Add(new XAttribute(atrEndIndex, elm.EndIndex));
                 }
-                if (elm.PauseType != CTagListElement.PauseTypeList.Default)
+                if (elm.PauseType != CTagListElement.PauseTypeList.NON)
                 {
                     xtag.Add(new XAttribute(atrPauseType, elm.PauseType));
                 }

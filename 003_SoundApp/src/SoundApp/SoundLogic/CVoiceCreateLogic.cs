@@ -241,7 +241,7 @@ namespace SoundApp.SoundLogic
             //22050Hzは2バイトの倍数じゃないとなった
             byte[] BlankSpace = CCommonLogic.NonSoundAlignment((uint)CreateLength,
                 CWaveHeader.FormatFlagToFormatId(format),
-                CWaveHeader.ChannelNum.Monoraul,
+                CWaveHeader.ChannelNum.MONORAL,
                 CWaveHeader.FormatFlagToFs(format),
                 CWaveHeader.FormatFlagToBPS(format));
 
@@ -294,8 +294,8 @@ namespace SoundApp.SoundLogic
             #region 変数定義
             //制作時の情報を格納するようの変数
             const int MonoChannel = 1;
-            CWaveHeader.Frequency hz = CWaveHeader.Frequency.Serven_eight;
-            CWaveHeader.BitPerSample bit = TS_500PC.SoundLogic.CWaveHeader.BitPerSample.Bit8;
+            CWaveHeader.Frequency hz = CWaveHeader.Frequency.F8;
+            CWaveHeader.BitPerSample bit = TS_500PC.SoundLogic.CWaveHeader.BitPerSample.B8;
             #endregion
             // 作成先ファイル
             FileStream fs_new = new FileStream(pri_file, FileMode.Create);
@@ -303,15 +303,15 @@ namespace SoundApp.SoundLogic
             FileStream fs_old = new FileStream(raw_file, FileMode.Open);
 
             // ヘッダ製作
-            byte[] header = new CWaveHeader(TS_500PC.SoundLogic.CWaveHeader.ProdactName.Fentebex,
+            byte[] header = new CWaveHeader(TS_500PC.SoundLogic.CWaveHeader.ProdactName.TS_500B,
                 (uint)fs_old.Length,
-                TS_500PC.SoundLogic.CWaveHeader.FormatFlag.Pri_serven_eight,
-                TS_500PC.SoundLogic.CWaveHeader.ChannelType.Sound,
+                TS_500PC.SoundLogic.CWaveHeader.FormatFlag.MU_LAW8,
+                TS_500PC.SoundLogic.CWaveHeader.ChannelType.MESSAGE,
                 channel,
-                TS_500PC.SoundLogic.CWaveHeader.ChannelNum.Monoraul,
-                TS_500PC.SoundLogic.CWaveHeader.ProtectFlag.UnProtect,
-                TS_500PC.SoundLogic.CWaveHeader.HoyaFlag.Hoya,
-                TS_500PC.SoundLogic.CWaveHeader.CreateFlag.Text).GetPrivateFileHeader();
+                TS_500PC.SoundLogic.CWaveHeader.ChannelNum.MONORAL,
+                TS_500PC.SoundLogic.CWaveHeader.ProtectFlag.NOT_PROTECT,
+                TS_500PC.SoundLogic.CWaveHeader.HoyaFlag.HOYA,
+                TS_500PC.SoundLogic.CWaveHeader.CreateFlag.PC_SOFTWARE).GetPrivateFileHeader();
 
             // ファイルに書き込み
             fs_new.Write(header, 0, header.Length);
@@ -345,26 +345,10 @@ namespace SoundApp.SoundLogic
         {
             switch (format)
             {
-                case CWaveHeader.FormatFlag.Raw_serven_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_serven_eight:
+                case CWaveHeader.FormatFlag.PCM8:
                     return 0;
-                case CWaveHeader.FormatFlag.Wav_eleven_zero_zero:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_twenty_two_zero_five:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_forty_eigth:
-                    return -1;
-                case CWaveHeader.FormatFlag.Pri_serven_eight:
+                case CWaveHeader.FormatFlag.MU_LAW8:
                     return 2;
-                case CWaveHeader.FormatFlag.Hoya_serven_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaADPCM_twenty_two_zero_five:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaPCM_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaPCM_sixteen:
-                    return -1;
                 default:
                     return -1;
             }
@@ -376,26 +360,10 @@ namespace SoundApp.SoundLogic
         {
             switch (format)
             {
-                case CWaveHeader.FormatFlag.Raw_serven_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_serven_eight:
+                case CWaveHeader.FormatFlag.PCM8:
                     return 4;
-                case CWaveHeader.FormatFlag.Wav_eleven_zero_zero:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_twenty_two_zero_five:
-                    return -1;
-                case CWaveHeader.FormatFlag.Wav_forty_eigth:
-                    return -1;
-                case CWaveHeader.FormatFlag.Pri_serven_eight:
+                case CWaveHeader.FormatFlag.MU_LAW8:
                     return 8;
-                case CWaveHeader.FormatFlag.Hoya_serven_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaADPCM_twenty_two_zero_five:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaPCM_eight:
-                    return -1;
-                case CWaveHeader.FormatFlag.HoyaPCM_sixteen:
-                    return -1;
                 default:
                     return -1;
             }
@@ -482,120 +450,120 @@ namespace SoundApp.SoundLogic
 
             switch (tagNo)
             {
-                case CTagListElement.VTML_TagSet.Accent:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_ACCENT:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_accent level=\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_accent>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Bread:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                case CTagListElement.VTML_TagSet.VTML_BREAK:
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "<vtml_break level=\"" + value.ToString() + "\"/>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Pause:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                case CTagListElement.VTML_TagSet.VTML_PAUSE:
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "<vtml_pause time=\"" + value.ToString() + "\"/>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Phoneme:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_PHONEME:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_phoneme =\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_phoneme>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Pitch:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_PITCH:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_pitch value=\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_pitch>";
                     }
 
                     break;
 
-                case CTagListElement.VTML_TagSet.SayAs:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_SAYAS:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_sayas =\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_sayas>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.SentEnd:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                case CTagListElement.VTML_TagSet.VTML_SENTEND:
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "<vtml_sentend level=\"" + value.ToString() + "\"/>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Speed:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_SPEED:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_speed value=\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_speed>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Sub:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_SUB:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_sub =\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_sub>";
                     }
                     break;
 
-                case CTagListElement.VTML_TagSet.Volume:
-                    if (type == CTagListElement.VTML_TagType.Start)
+                case CTagListElement.VTML_TagSet.VTML_VOLUME:
+                    if (type == CTagListElement.VTML_TagType.OPEN)
                     {
                         tag = "<vtml_volume value=\"" + value.ToString() + "\">";
                     }
-                    else if (type == CTagListElement.VTML_TagType.End)
+                    else if (type == CTagListElement.VTML_TagType.CLOSE)
                     {
                         tag = "</vtml_volume>";
                     }
                     break;
                 case CTagListElement.VTML_TagSet.PauseLong:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "^^";
                     }
                     break;
 
                 case CTagListElement.VTML_TagSet.PauseMiddle:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "^";
                     }
                     break;
 
                 case CTagListElement.VTML_TagSet.PauseShort:
-                    if (type == CTagListElement.VTML_TagType.Single)
+                    if (type == CTagListElement.VTML_TagType.INSERT)
                     {
                         tag = "/";
                     }
@@ -685,14 +653,14 @@ namespace SoundApp.SoundLogic
                 #endregion
                 switch (tag.Type)
                 {
-                    case CTagListElement.VTML_TagType.Start:
+                    case CTagListElement.VTML_TagType.OPEN:
                         //Startタグの場合
                         if (tag.InsertIndex != (start_index + copy_char_num))
                         {
                             //始まり以外の開始地点の場合
                             CopyTagList.Add(tempTag);
                             //もしタグ内でのEndタグを含んでなかったら
-                            if (!TargetTag.Any(x => (x.InsertIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.End)))
+                            if (!TargetTag.Any(x => (x.InsertIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.CLOSE)))
                             {
                                 //自分で長さになってない終了タグを作る
                                 CopyTagList.Add(new CTagListElement(tag.Tag, copy_char_num));
@@ -700,23 +668,23 @@ namespace SoundApp.SoundLogic
                         }
                         break;
 
-                    case CTagListElement.VTML_TagType.End:
+                    case CTagListElement.VTML_TagType.CLOSE:
                         //Endタグの場合
                         if (tag.InsertIndex != start_index)
                         {
                             CopyTagList.Add(tempTag);
                             //もしタグ内でのstartタグを含んでなかったら
-                            if (!TargetTag.Any(x => (x.EndIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.Start)))
+                            if (!TargetTag.Any(x => (x.EndIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.OPEN)))
                             {
                                 //抑えていたstartタグのvalueを設定する
-                                TargetStartTag = VtmlTagList.FirstOrDefault(x => (x.EndIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.Start));
+                                TargetStartTag = VtmlTagList.FirstOrDefault(x => (x.EndIndex == tag.EndIndex) && (x.Tag == tag.Tag) && (x.Type == CTagListElement.VTML_TagType.OPEN));
                                 //自分で長さになってない開始タグを作る
                                 CopyTagList.Add(new CTagListElement(tag.Tag, TargetStartTag.Value, 0, tempTag.EndIndex));
                             }
                         }
                         break;
 
-                    case CTagListElement.VTML_TagType.Single:
+                    case CTagListElement.VTML_TagType.INSERT:
                         //Singleタグの場合
                         if (tag.InsertIndex != start_index)
                         {

@@ -145,7 +145,7 @@ namespace TS_500PC
             if (!cSetTbl.ReadSystemSetting(ref _SetTbl, "Base", "Group"))
             {
                 // DBから設定取得に失敗
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING,(int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING,ProgramBase.DEBUG_LEVEL0,
                                              string.Format("設定の読み込みに失敗しました。({0})",
                                                                                     cSetTbl.ErrorMessage));
 
@@ -168,7 +168,7 @@ namespace TS_500PC
             if (!cLineGrpTbl.ReadLineGroupTbl(ref _LineGrpTbl))
             {
                 // DBから設定取得に失敗
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING, (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0,
                                              string.Format("設定の読み込みに失敗しました。({0})",
                                                                                     cLineGrpTbl.ErrorMessage));
 
@@ -180,7 +180,7 @@ namespace TS_500PC
             if (!cLineGrpTbl.ReadGroupTbl(ref _GrpTbl))
             {
                 // DBから設定取得に失敗
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING, (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0,
                                              string.Format("設定の読み込みに失敗しました。({0})",
                                                                                     cLineGrpTbl.ErrorMessage));
 
@@ -192,7 +192,7 @@ namespace TS_500PC
             if (!cChLogic.ReadChannel(ProgramBase._stInitSelect.ActMode)) //new2014
             {
                 // DBから設定取得に失敗
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING, (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0,
                                              string.Format("設定の読み込みに失敗しました。({0})",
                                                                                     cChLogic.ErrorMessage));
 
@@ -231,9 +231,9 @@ namespace TS_500PC
         {
             //×ボタンが押された場合に終了イベントを
             //キャンセルする
-            if (m.Msg == Platform.WM_SYSCOMMAND)
+            if (m.Msg == 0x0112)
             {
-                if((m.WParam.ToInt64() & 0xFFF0) == Platform.SC_CLOSE)
+                if((m.WParam.ToInt64() & 0xFFF0) == 0xF060)
                 {
                     //Form側に伝えない。
                     if (!WriteGroupUse())
@@ -388,6 +388,12 @@ namespace TS_500PC
             {
                 int num = 0;
 
+                // Mono: Rows.Add(値) は値を入れる前に SelectionChanged を起こす
+                if (row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value == null)
+                {
+                    continue;
+                }
+
                 pos = row.Index;
                 lblLineNo.Text = string.Format("回線{0}", row.Index + 1);
                 
@@ -524,8 +530,8 @@ namespace TS_500PC
                     // 保存
                     if (!cLineGrpTbl.WriteLineGrpTbl(_LineGrpTbl, false,false))
                     {
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING,
-                                                                  (int)EventCode.INIT_SETTING,
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING,
+                                                                  ProgramBase.DEBUG_LEVEL0,
                                                      string.Format("設定の書き込みに失敗しました。({0})",
                                                                                  cLineGrpTbl.ErrorMessage));
 
@@ -581,29 +587,29 @@ namespace TS_500PC
                 _LineGrpTbl[row.Index].MessageChannelName= DefMesName;
                 _LineGrpTbl[row.Index].LineType          = 0;
                 _LineGrpTbl[row.Index].BellCount         = 1;
-                _LineGrpTbl[row.Index].DisconnectCheck   = (int)LineDisconnectType.OFF;
+                _LineGrpTbl[row.Index].DisconnectCheck   = (int)Flag.OFF;
                 //詳細設定を初期化する場合
                 if (overwflg)
                 {
                     _LineGrpTbl[row.Index].BellOnTime        = 100;
                     _LineGrpTbl[row.Index].BellOffTime       = 700;
                     _LineGrpTbl[row.Index].BellNoFixTime     = 3000;
-                    _LineGrpTbl[row.Index].DialActiveGuard   = (int)LineBellFixType.OFF;
-                    _LineGrpTbl[row.Index].ParaTel           = (int)LineParallelCheckType.ON;
+                    _LineGrpTbl[row.Index].DialActiveGuard   = (int)Flag.OFF;
+                    _LineGrpTbl[row.Index].ParaTel           = (int)Flag.ON;
                     _LineGrpTbl[row.Index].ParaTelDeley      = 1000;
                     _LineGrpTbl[row.Index].MessageDeley      = 1000;
-                    _LineGrpTbl[row.Index].BusyDetectMethod  = (int)BusyPeriodMethodType.ONE_SECOND;
+                    _LineGrpTbl[row.Index].BusyDetectMethod  = (int)DetectMethod.Detect1s;
                     _LineGrpTbl[row.Index].BusyJudgCount     = 4;
                     _LineGrpTbl[row.Index].BusyDetectFreq    = 400;
-                    _LineGrpTbl[row.Index].ReverseCheck      = (int)UseType.YES;
-                    _LineGrpTbl[row.Index].BusyToneCheck     = (int)UseType.YES;
+                    _LineGrpTbl[row.Index].ReverseCheck      = (int)Flag.ON;
+                    _LineGrpTbl[row.Index].BusyToneCheck     = (int)Flag.ON;
                 }
             }
 
             if (!cLineGrpTbl.WriteLineGrpTbl(_LineGrpTbl, true,false))
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING,
-                                                          (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING,
+                                                          ProgramBase.DEBUG_LEVEL0,
                                                  string.Format("設定の書き込みに失敗しました。({0})",
                                                                              cLineGrpTbl.ErrorMessage));
 
@@ -687,8 +693,8 @@ namespace TS_500PC
 
             if (!cLineGrpTbl.WriteLineGrpTbl(_TmpLineGrpTbl, grpupdate,false))
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING,
-                                                          (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING,
+                                                          ProgramBase.DEBUG_LEVEL0,
                                                  string.Format("設定の書き込みに失敗しました。({0})",
                                                                              cLineGrpTbl.ErrorMessage));
 
@@ -724,10 +730,10 @@ namespace TS_500PC
                 string GrpNo = string.Format("{0}", _TmpLineGrpTbl[0].GroupId);
 
                 string MesName = string.Empty;
-                if ((_TmpLineGrpTbl[0].MessageChannelId == (int)MessageChName.BOUSAI_MES_NASI) ||
-                    (_TmpLineGrpTbl[0].MessageChannelId == (int)MessageChName.SENTAKU_MES) ||
-                    (_TmpLineGrpTbl[0].MessageChannelId == (int)MessageChName.SENTAKU_ALMAX) ||
-                    (_TmpLineGrpTbl[0].MessageChannelId == (int)MessageChName.SOUSA_MES))
+                if ((_TmpLineGrpTbl[0].MessageChannelId == CDefines.NonMessageChannelId) ||
+                    (_TmpLineGrpTbl[0].MessageChannelId == CDefines.SelectMessageChannelId) ||
+                    (_TmpLineGrpTbl[0].MessageChannelId == CDefines.AlartMessageChannelId) ||
+                    (_TmpLineGrpTbl[0].MessageChannelId == CDefines.OperateMessageChannelId))
                 {
                     MesName = _TmpLineGrpTbl[0].MessageChannelName;
                 }
@@ -944,24 +950,24 @@ namespace TS_500PC
 
             foreach (T_LINEGROUP index in LineGrpTbl.OrderBy(x => x.LineId))
             {
-                if (index.UseFlag == (int)UseType.YES)
+                if (index.UseFlag == (int)Flag.ON)
                 {
                     UseFlg = "使用する";
                     GrpName = string.Format("{0, 2}：{1}", index.GroupId, index.GroupName);
 
-                    if (index.MessageChannelId == (int)MessageChName.BOUSAI_MES_NASI)
+                    if (index.MessageChannelId == CDefines.NonMessageChannelId)
                     {
                         MesName = "防災案内なし";
                     }
-                    else if (index.MessageChannelId == (int)MessageChName.SENTAKU_MES)
+                    else if (index.MessageChannelId == CDefines.SelectMessageChannelId)
                     {
                         MesName = "選択案内";
                     }
-                    else if (index.MessageChannelId == (int)MessageChName.SENTAKU_ALMAX)
+                    else if (index.MessageChannelId == CDefines.AlartMessageChannelId)
                     {
                         MesName = "選択アラーム";
                     }
-                    else if (index.MessageChannelId == (int)MessageChName.SOUSA_MES)
+                    else if (index.MessageChannelId == CDefines.OperateMessageChannelId)
                     {
                         MesName = "操作案内";
                     }
@@ -1029,7 +1035,7 @@ namespace TS_500PC
             int num = 0;
             if (cbxLine.SelectedIndex == 0)
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)UseType.NO;
+                LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)Flag.OFF;
                 if (DispUp)
                 {
                     Row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value = "使用しない";
@@ -1051,7 +1057,7 @@ namespace TS_500PC
             }
             else
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)UseType.YES;
+                LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)Flag.ON;
                 if (DispUp)
                 {
                     Row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value = "使用する";
@@ -1108,19 +1114,19 @@ namespace TS_500PC
 
             if (LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelName == "防災案内なし")
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = (int)MessageChName.BOUSAI_MES_NASI;
+                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = CDefines.NonMessageChannelId;
             }
             else if (LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelName == "選択案内")
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = (int)MessageChName.SENTAKU_MES;
+                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = CDefines.SelectMessageChannelId;
             }
             else if (LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelName == "選択アラーム")
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = (int)MessageChName.SENTAKU_ALMAX;
+                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = CDefines.AlartMessageChannelId;
             }
             else if (LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelName == "操作案内")
             {
-                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = (int)MessageChName.SOUSA_MES;
+                LineGrpTbl[LineGrpTbl.Count - 1].MessageChannelId = CDefines.OperateMessageChannelId;
             }
             else if (num >= 0)
             {
@@ -1247,7 +1253,7 @@ namespace TS_500PC
             if (!cSetTbl.WriteSystemSetting("Base","Group",temp))
             {
                 // DBへ設定書き込みに失敗
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING, (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0,
                                              string.Format("設定の書き込みに失敗しました。({0})",  //new2014
                                                                                     cSetTbl.ErrorMessage));
 
@@ -1304,8 +1310,8 @@ namespace TS_500PC
 
             if (!cLineGrpTbl.WriteLineGrpTbl(_LineGrpTbl, false,false))
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)FileNumber.INIT_SETTING,
-                                                 (int)EventCode.INIT_SETTING,
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING,
+                                                 ProgramBase.DEBUG_LEVEL0,
                                                  string.Format("設定の書き込みに失敗しました。({0})",
                                                                              cLineGrpTbl.ErrorMessage));
 
@@ -1387,13 +1393,13 @@ namespace TS_500PC
 
             switch (Time)
             {
-                case (int)Time1Type.TIME_1:
+                case (int)SetTime1.Time2_5s:
                     retValue = "2.5秒";
                     break;
-                case (int)Time1Type.TIME_2:
+                case (int)SetTime1.Time3_0s:
                     retValue = "3.0秒";
                     break;
-                case (int)Time1Type.TIME_3:
+                case (int)SetTime1.Time3_5s:
                     retValue = "3.5秒";
                     break;
                 default:
@@ -1412,10 +1418,10 @@ namespace TS_500PC
 
             switch (Time)
             {
-                case (int)Time2Type.TIME_1:
+                case (int)SetTime2_1.Time1s:
                     retValue = "1秒";
                     break;
-                case (int)Time2Type.TIME_2:
+                case (int)SetTime2_1.Time2s:
                     retValue = "2秒";
                     break;
                 //以下３秒
@@ -1435,13 +1441,13 @@ namespace TS_500PC
 
             switch (Time)
             {
-                case (int)Time3Type.TIME_1:
+                case (int)SetTime3_1.TimeNon:
                     retValue = "0秒";
                     break;
-                case (int)Time3Type.TIME_2:
+                case (int)SetTime3_1.Time1s:
                     retValue = "1秒";
                     break;
-                case (int)Time3Type.TIME_3:
+                case (int)SetTime3_1.Time2s:
                     retValue = "2秒";
                     break;
                 default:
@@ -1458,7 +1464,7 @@ namespace TS_500PC
         {
             string retValue = string.Empty;
 
-            if(Time == (int)Time4Type.TIME_1)
+            if(Time == (int)SetTime4.Time6ms)
             {
                 retValue = "6ms";
             }
@@ -1477,7 +1483,7 @@ namespace TS_500PC
         {
             string retValue = string.Empty;
 
-            if(val == (int)BusyPeriodMethodType.ONE_SECOND)
+            if(val == (int)DetectMethod.Detect1s)
             {
                 retValue = "1秒周期";
             }
@@ -1498,10 +1504,10 @@ namespace TS_500PC
 
             switch (val)
             {
-                case (int)CountType.N2:
+                case (int)JudgeCount.Count2:
                     retValue = "2回";
                     break;
-                case (int)CountType.N4:
+                case (int)JudgeCount.Count4:
                     retValue = "4回";
                     break;
                 default:
@@ -1540,10 +1546,10 @@ namespace TS_500PC
 
             switch (val)
             {
-                case (int)LineOutputLevel.STANDARD:
+                case (int)OutputLevel.Normal:
                     retValue = "標準";
                     break;
-                case (int)LineOutputLevel.LARGE:
+                case (int)OutputLevel.Max:
                     retValue = "大";
                     break;
                 default:
@@ -1561,7 +1567,7 @@ namespace TS_500PC
         {
             string retValue = string.Empty;
 
-            if (Use == (int)UseType.YES)
+            if (Use == (int)Flag.ON)
             {
                 retValue = "する";
             } 
@@ -1581,11 +1587,11 @@ namespace TS_500PC
             int retValue = 0;
             if (Use == "する")
             {
-                retValue = (int)UseType.YES;
+                retValue = (int)Flag.ON;
             }
             else
             {
-                retValue = (int)UseType.NO;
+                retValue = (int)Flag.OFF;
             }
 
             return retValue;

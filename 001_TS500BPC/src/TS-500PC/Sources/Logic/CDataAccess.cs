@@ -46,7 +46,7 @@ namespace TS_500PC.Logic
             CDbTable_Holiday DbHoliday = new CDbTable_Holiday();
             CDbTable_Year DbYear = new CDbTable_Year();
             if (isSuccess) { isSuccess = DbDayPattern.ReadDayPatternTbl(ref DayPatternTbl); }
-            if (isSuccess) { isSuccess = DbHoliday.ReadHolidayTbl(ref HolidayTbl); }
+            if (isSuccess) { isSuccess = DbHoliday.ReadHolidayTbl(out HolidayTbl); }
             if (isSuccess) { isSuccess = DbYear.ReadYearTbl(ref YearTbl); }
 
             //カレンダー作成

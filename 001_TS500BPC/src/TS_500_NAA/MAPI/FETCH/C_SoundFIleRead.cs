@@ -8,6 +8,11 @@ namespace TS_500PC.SoundLogic
     public static class CSoundFileRead 
     {
         /// <summary>
+        /// 1回に読み込む音声データの最大サイズ (再生バッファ1つ分: 8kHz 8bit モノラルの1秒)
+        /// </summary>
+        public const int WAVE_DATA_READ_MAXSIZE = 8000;
+
+        /// <summary>
         /// 録音ファイルを読み込む時に、ヘッダ情報をチェック、読み込み
         /// </summary>
         /// <param name="file"></param>

@@ -87,7 +87,7 @@ namespace SoundApp
 
             // 音声データのフォーマット情報を設定
             Player.FormatInfo.FormatId = TS_500PC.SoundLogic.CWaveHeader.FormatFlagToFormatId(Format);
-            Player.FormatInfo.ChannelNum = TS_500PC.SoundLogic.CWaveHeader.ChannelNum.Mono;
+            Player.FormatInfo.ChannelNum = TS_500PC.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
             Player.FormatInfo.Frequency = TS_500PC.SoundLogic.CWaveHeader.FormatFlagToFs(Format);
             Player.FormatInfo.BitPerSample = TS_500PC.SoundLogic.CWaveHeader.FormatFlagToBPS(Format);
 
@@ -99,7 +99,7 @@ namespace SoundApp
             Updated = false;
 
             // 防災モードの設定
-            if (Program._BosaiMode == TS_500PC.SoundLogic.CDefines.BosaiMode.Mode2 || Program._BosaiMode == TS_500PC.SoundLogic.CDefines.BosaiMode.Mode3) {
+            if (Program._BosaiMode == TS_500PC.SoundLogic.CDefines.BosaiMode.BOSAI_GUIDE || Program._BosaiMode == TS_500PC.SoundLogic.CDefines.BosaiMode.EMERGENCY_GUIDE) {
 
                 NativeWindow_form = new NativeWindowEx(this, "Form");
                 NativeWindow_dgvWord = new NativeWindowEx(this.dgvWord, "DataGridView");

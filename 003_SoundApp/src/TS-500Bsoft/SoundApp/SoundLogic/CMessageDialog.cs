@@ -160,6 +160,13 @@ namespace SoundApp.SoundLogic
 
         #region "メッセージメソッド"
 
+        #region "パラメータ無しメッセージボックス(タイトル無し)"
+        public static DialogResult ShowMessageDialog(DialogMessage message)
+        {
+            return ShowMessageDialog(message, string.Empty, string.Empty);
+        }
+        #endregion
+
         #region "パラメータ無しメッセージボックス"
         public static DialogResult ShowMessageDialog(DialogMessage message, string title)
         {
@@ -183,7 +190,7 @@ namespace SoundApp.SoundLogic
                 // 録音時間超過エラー
                 case DialogMessage.Record_MaxLengthError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "1チャネル当りの録音長を超えたため、録音を停止しました。");
 
                     return MessageBox.Show(
@@ -272,7 +279,7 @@ namespace SoundApp.SoundLogic
                 // 最大録音可能時間を超えているため分割を促す
                 case DialogMessage.VoiceCreate_MaxLengthError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "1チャネル当りの録音長を超えたため、合成音を作成できませんでした。");
 
                     return MessageBox.Show(
@@ -285,7 +292,7 @@ namespace SoundApp.SoundLogic
                 // 発音できない文章のため音声を作成できなかった
                 case DialogMessage.VoiceCreate_NoVoiceError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "発音できない文章のため、合成音を作成できませんでした。");
 
                     return MessageBox.Show(
@@ -593,7 +600,7 @@ namespace SoundApp.SoundLogic
                 // 防災案内設定の【防災案内録音方法】が「PC」でない場合
                 case DialogMessage.BosaiConnect_BosaiGuideRecordTS:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "本機能は使用できません。\r\n（防災設定の防災案内録音方法が【PC】に設定されていません。）");
 
                     return MessageBox.Show(
@@ -610,7 +617,7 @@ namespace SoundApp.SoundLogic
                 // 本体を操作中の場合
                 case DialogMessage.BosaiConnect_MachineOperating:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "本体操作中のため通信できません。");
 
                     return MessageBox.Show(
@@ -626,7 +633,7 @@ namespace SoundApp.SoundLogic
                 // 他のユーザーが操作中の場合
                 case DialogMessage.BosaiConnect_MachineOperatingLAN:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "別ユーザーが操作中のため通信できません。");
 
                     return MessageBox.Show(
@@ -642,7 +649,7 @@ namespace SoundApp.SoundLogic
                 // 本体装置が緊急案内を操作中の場合
                 case DialogMessage.BosaiConnect_EmergencyOperating:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "本体装置が緊急案内操作中のため通信できません。");
 
                     return MessageBox.Show(
@@ -658,7 +665,7 @@ namespace SoundApp.SoundLogic
                 // 設定の更新が正常終了した場合
                 case DialogMessage.BosaiConnect_OperateSuccess:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_INFORMATION,
+                        LogType.INFO,
                         0x100, 0, "設定を更新しました。(防災案内)");
 
                     return MessageBox.Show(
@@ -674,7 +681,7 @@ namespace SoundApp.SoundLogic
                 // タイムアウトした場合
                 case DialogMessage.BosaiConnect_TimeOut:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, "一定時間が経過したため、処理を中断しました。");
 
                     return MessageBox.Show(
@@ -759,7 +766,7 @@ namespace SoundApp.SoundLogic
                 // 想定外の例外発生（異常系）
                 case DialogMessage.Exception:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("例外が発生しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -775,7 +782,7 @@ namespace SoundApp.SoundLogic
                 // 起動時の初期化
                 case DialogMessage.RebootDueToConfigCorruption:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("起動エラーが発生したためアプリケーションを終了します。\r\n再度アプリケーションを起動してください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -789,7 +796,7 @@ namespace SoundApp.SoundLogic
                 // メッセージ設定読み込みエラー
                 case DialogMessage.ChannelSettingReadError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("データベースの読み込みに失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -803,7 +810,7 @@ namespace SoundApp.SoundLogic
                 // メッセージ設定書き込みエラー
                 case DialogMessage.ChannelSettingWriteError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("データベースの書き込みに失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -819,7 +826,7 @@ namespace SoundApp.SoundLogic
                 // 読み込み時結果がFalseだった場合
                 case DialogMessage.SoundDataSetError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("音声情報を読み込めませんでした。\r\nファイルが見つからないか、ファイル形式が認識できませんでした。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -833,7 +840,7 @@ namespace SoundApp.SoundLogic
                 // 再生失敗時
                 case DialogMessage.SoundPlayError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("再生に失敗しました。\r\nスピーカーの接続、再生デバイスを確認してください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -849,7 +856,7 @@ namespace SoundApp.SoundLogic
                 // 録音処理エラー
                 case DialogMessage.Record_SoundRecordError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("録音に失敗しました。\r\nマイクの接続、録音デバイスを確認してください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -863,7 +870,7 @@ namespace SoundApp.SoundLogic
                 // 録音停止処理エラー
                 case DialogMessage.Record_RecordStopError:
                     ProgramBase.WriteTextLog(
-                            LogType.LOG_ERROR,
+                            LogType.WARNING,
                             0x1000, 0, string.Format("音声ファイルの作成に失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -877,7 +884,7 @@ namespace SoundApp.SoundLogic
                 // 録音モニター処理エラー
                 case DialogMessage.Record_RecordMonitorError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("録音モニターに失敗しました。\r\nマイクの接続、録音デバイスを確認してください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -891,7 +898,7 @@ namespace SoundApp.SoundLogic
                 // 最大録音可能時間を超過しました
                 case DialogMessage.Record_MaxLengthError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, string.Format("最大録音可能時間を超えたため、録音を停止しました。\r\n（録音可能時間：{0}）", str));
 
                     return MessageBox.Show(
@@ -907,7 +914,7 @@ namespace SoundApp.SoundLogic
                 // 音声合成設定XMLファイル読み込み時エラー
                 case DialogMessage.VoiceCreate_VoiceCreateSettingReadError:
                     ProgramBase.WriteTextLog(
-    LogType.LOG_ERROR,
+    LogType.WARNING,
     0x1000, 0, string.Format("音声合成の設定読み込みに失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -921,7 +928,7 @@ namespace SoundApp.SoundLogic
                 // 音声合成設定XMLファイル保存時エラー
                 case DialogMessage.VoiceCreate_VoiceCreateSettingWriteError:
                     ProgramBase.WriteTextLog(
-    LogType.LOG_ERROR,
+    LogType.WARNING,
     0x1000, 0, string.Format("音声合成の設定書き込みに失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -935,7 +942,7 @@ namespace SoundApp.SoundLogic
                 //音声合成ライブラリ読み込み時エラー
                 case DialogMessage.VoiceCreate_HoyaLibraryReadError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("音声合成ライブラリの読み込みに失敗しました。\r\n再インストールしてください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -971,7 +978,7 @@ namespace SoundApp.SoundLogic
                 // 音声合成用ユーザ辞書ファイル読み込みエラー
                 case DialogMessage.VoiceCreate_DictionaryFileReadError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("ユーザー辞書の読み込みに失敗しました。\r\n辞書ファイルを初期化しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -995,7 +1002,7 @@ namespace SoundApp.SoundLogic
                 // 音声合成失敗時
                 case DialogMessage.VoiceCreate_VoiceCreateError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("合成音の作成に失敗しました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -1009,7 +1016,7 @@ namespace SoundApp.SoundLogic
                 // 最大録音可能時間を超えているため分割を促す
                 case DialogMessage.VoiceCreate_MaxLengthError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, string.Format("最大録音可能時間を超えているため、音声を作成できません。\r\n（録音可能時間：{0}）", str));
 
                     return MessageBox.Show(
@@ -1025,7 +1032,7 @@ namespace SoundApp.SoundLogic
                 // 文章設定ファイル読み込みエラー
                 case DialogMessage.SentenceSelect_SentenceFileReadError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_ERROR,
+                        LogType.WARNING,
                         0x1000, 0, string.Format("文章ファイルの読み込みに失敗しました。\r\n文章ファイルは初期化されました。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -1099,7 +1106,7 @@ namespace SoundApp.SoundLogic
                 // エラーコード、エラー内容を表示
                 case DialogMessage.BosaiConnect_OperateError:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, string.Format("更新に失敗した項目があります。\r\n動作状態を確認してください。\r\n{0}", str));
 
                     return MessageBox.Show(
@@ -1124,7 +1131,7 @@ namespace SoundApp.SoundLogic
                 // 発生した例外に対する処理
                 case DialogMessage.BosaiConnect_Error:
                     ProgramBase.WriteTextLog(
-                        LogType.LOG_CRITICAL,
+                        LogType.WARNING,
                         0x100, 0, str);
 
                     return MessageBox.Show(

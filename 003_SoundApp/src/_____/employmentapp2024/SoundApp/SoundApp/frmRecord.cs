@@ -43,12 +43,12 @@ namespace SoundApp
             this.SoundMenu.SelectedButton = CSoundMenu.SoundFunc.Func_Record;
 
             // フォーマット設定
-            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MonoPCM8000_16;
+            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MU_LAW8;
 
             // 再生オブジェクトを生成
             this.Player = new CSoundPlay();
             // 録音オブジェクトを生成
-            this.Recorder = new CSoundRecord(this.Format, CWaveHeader.ChannelNum.Monaural);
+            this.Recorder = new CSoundRecord(this.Format, CWaveHeader.ChannelNum.MONORAL);
 
             // 画面項目の初期化
             this.labPlayTime.Text = "  00:00";
@@ -64,8 +64,8 @@ namespace SoundApp
             this.tabChannelList.SelectedIndexChanged += new EventHandler(this.tabChannelList_SelectedIndexChanged);
 
             // 防災メニュー以外の場合はスルー
-            if (Program._BosaiMode == CDefines.BosaiMode.BosaiEdit ||
-                Program._BosaiMode == CDefines.BosaiMode.BosaiEmgEdit)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE ||
+                Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
 
                 // コントロールのウィンドウをサブクラス化する
@@ -77,7 +77,7 @@ namespace SoundApp
                 this.NativeWindow_grpTime = new NativeWindowEx(this.grpTime, "GroupBox");
 
                 // 防災案内編集モードの場合に実行させたい処理
-                if (Program._BosaiMode == CDefines.BosaiMode.BosaiEdit)
+                if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                 {
                     // チャンネル一覧No列の見出しを変更する
                     this.Text = "防災案内";
@@ -105,12 +105,12 @@ namespace SoundApp
             this.SoundMenu.SelectedButton = CSoundMenu.SoundFunc.Func_Record;
 
             // フォーマット設定
-            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MonoPCM8000_16;
+            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MU_LAW8;
 
             // 再生オブジェクトを生成
             this.Player = new CSoundPlay();
             // 録音オブジェクトを生成
-            this.Recorder = new CSoundRecord(this.Format, CWaveHeader.ChannelNum.Monaural);
+            this.Recorder = new CSoundRecord(this.Format, CWaveHeader.ChannelNum.MONORAL);
 
             // 画面項目の初期化
             this.labPlayTime.Text = "  00:00";
@@ -182,7 +182,7 @@ namespace SoundApp
             // モードにより表示を変える
             switch (Program._BosaiMode)
             {
-                case CDefines.BosaiMode.BosaiEdit:
+                case CDefines.BosaiMode.BOSAI_GUIDE:
 
                     // チャンネルラベル部分の処理
                     this.labChannel.Text = "        新規メッセージ";
@@ -207,7 +207,7 @@ namespace SoundApp
 
                     break;
 
-                case CDefines.BosaiMode.BosaiEmgEdit:
+                case CDefines.BosaiMode.EMERGENCY_GUIDE:
 
                     // チャンネルラベル部分の処理
                     this.labChannel.Text = "        緊急案内";
@@ -288,10 +288,10 @@ namespace SoundApp
             int EmgMessageId = 0;
 
             switch(Program._BosaiMode){
-                case CDefines.BosaiMode.BosaiEdit:
+                case CDefines.BosaiMode.BOSAI_GUIDE:
                     EmgMessageId = 200;
                     break;
-                case CDefines.BosaiMode.BosaiEmgEdit:
+                case CDefines.BosaiMode.EMERGENCY_GUIDE:
                     EmgMessageId = 330;
                     break;
                 default:
@@ -321,7 +321,7 @@ namespace SoundApp
 
 
                 // 録音時間をセットする
-                if (Program._BosaiMode == CDefines.BosaiMode.BosaiEdit)
+                if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                 {
                     Recorder.MaxRecordLength = CCommonLogic.GetMaxRecordLength(
                         Program._BosaiMode,
@@ -553,7 +553,7 @@ namespace SoundApp
                 }
 
                 int lengthMS = 0;
-                if (Program._BosaiMode == CDefines.BosaiMode.BosaiEdit)
+                if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                 {
                     lengthMS = CCommonLogic.GetMaxRecordTime(
                             Program._BosaiMode,
@@ -829,7 +829,7 @@ namespace SoundApp
 
 
             // 防災案内編集モードの場合の処理
-            if (Program._BosaiMode == CDefines.BosaiMode.BosaiEdit)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
             {
                 // 防災案内で200が選択されている場合の処理
                 if (SelectedChannelId == 200)

@@ -156,7 +156,7 @@ namespace SoundApp
             ((TextBox) nudPauseLong.Controls[1]).MaxLength = 5;
 
 
-            if (Program._BosaiMode == CDefines.BosaiMode.Bosai || Program._BosaiMode == CDefines.BosaiMode.Bousai)
+            if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE || Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE)
             {
                 // ウィンドウからのメッセージを監視
                 NativeWindow_form = new NativeWindowEx(this, "Form");

@@ -53,8 +53,8 @@ namespace SoundApp
             if (Program._NewSet == false)
             {
                 // 防災ロジックを選択肢に引き継ぐ
-                if ((Program._BosaiMode == CDefines.BosaiMode.HINANJO) ||
-                    (Program._BosaiMode == CDefines.BosaiMode.KUKUCHI))
+                if ((Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE) ||
+                    (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE))
                 {
                     BLogic = new CBosaiLogic();
                     // 音声合成 

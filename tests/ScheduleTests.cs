@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TS_500PC.Base;
+using TS_500PC.Control;
+using TS_500PC.Database;
+using TS_500PC.DisplayInterface;
+using TS_500PC.Entities;
+using TS_500PC.Share;
+using Xunit;
+
+namespace TS_500PC.Tests
+{
+    /// <summary>
+    /// スケジュール画面 (P8～P13): グループ選択、日課パターン、パターン編集、年間スケジュール、祝日、カレンダー
+    /// </summary>
+    public class ScheduleTests : IDisposable
+    {
+        private readonly string _DbPath = Path.Combine(Path.GetTempPath(), "schedule-" + Guid.NewGuid().ToString("N") + ".db");
+        private readonly string _OldDbPath = ProgramBase._DataBaseFilePath;
+        private readonly stInitSelect _OldInitSelect = ProgramBase._stInitSelect;
+
+        public ScheduleTests()
+        {
+            // 出荷時のテンプレート ts-500.db から新しいデータ
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ts-500.db"), _DbPath);
+            ProgramBase._DataBaseFilePath = _DbPath;
+            ProgramBase._stInitSelect.ActMode = ActionMode.TS500_Basic;
+            ProgramBase._stInitSelect.NewSet = false;
+            ProgramBase._stInitSelect.GroupUse = true;
+        }
+
+        public void Dispose()
+        {
+            ProgramBase._DataBaseFilePath = _OldDbPath;
+            ProgramBase._stInitSelect = _OldInitSelect;
+            File.Delete(_DbPath);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static void Sql(string sql)
+        {
+            var db = new CSqLite();
+            Assert.True(db.Open());
+            Assert.True(db.ExecNonQuery(sql), db.ErrorMessage);
+            db.Close(true);
+        }
+
+        /// <summary>9:00～12:00 と 13:00～17:00 に別のチャンネルを割り当てる</summary>
+        private static void RegistTwoSteps(CPatternEditLogic logic, int groupId, int patternNo, int channel1, int channel2)
+        {
+            foreach (var step in new[] { new { Start = "09:00", End = "12:00", Channel = channel1 }, new { Start = "13:00", End = "17:00", Channel = channel2 } })
+            {
+                List<DgvStepList> steps = logic.AddEmpRowToStepList(logic.GetStepListData(logic.GetDayStepInfo(groupId, patternNo), groupId, patternNo));
+                int index = steps.First(x => x.GroupId == null).StepIndex;
+                steps[index].StartTime = step.Start;
+                steps[index].EndTime = step.End;
+                steps[index].MessageChannelId = step.Channel;
+                Assert.True(logic.CheckForRegistStep(steps, index), logic.Message);
+                Assert.True(logic.RegistStep(steps, groupId, patternNo, index), logic.Message);
+            }
+        }
+
+        private static int PatternOn(List<UctCalendar> calendars, int year, int month, int day)
+        {
+            return calendars.Single(x => x.Year == year && x.Month == month && x.Day == day).PatternId;
+        }
+
+        [Fact]
+        public void P10_GroupSelectHandsTheChosenGroupOnToThePatternList()
+        {
+            Sql("UPDATE t_Group SET GroupName = '窓口' WHERE GroupId = 3");
+
+            using (var form = new frmGroupSelect())
+            {
+                form.Show();
+                Field<ComboBox>(form, "cmbGroup").SelectedValue = 3;
+                Call(form, "btnNext_Click", null, EventArgs.Empty);
+
+                Assert.Equal(3, form.SelectedGroupId);
+                Assert.Equal("窓口", form.SelectedGroupName);
+                Assert.Equal(TabForm.PATTERN_LIST, form.NextForm);
+            }
+        }
+
+        [Fact]
+        public void P8_PatternListRegistersCopiesAndDeletesDayPatterns()
+        {
+            RegistTwoSteps(new CPatternEditLogic(), 2, 1, 1, 2);
+
+            using (var form = new frmPatternList { GroupId = 2, GroupName = "窓口" })
+            {
+                form.Show();
+                Field<ComboBox>(form, "cmbPattern").SelectedValue = 1;
+                Field<ComboBox>(form, "cmbPatternName").Text = "平日";
+                Call(form, "btnRegist_Click", null, EventArgs.Empty);
+            }
+
+            var logic = new CPatternListLogic();
+            Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 1).PatternName);
+
+            // コピー: ステップと名前が写り、ステップ設定済みになる
+            logic.CopyPattern(2, 1, 4, "平日");
+            List<T_DAYSTEP> steps = logic.GetDayStepInfo(2);
+            Assert.Equal(steps.Where(x => x.PatternId == 1).Select(x => new { x.StartHour, x.MessageChannel }),
+                         steps.Where(x => x.PatternId == 4).Select(x => new { x.StartHour, x.MessageChannel }));
+            Assert.True(logic.IsSetStep(2, 4));
+
+            // 削除: 終日停止の1ステップに戻り、名前が消える
+            logic.DeletePattern(2, 4);
+            Assert.Equal(new[] { 0 }, logic.GetDayStepInfo(2).Where(x => x.PatternId == 4).Select(x => x.MessageChannel));
+            Assert.Equal("", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
+        }
+
+        [Fact]
+        public void P9_PatternEditSplitsTheDayIntoStepsOnChannels()
+        {
+            var logic = new CPatternEditLogic();
+            RegistTwoSteps(logic, 1, 1, 5, 7);
+
+            Assert.Equal(new[] { "0:0:0", "9:0:5", "12:0:0", "13:0:7", "17:0:0" },
+                logic.GetDayStepInfo(1, 1).Select(x => x.StartHour + ":" + x.StartMinute + ":" + x.MessageChannel));
+            Assert.Equal(1, logic.GetPatternInfo(1, 1).StepFlag);
+
+            // 終了時刻が開始時刻より前: 登録前のチェックで止まる
+            List<DgvStepList> steps = logic.AddEmpRowToStepList(logic.GetStepListData(logic.GetDayStepInfo(1, 1), 1, 1));
+            int index = steps.First(x => x.GroupId == null).StepIndex;
+            steps[index].StartTime = "20:00";
+            steps[index].EndTime = "19:00";
+            steps[index].MessageChannelId = 5;
+            Assert.False(logic.CheckForRegistStep(steps, index));
+            Assert.NotEmpty(logic.Message);
+        }
+
+        [Fact]
+        public void P9_ChannelEditRenamesTheMessageChannel()
+        {
+            using (var form = new frmChannelEdit())
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvChannel");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => (int)x.Cells[0].Value == 5);
+                row.Cells[1].Value = "昼休み";
+                Call(form, "btnRegist_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Contains(new CPatternEditLogic().GetMessageChannelInfo(), x => x.MessageChannelId == 5 && x.MessageChannelName == "昼休み");
+        }
+
+        [Fact]
+        public void P11_P13_YearScheduleFillsTheCalendarAndTheSixMonthViewAgrees()
+        {
+            using (var form = new frmScheduleEdit { GroupId = 1, GroupName = "代表" })
+            {
+                // 表示時に本日から15年分の稼動スケジュールを作る
+                form.Show();
+
+                // 毎週 月曜日 → パターン2
+                Field<ComboBox>(form, "cmbDayOfWeekWeekly").SelectedValue = DayOfWeekOrg.MONDAY;
+                Field<ComboBox>(form, "cmbPatternId").SelectedValue = 2;
+                var targets = (List<T_YEAR>)Call(form, "CreateYears");
+                Field<CScheduleEditLogic>(form, "_logic").AddYear(targets, Field<List<T_CALENDAR>>(form, "_holidays"));
+                Call(form, "RefreshForm");
+
+                Assert.Equal("毎週　月　曜日", Field<DataGridView>(form, "dgvYear").Rows[0].Cells[0].Value);
+            }
+
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            List<UctCalendar> calendars = new CScheduleEditLogic().GetCalendars(1, first.Year, first.Month, 6);
+            Assert.All(calendars, x => Assert.Equal(x.Week == 2 && x.HolidayFlag == 0 ? 2 : 0, x.PatternId));
+
+            using (var form = new frmCalendarList { GroupId = 1, SystemFirstDate = first, CalendarBaseDate = first })
+            {
+                form.Show();
+                DataTable upper = Field<CMultiCalendar>(form, "uctMultiCalendarUpper").DataSource;
+                DataTable lower = Field<CMultiCalendar>(form, "uctMultiCalendarLower").DataSource;
+                Assert.Equal(calendars.Select(x => x.PatternId),
+                             upper.Rows.Cast<DataRow>().Concat(lower.Rows.Cast<DataRow>()).Select(x => (int)x["PatternId"]));
+            }
+        }
+
+        [Fact]
+        public void P12_HolidayEditKeepsTheSubstituteFlagAndTheDefaultSet()
+        {
+            var logic = new CHolidayEditLogic();
+            using (var form = new frmHolidayEdit())
+            {
+                form.Show();
+                Field<CheckBox>(form, "chkUseCompensationDayOff").Checked = false;
+            }
+            Assert.False(logic.GetCompensationDayOff());
+
+            // 文化の日を名前変更して初期値として保存し、工場出荷時に戻してから初期値を読む
+            var culture = new T_HOLIDAY { Category = (int)HolidayCategory.SETTING, Month = 11, Day = 3, Name = "文化の日" };
+            logic.UpdateHoliday(culture, new T_HOLIDAY { Category = (int)HolidayCategory.SETTING, Month = 11, Day = 3, Name = "創立記念日" });
+            logic.CopyTo(HolidayCategory.SETTING, HolidayCategory.DEFAULT);
+            logic.CopyFromFact(HolidayCategory.INITIAL, HolidayCategory.SETTING);
+            Assert.Contains(logic.GetDisplayHolidays(HolidayCategory.SETTING), x => x.Month == 11 && x.Day == 3 && x.DisplayHolidayName == "文化の日");
+            logic.CopyTo(HolidayCategory.DEFAULT, HolidayCategory.SETTING);
+            Assert.Contains(logic.GetDisplayHolidays(HolidayCategory.SETTING), x => x.Month == 11 && x.Day == 3 && x.DisplayHolidayName == "創立記念日");
+        }
+
+        [Fact]
+        public void CalendarRules_WeeklyMonthlyHolidaySpecificDateAndSubstituteHoliday()
+        {
+            var logic = new CScheduleEditLogic();
+            var baseDate = new DateTime(2025, 1, 1);
+            List<T_CALENDAR> holidays = logic.GetHolidays(baseDate, baseDate.AddYears(Const.REGISTRABLE_YEAR_COUNT));
+            Func<Priority, int, int, int, int, int, int, T_YEAR> year = (priority, y, m, d, weekNum, week, patternId) => new T_YEAR
+            {
+                GroupId = 1, ScheduleType = (int)ScheduleType.Work, Priority = (int)priority,
+                Year = y, Month = m, Day = d, WeekNum = weekNum, Week = week, PatternId = patternId, Comment = ""
+            };
+            logic.AddYear(new List<T_YEAR>
+            {
+                year(Priority.SCHEDULE_WEEKLY, 0, 0, 0, 0, (int)DayOfWeekOrg.MONDAY, 1),
+                year(Priority.SCHEDULE_MONTHLY, 0, 0, 0, 2, (int)DayOfWeekOrg.WEDNESDAY, 2),
+                year(Priority.HOLIDAY, 0, 0, 0, 0, 0, 3),
+                year(Priority.SPECIFIC_DATE_ONE_DAY, 2025, 2, 11, 0, 0, 4),
+            }, holidays);
+            logic.CreateCalendars(1, baseDate, holidays);
+
+            List<UctCalendar> calendars = logic.GetCalendars(1, 2025, 1, 2);
+            Assert.Equal(1, PatternOn(calendars, 2025, 1, 6));    // 月曜日
+            Assert.Equal(0, PatternOn(calendars, 2025, 1, 7));    // 割当なしは停止
+            Assert.Equal(2, PatternOn(calendars, 2025, 1, 8));    // 第2水曜日
+            Assert.Equal(0, PatternOn(calendars, 2025, 1, 15));   // 第3水曜日
+            Assert.Equal(3, PatternOn(calendars, 2025, 1, 13));   // 成人の日(第2月曜日)は祝日が曜日より優先
+            Assert.Equal(4, PatternOn(calendars, 2025, 2, 11));   // 建国記念の日でも日付指定が優先
+            Assert.Equal(3, PatternOn(calendars, 2025, 2, 24));   // 天皇誕生日(日曜日)の振替休日
+            Assert.Equal(1, calendars.Single(x => x.Month == 2 && x.Day == 24).HolidayFlag);
+        }
+    }
+}
