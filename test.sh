@@ -6,10 +6,10 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
 fi
-# テンプレート ts-500.db はビルド時に sqlite3 で作る
-if ! command -v sqlite3 >/dev/null; then
+# テンプレート ts-500.db はビルド時に sqlite3 で作る。ts-500.db のパスワードは SQLCipher (libsqlcipher0)
+if ! command -v sqlite3 >/dev/null || ! ldconfig -p | grep -q libsqlcipher.so.0; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq sqlite3 >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq sqlite3 libsqlcipher0 >/dev/null
 fi
 # 本体装置スタンドイン (stubs/unit) の FTP は Debian の python3-pyftpdlib
 if ! /usr/bin/python3 -c "import pyftpdlib" 2>/dev/null; then

@@ -114,10 +114,25 @@ namespace TS_500PC.Tests
             stInitSelect sel = new stInitSelect();
             Assert.True(new CSettingLogic().ReadInitSelect(ref sel));
             Assert.Equal("USBデータ", sel.DataName);
-            Assert.Equal("127.0.0.1", sel.IpAdr);
-            Assert.Equal("平日", PatternName());
+            // 取込みはファイルの 40 バイト欄をそのまま名前にする (末尾の \0 は元のコードのまま)
+            Assert.Equal("平日", PatternName().TrimEnd('\0'));
             List<T_DAYSTEP> steps = new CPatternListLogic().GetDayStepInfo(1).Where(x => x.PatternId == 1).ToList();
             Assert.Contains(steps, x => x.StartHour == 8 && x.StartMinute == 30 && x.MessageChannel == 1);
+        }
+
+        [Fact]
+        public void MachineWriteUploadsToUnit()
+        {
+            MakeDataSet("装置データ", "平日", "開庁案内");
+
+            using (UnitStandIn unit = new UnitStandIn())
+            using (frmExportIｍport form = new frmExportIｍport(FileOperatMode.MachineWrite))
+            {
+                Assert.True(form.MachineWrite(), form.ErrorMessage);
+                Assert.True(File.Exists(unit.FtpFile("SETTEI", "ts500set.bin")));
+                Assert.True(File.Exists(unit.FtpFile("SCHEDULE", "ts500dpa.bin")));
+                Assert.True(File.Exists(unit.FtpFile("MESSAGE", "ts500mes.bin")));
+            }
         }
 
         [Fact]

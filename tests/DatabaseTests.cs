@@ -26,6 +26,9 @@ namespace TS_500PC.Tests
             string path = Path.GetFullPath(ProgramBase._DataBaseFilePath);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.Copy(Template, path, true);
+            // frmInitialSelect.InitSetDb と同じくコピー直後にパスワードを付ける
+            CSqLite db = new CSqLite();
+            Assert.True(db.SqlitePassSet(), db.ErrorMessage);
         }
     }
 
@@ -103,6 +106,26 @@ namespace TS_500PC.Tests
             Assert.True(table.ReadHolidayTbl(out after));
             Assert.Equal(before.Count, after.Count);
             Assert.DoesNotContain(after, x => x.Month == 6 && x.Day == 1);
+        }
+
+        [Fact]
+        public void CopiedDatabaseNeedsPassword()
+        {
+            // パスワードなしでは読めない (テンプレートは読める)
+            using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.GetFullPath(ProgramBase._DataBaseFilePath)))
+            {
+                conn.Open();
+                System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT COUNT(*) FROM t_Setting";
+                Assert.Throws<System.Data.SQLite.SQLiteException>(() => cmd.ExecuteScalar());
+            }
+            using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + TemplateDb.Template))
+            {
+                conn.Open();
+                System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT COUNT(*) FROM t_Setting";
+                Assert.True(Convert.ToInt32(cmd.ExecuteScalar()) > 0);
+            }
         }
 
         [Fact]

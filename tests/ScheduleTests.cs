@@ -24,11 +24,27 @@ namespace TS_500PC.Tests
         private readonly string _OldDbPath = ProgramBase._DataBaseFilePath;
         private readonly stInitSelect _OldInitSelect = ProgramBase._stInitSelect;
 
+        /// <summary>表示されたメッセージボックスの文言 (「はい」で閉じる)</summary>
+        private readonly List<string> _Messages = new List<string>();
+        private readonly Timer _MessageCloser = new Timer { Interval = 100 };
+
         public ScheduleTests()
         {
+            _MessageCloser.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    _Messages.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box))));
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            _MessageCloser.Start();
+
             // 出荷時のテンプレート ts-500.db から新しいデータ
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ts-500.db"), _DbPath);
             ProgramBase._DataBaseFilePath = _DbPath;
+            Assert.True(new TS_500PC.Database.CSqLite().SqlitePassSet());   // コピー直後のパスワード付与 (InitSetDb と同じ)
             ProgramBase._stInitSelect.ActMode = ActionMode.TS500_Basic;
             ProgramBase._stInitSelect.NewSet = false;
             ProgramBase._stInitSelect.GroupUse = true;
@@ -36,6 +52,7 @@ namespace TS_500PC.Tests
 
         public void Dispose()
         {
+            _MessageCloser.Dispose();
             ProgramBase._DataBaseFilePath = _OldDbPath;
             ProgramBase._stInitSelect = _OldInitSelect;
             File.Delete(_DbPath);
@@ -94,6 +111,7 @@ namespace TS_500PC.Tests
                 Assert.Equal("窓口", form.SelectedGroupName);
                 Assert.Equal(TabForm.PATTERN_LIST, form.NextForm);
             }
+            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
         }
 
         [Fact]
@@ -108,6 +126,7 @@ namespace TS_500PC.Tests
                 Field<ComboBox>(form, "cmbPatternName").Text = "平日";
                 Call(form, "btnRegist_Click", null, EventArgs.Empty);
             }
+            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
 
             var logic = new CPatternListLogic();
             Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 1).PatternName);
@@ -157,6 +176,7 @@ namespace TS_500PC.Tests
                 Call(form, "btnRegist_Click", null, EventArgs.Empty);
             }
 
+            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
             Assert.Contains(new CPatternEditLogic().GetMessageChannelInfo(), x => x.MessageChannelId == 5 && x.MessageChannelName == "昼休み");
         }
 
@@ -190,6 +210,7 @@ namespace TS_500PC.Tests
                 Assert.Equal(calendars.Select(x => x.PatternId),
                              upper.Rows.Cast<DataRow>().Concat(lower.Rows.Cast<DataRow>()).Select(x => (int)x["PatternId"]));
             }
+            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
         }
 
         [Fact]
@@ -201,6 +222,7 @@ namespace TS_500PC.Tests
                 form.Show();
                 Field<CheckBox>(form, "chkUseCompensationDayOff").Checked = false;
             }
+            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
             Assert.False(logic.GetCompensationDayOff());
 
             // 文化の日を名前変更して初期値として保存し、工場出荷時に戻してから初期値を読む

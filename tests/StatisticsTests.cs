@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using OfficeOpenXml;
+using TS_500PC.Base;
 using TS_500PC.Entities;
 using TS_500PC.Logic;
 using Xunit;
@@ -89,35 +90,30 @@ namespace TS_500PC.Tests
         }
 
         /// <summary>
-        /// MAG 側 (CIpcServer) と TS-500BPC 側 (CIpcClicent) を別々の AppDomain に置く (別プロセスと同じくチャネルが一つずつ)
+        /// TS-500BPC 側 (CIpcClicent) は別の AppDomain に置く (別プロセスと同じく、チャネルはドメインに一つずつ)
         /// </summary>
-        public class IpcHost : MarshalByRefObject
+        public class IpcClient : MarshalByRefObject
         {
-            private CIpcServer _Server;
-            public void StartServer() { _Server = new CIpcServer(); }
-            public bool ServerRegUpB { get { return _Server.RemoteObject.RegUpB; } }
-            public void ClientSetRegUpB() { new CIpcClicent().RemoteObject.RegUpB = true; }
+            public void SetRegUpB() { new CIpcClicent().RemoteObject.RegUpB = true; }
         }
 
         [Fact]
         public void RegUpBSetByTheClientReachesTheServer()
         {
-            AppDomain mag = AppDomain.CreateDomain("mag", null, AppDomain.CurrentDomain.SetupInformation);
+            // MAG 側: frmMain が作る CIpcServer
+            Assert.NotNull(MagTests.Form);
+            CIpcServer server = ProgramBase._IpcSrv;
             AppDomain bpc = AppDomain.CreateDomain("bpc", null, AppDomain.CurrentDomain.SetupInformation);
-            var server = (IpcHost)mag.CreateInstanceAndUnwrap(typeof(IpcHost).Assembly.FullName, typeof(IpcHost).FullName);
-            var client = (IpcHost)bpc.CreateInstanceAndUnwrap(typeof(IpcHost).Assembly.FullName, typeof(IpcHost).FullName);
-
             try
             {
-                server.StartServer();
-                Assert.False(server.ServerRegUpB);
-                client.ClientSetRegUpB();
-                Assert.True(server.ServerRegUpB);
+                Assert.False(server.RemoteObject.RegUpB);
+                ((IpcClient)bpc.CreateInstanceAndUnwrap(typeof(IpcClient).Assembly.FullName, typeof(IpcClient).FullName)).SetRegUpB();
+                Assert.True(server.RemoteObject.RegUpB);
             }
             finally
             {
+                server.RemoteObject.RegUpB = false;
                 AppDomain.Unload(bpc);
-                AppDomain.Unload(mag);
             }
         }
     }

@@ -172,7 +172,7 @@ INSERT INTO "t_Setting" ("Section", "KeyName", "KeyValue", "DefaultValue") VALUE
     ('BaseBF', 'BousaiRecMethod', '0', '0'),
     ('BaseBF', 'TimeStampUse', '0', '0'),
     ('BaseBF', 'PauseTime', '10', '10'),
-    ('BaseBF', 'SelectSignalDigits', '1', '1'),
+    ('BaseBF', 'SelectSignalDigits', '2', '2'),
     ('BaseBF', 'RecCount', '6', '6'),
     ('BaseBF', 'RecStart', '0', '0'),
     ('BaseBF', 'SelectDisableStartTime', '0', '0'),

@@ -151,7 +151,7 @@ namespace TS_500PC
             }
             catch (Exception ex)
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
                 MessageBox.Show("本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             _TcpSending = false;
@@ -353,18 +353,18 @@ namespace TS_500PC
                     if (!(_TcpLogic.TcpStatus()))
                     {
                         _TcpError = true;
-                        ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, "本体装置との通信にタイムアウトしました。");
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, "本体装置との通信にタイムアウトしました。");
                         MessageBox.Show("本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
-                        ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("繰上げ応答のセットに失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("繰上げ応答のセットに失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                         MessageBox.Show(CTcpLogic.ConvCodeToStr("繰上げ応答のセットに失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
                     }
                 }
                 if (_Result)
                 {
-                    ProgramBase.WriteTextLog(LogType.INFO, LogKind.EVENT, 0, "繰上げ応答のセットに成功しました。");
+                    ProgramBase.WriteTextLog(LogType.INFO, ProgramBase.LOG_CODE_INFO, 0, "繰上げ応答のセットに成功しました。");
                     MessageBox.Show("繰上げ応答のセットに成功しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 return;
@@ -372,7 +372,7 @@ namespace TS_500PC
             catch (Exception ex)
             {
                 _TcpSending = false;
-                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
                 MessageBox.Show("本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -444,7 +444,7 @@ namespace TS_500PC
                     if (!_TcpLogic.Connect())
                     {
                         _Result = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との接続に失敗しました。({0})", _TcpLogic.ErrorMessage));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との接続に失敗しました。({0})", _TcpLogic.ErrorMessage));
                         this.Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, "本体装置との接続に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -460,7 +460,7 @@ namespace TS_500PC
                 if (_Result == false)
                 {
                     _Result = false;
-                    ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。（装置時刻取得）({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。（装置時刻取得）({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                     this.Invoke(new Action(() =>
                     {
                         MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
@@ -478,7 +478,7 @@ namespace TS_500PC
                     if (_Result == false)
                     {
                         _Result = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                         this.Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
@@ -498,7 +498,7 @@ namespace TS_500PC
                     if (_Result == false)
                     {
                         _Result = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。（装置応答状態取得）({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。（装置応答状態取得）({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                         this.Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
@@ -550,7 +550,7 @@ namespace TS_500PC
                         if (_Result == false)
                         {
                             _Result = false;
-                            ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。{0}", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                            ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。{0}", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                             this.Invoke(new Action(() =>
                             {
                                 MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
@@ -567,7 +567,7 @@ namespace TS_500PC
                             if (_Result == false)
                             {
                                 _Result = false;
-                                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との通信に失敗しました。（ファイル転送）({0})", maintenanceFtp.ErrorMessage));
+                                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。（ファイル転送）({0})", maintenanceFtp.ErrorMessage));
                                 this.Invoke(new Action(() =>
                                 {
                                     MessageBox.Show(this, "本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -581,7 +581,7 @@ namespace TS_500PC
                         if ((_Result == true) && (maintenanceFtp.FtpDownloadMesSet(setFolderPath) == false))
                         {
                             _Result = false;
-                            ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との通信に失敗しました。（ファイル転送）({0})", maintenanceFtp.ErrorMessage));
+                            ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。（ファイル転送）({0})", maintenanceFtp.ErrorMessage));
                             this.Invoke(new Action(() =>
                             {
                                 MessageBox.Show(this, "本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -599,7 +599,7 @@ namespace TS_500PC
                             if (_Result == false)
                             {
                                 _Result = false;
-                                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。{0}", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。{0}", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                                 this.Invoke(new Action(() =>
                                 {
                                     MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, CTcpLogic.ConvCodeToIcon(_TcpLogic.ErrorCode));
@@ -617,7 +617,7 @@ namespace TS_500PC
                             _Result = DataAccess.InitSetImport(setFolderPath, false, ref stSel, ref _LineGrpTbl, ref _GroupList, true, false);
                             if (_Result == false)
                             {
-                                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("設定の読み込みに失敗しました。（初期設定）({0})", DataAccess.ErrorMessage));
+                                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("設定の読み込みに失敗しました。（初期設定）({0})", DataAccess.ErrorMessage));
                                 this.Invoke(new Action(() =>
                                 {
                                     MessageBox.Show(this, "設定の読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -651,7 +651,7 @@ namespace TS_500PC
                             _Result = DataAccess.ScheduleSetImport(setFolderPath, false, ref _CalendarList, ref _DayStepList, ref _DayPatternList, ref HolidayList, ref YearScheduleList, true);
                             if (_Result == false)
                             {
-                                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("設定の読み込みに失敗しました。（スケジュール設定）({0})", DataAccess.ErrorMessage));
+                                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("設定の読み込みに失敗しました。（スケジュール設定）({0})", DataAccess.ErrorMessage));
                                 this.Invoke(new Action(() =>
                                 {
                                     MessageBox.Show(this, "設定の読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -667,7 +667,7 @@ namespace TS_500PC
                             _Result = DataAccess.MessageSetImport(setFolderPath, ExportMessageList, 0, false, ref _MessageList, true, true, true);
                             if (_Result == false)
                             {
-                                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("設定の読み込みに失敗しました。（メッセージ設定）({0})", DataAccess.ErrorMessage));
+                                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("設定の読み込みに失敗しました。（メッセージ設定）({0})", DataAccess.ErrorMessage));
                                 this.Invoke(new Action(() =>
                                 {
                                     MessageBox.Show(this, "設定の読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -690,7 +690,7 @@ namespace TS_500PC
             {
                 _Result = false;
                 _TcpSending = false;
-                ProgramBase.WriteTextLog(LogType.WARNING, LogKind.OVERALL, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
                 this.Invoke(new Action(() =>
                 {
                     MessageBox.Show(this, "本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);

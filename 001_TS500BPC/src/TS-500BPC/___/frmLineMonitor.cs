@@ -61,7 +61,7 @@ namespace TS_500PC
 
                 if (!_TcpLogic.Connect())
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)ErrorCode.E_SERVERCONNECT, 0, "本体装置との接続に失敗しました。");
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, "本体装置との接続に失敗しました。");
                     MessageBox.Show("本体装置との接続に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bRtn = false;
                     return;
@@ -98,7 +98,7 @@ namespace TS_500PC
             catch(Exception ex)
             {
                 bRtn = false;
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)ErrorCode.E_SERVERCONNECT, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。({0})", ex.Message));
                 MessageBox.Show("本体装置との通信に失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -405,7 +405,7 @@ namespace TS_500PC
                     if (!_frmClose)
                     {
                         bRtn = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)ErrorCode.E_SERVERCONNECT, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                         Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK,
@@ -494,7 +494,7 @@ namespace TS_500PC
                     if (!_frmClose)
                     {
                         bRtn = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)ErrorCode.E_SERVERCONNECT, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
                         Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, CTcpLogic.ConvCodeToStr("本体装置との通信に失敗しました。", _TcpLogic.ErrorCode, false), "TS-500Bデータ入力ソフト", MessageBoxButtons.OK,

@@ -28,6 +28,8 @@ namespace TS_500PC.Database
         #region 定数
         /// <summary> テンプレートデータベースファイル名 (実行ファイルと同じフォルダ) </summary>
         private const string MASTER_DB_FILE = "ts-500.db";
+        /// <summary> ts-500.db のパスワード (SqlitePassSet で付与、Open で使用) </summary>
+        private const string DB_PASSWORD = "TS-500BPC";
         #endregion
 
         #region メンバー変数
@@ -70,7 +72,7 @@ namespace TS_500PC.Database
         /// <returns>true:成功,false:失敗</returns>
         public bool Open()
         {
-            return Open(ProgramBase._DataBaseFilePath);
+            return Open(ProgramBase._DataBaseFilePath, DB_PASSWORD);
         }
 
         /// <summary>
@@ -79,13 +81,13 @@ namespace TS_500PC.Database
         /// <returns>true:成功,false:失敗</returns>
         public bool OpenMaster()
         {
-            return Open(Path.Combine(Application.StartupPath, MASTER_DB_FILE));
+            return Open(Path.Combine(Application.StartupPath, MASTER_DB_FILE), null);
         }
 
         /// <summary>
         /// 指定ファイルのオープン (ファイルが無ければ失敗)
         /// </summary>
-        private bool Open(string path)
+        private bool Open(string path, string password)
         {
             _ErrorMessage = string.Empty;
             try
@@ -98,6 +100,10 @@ namespace TS_500PC.Database
                 SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
                 builder.DataSource = Path.GetFullPath(path);
                 builder.FailIfMissing = true;
+                if (password != null)
+                {
+                    builder.Password = password;
+                }
 
                 _Conn = new SQLiteConnection(builder.ToString());
                 _Conn.Open();
@@ -253,13 +259,46 @@ namespace TS_500PC.Database
         /// <returns>true:成功,false:失敗</returns>
         public bool SqlitePassSet()
         {
-            // このプロバイダ (System.Data.SQLite 2.0.4 + e_sqlite3) には暗号化機能が無いため、
-            // パスワードは付与できない (README 参照)。データベースが開けることだけを確認する。
-            if (!Open())
+            string path = Path.GetFullPath(ProgramBase._DataBaseFilePath);
+            string work = path + ".enc";
+
+            _ErrorMessage = string.Empty;
+            try
             {
+                if (!File.Exists(path))
+                {
+                    _ErrorMessage = "データベースファイルがありません。" + path;
+                    return false;
+                }
+                if (File.Exists(work))
+                {
+                    File.Delete(work);
+                }
+
+                // SQLCipher: パスワードなしのファイルを開き、パスワード付きの新しいファイルへ書き出してから置き換える
+                SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
+                builder.DataSource = path;
+                using (SQLiteConnection conn = new SQLiteConnection(builder.ToString()))
+                {
+                    conn.Open();
+                    using (SQLiteCommand cmd = conn.CreateCommand())
+                    {
+                        cmd.CommandText = string.Format("ATTACH DATABASE '{0}' AS encrypted KEY '{1}'", work.Replace("'", "''"), DB_PASSWORD);
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "SELECT sqlcipher_export('encrypted')";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "DETACH DATABASE encrypted";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                File.Copy(work, path, true);
+                File.Delete(work);
+            }
+            catch (Exception ex)
+            {
+                _ErrorMessage = ex.Message;
                 return false;
             }
-            Close(true);
 
             return true;
         }

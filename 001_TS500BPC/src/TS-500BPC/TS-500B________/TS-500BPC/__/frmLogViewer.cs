@@ -140,7 +140,7 @@ namespace TS_500PC
             }
             catch (Exception ex)
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログデータの読み込みに失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログデータの読み込みに失敗しました。({0})", ex.Message));
                 MessageBox.Show("ログデータの読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -204,7 +204,7 @@ namespace TS_500PC
                     ReadLogFileErr();
                     if (dataAccess.ErrorMessage.IndexOf("同一モデルのファイルを使用してください。") >= 0)
                     {
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, dataAccess.ErrorMessage);
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, dataAccess.ErrorMessage);
                         Invoke(new Action(() =>
                         {
                             MessageBox.Show(this, "同一モデルのファイルを使用してください。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -212,7 +212,7 @@ namespace TS_500PC
                     }
                     else
                     {
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", dataAccess.ErrorMessage));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", dataAccess.ErrorMessage));
                         MessageBox.Show("ログファイルの読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
@@ -236,7 +236,7 @@ namespace TS_500PC
             }
             catch (Exception ex)
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", ex.Message));
                 MessageBox.Show("ログファイルの読み込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -335,7 +335,7 @@ namespace TS_500PC
                     // ログファイル出力
                     if (!dataAccess.WriteLogFile(OutFileName, dgvLogList, _LogDataTbl, cbxSaveDisp.Checked))
                     {
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの書き込みに失敗しました。({0})", dataAccess.ErrorMessage));
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの書き込みに失敗しました。({0})", dataAccess.ErrorMessage));
                         MessageBox.Show("ログファイルの書き込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -345,13 +345,13 @@ namespace TS_500PC
                     Settings.Default.LogFileOutPathHistory = info.FullName;
                     Settings.Default.Save();
 
-                    ProgramBase.WriteTextLog(LogType.INFO, (int)MessageCode.A, 0, "ログファイルを出力しました。");
+                    ProgramBase.WriteTextLog(LogType.INFO, ProgramBase.LOG_CODE_INFO, 0, "ログファイルを出力しました。");
                     MessageBox.Show("ログファイルを出力しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex)
             {
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの書き込みに失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの書き込みに失敗しました。({0})", ex.Message));
                 MessageBox.Show("ログファイルの書き込みに失敗しました。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -529,7 +529,7 @@ namespace TS_500PC
                 //---------------------
                 if (!_TcpLogic.Connect())
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("本体装置との接続に失敗しました。({0})", _TcpLogic.ErrorMessage));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との接続に失敗しました。({0})", _TcpLogic.ErrorMessage));
 
                     Invoke(new Action(() =>
                     {
@@ -557,7 +557,7 @@ namespace TS_500PC
                     if (ProgramBase.GetMachineStatus((MachineStatus)StatusValue, ref ErrMes, false) != DialogResult.OK)
                     {
                         _LogResult = false;
-                        ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, ErrMes);
+                        ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, ErrMes);
 
                         Invoke(new Action(() =>
                         {
@@ -571,7 +571,7 @@ namespace TS_500PC
                 {
                     // 機械状態取得Ⅲに失敗した場合
                     _LogResult = false;
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
 
                     Invoke(new Action(() =>
                     {
@@ -590,7 +590,7 @@ namespace TS_500PC
 
                 if (!_TcpLogic.MachineStartCommand(LogFileMakeKind, true))
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
 
                     Invoke(new Action(() =>
                     {
@@ -606,7 +606,7 @@ namespace TS_500PC
                 //---------------------
                 if (!_FtpLogic.FtpLogDownload(_OutFileName))
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("本体装置との通信に失敗しました。({0})", _FtpLogic.ErrorMessage));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("本体装置との通信に失敗しました。({0})", _FtpLogic.ErrorMessage));
 
                     Invoke(new Action(() =>
                     {
@@ -622,7 +622,7 @@ namespace TS_500PC
                 //---------------------
                 if (!_TcpLogic.MachineDlEndCmd(true))
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, CTcpLogic.ConvCodeToStr(string.Format("本体装置との通信に失敗しました。({0})", _TcpLogic.ErrorMessage), _TcpLogic.ErrorCode, true));
 
                     Invoke(new Action(() =>
                     {
@@ -638,7 +638,7 @@ namespace TS_500PC
                 // ログファイル読込
                 if (!dataAccess.ReadLogFile(_OutFileName, ref _LogDataTbl, false))
                 {
-                    ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", dataAccess.ErrorMessage));
+                    ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", dataAccess.ErrorMessage));
 
                     Invoke(new Action(() =>
                     {
@@ -651,7 +651,7 @@ namespace TS_500PC
             catch (Exception ex)
             {
                 _LogResult = false;
-                ProgramBase.WriteTextLog(LogType.WARNING, (int)MessageCode.B, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", ex.Message));
+                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, 0, string.Format("ログファイルの読み込みに失敗しました。({0})", ex.Message));
 
                 Invoke(new Action(() =>
                 {

@@ -810,6 +810,74 @@ namespace TS_500PC
         #endregion
 
         #region メソッド
+        /// <summary>
+        /// 自動集計（MAGからの起動時）：装置からの手動集計と同じ手順で定時集計を自動集計の保存先へ書き込む（画面・確認なし、結果はログ）
+        /// </summary>
+        /// <returns>true:集計ファイル作成 false:失敗</returns>
+        public static bool AutoDownload()
+        {
+            string syuworkpath = string.Format(@"{0}\{1}", ProgramBase._FtpWorkPath, "TS-500_TAK");
+            string sStatus = string.Empty;
+            byte[] bBuff = new byte[256];
+            CTcpLogic objTCP = new CTcpLogic(ProgramBase._stInitSelect.IpAdr, ProgramBase._stInitSelect.Port, 3000);
+            CFtpLogic objFtp = new CFtpLogic(CCryptography.DecryptBytes(new byte[16]), CCryptography.DecryptBytes(new byte[16]));
+            CDataAccess objDataAcc = new CDataAccess();
+            stInitSelect stInitSelect = new stInitSelect();
+            List<T_LINEGROUP> lstLINEGROUP = new List<T_LINEGROUP>();
+            List<T_GROUP> lstGROUP = new List<T_GROUP>();
+            List<CStatisticDownloadData.CALL_HIS_RECORD_INFO> lstRecord = new List<CStatisticDownloadData.CALL_HIS_RECORD_INFO>();
+
+            try
+            {
+                //通信開始・稼働状態確認・集計開始（定時集計）
+                if (objTCP.Connect() == false
+                    || objTCP.GetMachineStatusCommand(ref bBuff, false) == false
+                    || ProgramBase.GetMachineStatus((MachineStatus)BitConverter.ToInt32(bBuff, 56), ref sStatus, false) != DialogResult.OK
+                    || objTCP.MachineStartCommand(new byte[] { 0x08 | 0x01, 0x00 }, true) == false)
+                {
+                    ProgramBase.WriteTextLog(LogType.WARNING, 0x0100, 0, CTcpLogic.ConvCodeToStr(string.Format("自動集計：本体装置との通信に失敗しました。({0}{1})", objTCP.ErrorMessage, sStatus), objTCP.ErrorCode, true));
+                    return false;
+                }
+
+                //集計ファイル・設定ファイルの転送と読み込み
+                if (objFtp.FtpSyuDownload(syuworkpath) == false
+                    || objTCP.MachineDlEndCmd(true) == false
+                    || objFtp.FtpSetDownload(syuworkpath, new List<stExportMes>(), true, true, false) == false
+                    || objDataAcc.InitSetImport(syuworkpath, false, ref stInitSelect, ref lstLINEGROUP, ref lstGROUP, true, false) == false
+                    || objDataAcc.ReadStatisticDataFile(string.Format(@"{0}\{1}\{2}", syuworkpath, "SYUKEI", "ts500syu.bin"), ref lstRecord) == false)
+                {
+                    ProgramBase.WriteTextLog(LogType.WARNING, 0x0100, 0, string.Format("自動集計：集計データの取得に失敗しました。({0}{1}{2})", objTCP.ErrorMessage, objFtp.ErrorMessage, objDataAcc.ErrorMessage));
+                    return false;
+                }
+
+                //Excel書き込み
+                CStatisticDownloadLogic objStatLogic = new CStatisticDownloadLogic(Properties.Settings.Default.AutoDownloadFilePathHistory.TrimEnd('\\'), lstGROUP, lstRecord);
+                foreach (CStatisticDownloadData.RECORD_TYPE type in new[] { CStatisticDownloadData.RECORD_TYPE.HOUR, CStatisticDownloadData.RECORD_TYPE.DAY, CStatisticDownloadData.RECORD_TYPE.WEEK, CStatisticDownloadData.RECORD_TYPE.MONTH })
+                {
+                    CStatisticDownloadLogic.ERROR_CODE enErrCode = objStatLogic.WriteStatisticDataToExcel(type, stInitSelect.GroupUse);
+                    if (enErrCode == CStatisticDownloadLogic.ERROR_CODE.CAN_NOT_OPEN || enErrCode == CStatisticDownloadLogic.ERROR_CODE.WRITE_ERROR)
+                    {
+                        ProgramBase.WriteTextLog(LogType.WARNING, 0x0100, 0, string.Format("自動集計：集計ファイルの書き込みに失敗しました。({0})", objStatLogic.ErrorMessage));
+                        return false;
+                    }
+                }
+
+                ProgramBase.WriteTextLog(LogType.INFO, 0x0001, 0, "自動集計：集計ファイルを作成しました。");
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ProgramBase.WriteTextLog(LogType.WARNING, 0x0100, 0, string.Format("自動集計：集計ファイルの作成に失敗しました。({0})", ex.Message));
+                return false;
+            }
+            finally
+            {
+                if (objTCP.TcpStatus() == true)
+                {
+                    objTCP.DisConnect();
+                }
+            }
+        }
         #endregion
     }
 }
