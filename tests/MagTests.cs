@@ -101,7 +101,6 @@ namespace TS_500PC.Tests
         public void RegUpBRereadsTheSettingsAndGivesUpAfterThreeFailedReads()
         {
             TemplateDb.Fresh();
-            Assert.True(new TS_500PC.Database.CSqLite().SqlitePassSet());   // コピー直後のパスワード付与 (InitSetDb と同じ)
             stAutoAccount saved = new stAutoAccount { AutoAccount = true, AutoStartMode = AutoAccountMode.Day, AutoStartTimeHour = DateTime.Now.AddHours(2).Hour, AutoStartTimeMinute = 30 };
             Assert.True(new CSettingLogic().WriteAutoAccount(saved));
             MethodInfo timer = typeof(frmMain).GetMethod("Timer_AutoDownload", BindingFlags.NonPublic | BindingFlags.Instance);

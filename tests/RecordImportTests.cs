@@ -5,64 +5,113 @@ using System.Threading;
 using System.Windows.Forms;
 using SoundApp;
 using SoundApp.SoundLogic;
+using TS_500PC.Entities;
 using TS_500PC.SoundLogic;
 using Xunit;
 
 namespace TS_500PC.Tests
 {
     /// <summary>
-    /// SoundApp の録音 (CSoundRecord, サウンドデバイスの代役 stubs/winmm) と .wav の取込み変換 (frmConvertDialog)
+    /// SoundApp の録音 (frmRecord, CSoundRecord, サウンドデバイスの代役 stubs/winmm) と .wav の取込み (frmSoundImport, frmConvertDialog)
     /// </summary>
     public class RecordImportTests : IDisposable
     {
         private readonly string Dir = Path.Combine(Path.GetTempPath(), "RecordImportTests_" + Guid.NewGuid().ToString("N"));
+        private readonly string PlayedFile;
         private readonly byte[] Tone;
 
         public RecordImportTests()
         {
             Directory.CreateDirectory(Dir);
+            TemplateDb.Fresh();
             Directory.CreateDirectory(CDefines.SoundDirectory);
             // 録音の入力 (マイクの代わり): 3秒の 440Hz トーン
             Tone = SoundTestFiles.ULawTone(3000);
             File.WriteAllBytes(Path.Combine(Dir, "mic.raw"), Tone);
             Environment.SetEnvironmentVariable("WINMM_STUB_IN", Path.Combine(Dir, "mic.raw"));
+            PlayedFile = Path.Combine(Dir, "played.raw");
+            Environment.SetEnvironmentVariable("WINMM_STUB_OUT", PlayedFile);
         }
 
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("WINMM_STUB_IN", null);
+            Environment.SetEnvironmentVariable("WINMM_STUB_OUT", null);
             Directory.Delete(Dir, true);
         }
 
-        [Fact]
-        public void RecordTwoSecondsIntoChannel()
+        private static T Find<T>(Form form, string name) where T : System.Windows.Forms.Control
         {
-            string file = Path.Combine(Dir, "ch2.dat");
-            CSoundRecord recorder = new CSoundRecord(CWaveHeader.FormatFlag.MU_LAW8, CWaveHeader.ChannelNum.MONORAL);
-            recorder.MaxRecordLength = CCommonLogic.GetMaxRecordLength(CDefines.BosaiMode.DEFAULT, 144000000, 20);
+            return (T)form.Controls.Find(name, true).Single();
+        }
 
-            Assert.True(recorder.Record(), recorder.ErrorMessage);
-            while (recorder.RecordTime < 2000)
+        private static void SelectChannel(frmSoundBase form, int channel)
+        {
+            DataGridView dgv = form.GetSelectedDataGridView();
+            int row = Enumerable.Range(0, dgv.Rows.Count).First(i => form.ChLogic.MesTbl[form.GetChannelIndex(i)].MessageChannelId == channel);
+            dgv.ClearSelection();
+            dgv.Rows[row].Selected = true;
+            Assert.Equal(channel, form.SelectedChannelId);
+        }
+
+        private static void Pump(Func<bool> until, int ms)
+        {
+            DateTime limit = DateTime.Now.AddMilliseconds(ms);
+            while (!until() && DateTime.Now < limit)
             {
-                Assert.True(recorder.Recording);
-                Thread.Sleep(50);
+                Application.DoEvents();
+                Thread.Sleep(20);
             }
-            Assert.True(recorder.Level > 0);
-            Assert.True(recorder.Stop(file, 2), recorder.ErrorMessage);
-            Assert.False(recorder.Recording);
+        }
 
-            // チャンネルファイル: プライベートヘッダ + 録音データ (1秒単位に無音で揃える)
-            CWaveHeader.PRIVATE_FILE_HEADER header = new CWaveHeader.PRIVATE_FILE_HEADER();
-            Assert.True(CSoundFileRead.ReadPrivateHeader(file, ref header));
-            Assert.Equal(2, header.Channel);
-            Assert.Equal((byte)CWaveHeader.FormatFlag.MU_LAW8, header.FmtFlag);
-            Assert.Equal((uint)recorder.RecordLength, header.DataSize);
-            Assert.InRange(recorder.RecordLength, 16000, 24000);
-            byte[] data = File.ReadAllBytes(file).Skip(64).ToArray();
-            Assert.Equal(recorder.RecordLength, data.Length);
-            // バッファ (100ms) ごとに書いた分は入力と同じ
-            Assert.Equal(Tone.Take(15200), data.Take(15200));
-            Assert.False(File.Exists(CDefines.TempRecordFile));
+        private static T_MESSAGE ReadMessage(int messageId)
+        {
+            CChannelLogic logic = new CChannelLogic();
+            Assert.True(logic.ReadChannel(messageId), logic.ErrorMessage);
+            return logic.MesTbl.Single();
+        }
+
+        [Fact]
+        public void RecordTwoSecondsThenPlay()
+        {
+            byte[] data;
+            using (frmRecord form = new frmRecord())
+            {
+                form.Show();
+                Application.DoEvents();
+                SelectChannel(form, 2);
+
+                // 録音 → 約2秒後に停止
+                Button btnRecord = Find<Button>(form, "btnRecord");
+                btnRecord.PerformClick();
+                Pump(() => false, 2100);
+                btnRecord.PerformClick();
+                Pump(() => Find<Label>(form, "labRecordTitle").Text == "録音", 2000);
+
+                // t_Message: 通常案内 2ch (メッセージID 102)
+                T_MESSAGE message = ReadMessage(102);
+                Assert.Equal(1, message.ExistFlag);
+                Assert.Equal((int)CWaveHeader.FormatFlag.MU_LAW8, message.Format);
+                Assert.InRange(message.RecordLength, 16000, 24000);
+
+                // チャンネルファイル: プライベートヘッダ + 録音データ (1秒単位に無音で揃える)
+                string file = CDefines.SoundDirectory + message.WaveFile;
+                CWaveHeader.PRIVATE_FILE_HEADER header = new CWaveHeader.PRIVATE_FILE_HEADER();
+                Assert.True(CSoundFileRead.ReadPrivateHeader(file, ref header));
+                Assert.Equal(2, header.Channel);
+                Assert.Equal((uint)message.RecordLength, header.DataSize);
+                data = File.ReadAllBytes(file).Skip(64).ToArray();
+                Assert.Equal(message.RecordLength, data.Length);
+                // バッファ (100ms) ごとに書いた分は入力と同じ
+                Assert.Equal(Tone.Take(15200), data.Take(15200));
+                Assert.False(File.Exists(CDefines.TempRecordFile));
+
+                // 再生
+                Find<Button>(form, "btnPlay").PerformClick();
+                Assert.Equal("停止", Find<Label>(form, "labPlayTitle").Text);
+                Pump(() => Find<Label>(form, "labPlayTitle").Text == "再生", 5000);
+            }
+            Assert.Equal(data, File.ReadAllBytes(PlayedFile));
         }
 
         [Fact]
@@ -86,7 +135,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void ConvertWaveToChannelFormat()
+        public void ImportWaveIntoChannel()
         {
             // 44.1kHz 16bit ステレオ 1秒 の 440Hz
             string wave = Path.Combine(Dir, "in.wav");
@@ -97,18 +146,24 @@ namespace TS_500PC.Tests
             }
             SoundTestFiles.WriteWave(wave, CWaveHeader.ChannelNum.STEREO, CWaveHeader.Frequency.F44, (uint)samples.Length * 2, samples);
 
-            CDefines.FORMAT_INFO format = new CDefines.FORMAT_INFO();
-            format.FormatId = CWaveHeader.FormatId.MU_LAW;
-            format.ChannelNum = CWaveHeader.ChannelNum.MONORAL;
-            format.Frequency = CWaveHeader.Frequency.F8;
-            format.BitPerSample = CWaveHeader.BitPerSample.B8;
-            string file = Path.Combine(Dir, "ch3.dat");
-            using (frmConvertDialog dialog = new frmConvertDialog(wave, format, file, 3))
+            using (frmSoundImport form = new frmSoundImport())
             {
-                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
-                Assert.Equal(8000, dialog.OutputLength);
+                form.Show();
+                Application.DoEvents();
+                SelectChannel(form, 3);
+                // 参照ボタン (ファイル選択ダイアログ) で選んだ後の状態
+                Find<TextBox>(form, "textFile").Text = wave;
+                Button btnChannelSave = Find<Button>(form, "btnChannelSave");
+                btnChannelSave.Enabled = true;
+                btnChannelSave.PerformClick();
             }
 
+            T_MESSAGE message = ReadMessage(103);
+            Assert.Equal(1, message.ExistFlag);
+            Assert.Equal((int)CWaveHeader.FormatFlag.MU_LAW8, message.Format);
+            Assert.Equal(8000, message.RecordLength);
+
+            string file = CDefines.SoundDirectory + message.WaveFile;
             CDefines.FORMAT_INFO read = new CDefines.FORMAT_INFO();
             Assert.True(CSoundFileRead.ReadFileHeader(file, ref read));
             Assert.Equal(CWaveHeader.FormatId.MU_LAW, read.FormatId);

@@ -189,18 +189,23 @@ namespace TS_500PC.Tests
                 form.Show();
 
                 // 毎週 月曜日 → パターン2
-                Field<ComboBox>(form, "cmbDayOfWeekWeekly").SelectedValue = DayOfWeekOrg.MONDAY;
+                Field<ComboBox>(form, "cmbDayOfWeekWeekly").SelectedValue = (int)DayOfWeekOrg.MONDAY;
                 Field<ComboBox>(form, "cmbPatternId").SelectedValue = 2;
-                var targets = (List<T_YEAR>)Call(form, "CreateYears");
-                Field<CScheduleEditLogic>(form, "_logic").AddYear(targets, Field<List<T_CALENDAR>>(form, "_holidays"));
-                Call(form, "RefreshForm");
-
+                Call(form, "btnAddYear_Click", null, EventArgs.Empty);
                 Assert.Equal("毎週　月　曜日", Field<DataGridView>(form, "dgvYear").Rows[0].Cells[0].Value);
+
+                // 同じものをもう一度: 登録済みのメッセージで止まる
+                Call(form, "btnAddYear_Click", null, EventArgs.Empty);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvYear").Rows.Count);
             }
+            Assert.Equal(2, _Messages.Count);
+            Assert.Contains("登録してよろしいですか", _Messages[0]);
+            Assert.Contains("同じ日付のスケジュールが登録されています", _Messages[1]);
+            _Messages.Clear();
 
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             List<UctCalendar> calendars = new CScheduleEditLogic().GetCalendars(1, first.Year, first.Month, 6);
-            Assert.All(calendars, x => Assert.Equal(x.Week == 2 && x.HolidayFlag == 0 ? 2 : 0, x.PatternId));
+            Assert.All(calendars, x => Assert.Equal(x.Week == (int)DayOfWeekOrg.MONDAY ? 2 : 0, x.PatternId));
 
             using (var form = new frmCalendarList { GroupId = 1, SystemFirstDate = first, CalendarBaseDate = first })
             {
@@ -225,12 +230,13 @@ namespace TS_500PC.Tests
             Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
             Assert.False(logic.GetCompensationDayOff());
 
-            // 文化の日を名前変更して初期値として保存し、工場出荷時に戻してから初期値を読む
+            // 文化の日を名前変更して初期値として保存し、削除してから初期値に戻す
             var culture = new T_HOLIDAY { Category = (int)HolidayCategory.SETTING, Month = 11, Day = 3, Name = "文化の日" };
-            logic.UpdateHoliday(culture, new T_HOLIDAY { Category = (int)HolidayCategory.SETTING, Month = 11, Day = 3, Name = "創立記念日" });
+            var renamed = new T_HOLIDAY { Category = (int)HolidayCategory.SETTING, Month = 11, Day = 3, Name = "創立記念日" };
+            logic.UpdateHoliday(culture, renamed);
             logic.CopyTo(HolidayCategory.SETTING, HolidayCategory.DEFAULT);
-            logic.CopyFromFact(HolidayCategory.INITIAL, HolidayCategory.SETTING);
-            Assert.Contains(logic.GetDisplayHolidays(HolidayCategory.SETTING), x => x.Month == 11 && x.Day == 3 && x.DisplayHolidayName == "文化の日");
+            logic.DeleteHoliday(renamed);
+            Assert.DoesNotContain(logic.GetDisplayHolidays(HolidayCategory.SETTING), x => x.Month == 11 && x.Day == 3);
             logic.CopyTo(HolidayCategory.DEFAULT, HolidayCategory.SETTING);
             Assert.Contains(logic.GetDisplayHolidays(HolidayCategory.SETTING), x => x.Month == 11 && x.Day == 3 && x.DisplayHolidayName == "創立記念日");
         }

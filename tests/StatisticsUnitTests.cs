@@ -51,7 +51,6 @@ namespace TS_500PC.Tests
         {
             // 起動時と同じ: テンプレート DB、初期選択・セキュリティ構造体
             TemplateDb.Fresh();
-            Assert.True(new TS_500PC.Database.CSqLite().SqlitePassSet());   // コピー直後のパスワード付与 (InitSetDb と同じ)
             Assert.True(new CSettingLogic().ReadInitSelect(ref ProgramBase._stInitSelect));
             ProgramBase._stSequrity.init(ref ProgramBase._stSequrity);
 

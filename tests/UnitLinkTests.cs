@@ -33,7 +33,11 @@ namespace TS_500PC.Tests
             _Process.ErrorDataReceived += (s, e) => { };
             _Process.BeginErrorReadLine();
             Match m = Regex.Match(_Process.StandardOutput.ReadLine() ?? "", @"tcp [\d.]+:(\d+) ftp [\d.]+:(\d+)");
-            Assert.True(m.Success, "stand-in did not start");
+            if (!m.Success)
+            {
+                _Process.Kill();
+                Assert.True(false, "stand-in did not start");
+            }
             Port = int.Parse(m.Groups[1].Value);
             FtpPort = int.Parse(m.Groups[2].Value);
 

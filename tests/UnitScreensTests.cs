@@ -48,14 +48,18 @@ namespace TS_500PC.Tests
         {
             TemplateDb.Fresh();
             ProgramBase._stSequrity.init(ref ProgramBase._stSequrity);     // プログラム起動時と同じ
-            _Unit = new UnitStandIn();
             // 本体の接続先 (t_Setting Network) を 127.0.0.1 のスタンドインに
             stInitSelect sel = new stInitSelect();
             Assert.True(new CSettingLogic().ReadInitSelect(ref sel));
+            _Unit = new UnitStandIn();
             sel.IpAdr = "127.0.0.1";
             sel.Port = _Unit.Port;
-            Assert.True(new CSettingLogic().WriteInitSelect(sel));
             ProgramBase._stInitSelect = sel;
+            if (!new CSettingLogic().WriteInitSelect(sel))
+            {
+                _Unit.Dispose();
+                Assert.True(false, "WriteInitSelect");
+            }
         }
 
         public void Dispose()
@@ -191,6 +195,21 @@ namespace TS_500PC.Tests
                     Assert.Contains("送出チャネルの切替に成功しました。", answer.Texts);
                 }
                 Assert.Contains("\"group_channel\": [\n  5,", _Unit.State);
+            }
+        }
+
+        [Fact]
+        public void TimerSetTogglesUnitResponse()
+        {
+            using (frmTimerSet form = new frmTimerSet())
+            {
+                IntPtr handle = form.Handle;
+                Call(form, "frmTimerSet_Load", null, EventArgs.Empty);
+                Assert.Equal("応答セット中", Field<Label>(form, "lblResponse").Text);
+
+                Call(form, "btnResponse_Click", null, EventArgs.Empty);
+                Assert.Equal("応答解除中", Field<Label>(form, "lblResponse").Text);
+                Assert.Contains("\"mode_status\": 5", _Unit.State);
             }
         }
 

@@ -283,10 +283,10 @@ namespace TS_500PC.Control
                 dgvPatternListSelect.AutoGenerateColumns = false;
                 ListPattern = (List<DgvPatternList>) DataSource.DataSource;
                 ListPattern10 = (List<DgvPatternList>) DataSource10.DataSource;
-                dgvPatternListSelect.DataSource = DataSource10;
-
                 //カラム設定
                 SetColBind();
+
+                dgvPatternListSelect.DataSource = DataSource10;
 
                 //1時間境界
                 SetBasicallyPartitionToPatternList();

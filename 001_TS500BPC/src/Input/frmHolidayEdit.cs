@@ -145,7 +145,7 @@ namespace TS_500PC
         private void dgvHoliday_SelectionChanged(object sender, EventArgs e)
         {
             // フォーカスの移動のたびにCellClickとSelectionChangedが呼び出されないよう調整する
-            if (this.dgvHoliday.SelectedRows.Count == 0 && this.dgvHoliday.Rows.Count != 0)
+            if (this.dgvHoliday.SelectedRows.Count == 0 && this.dgvHoliday.Rows.Count != 0 && this.dgvHoliday.CurrentRow != null)
             {
                 dgvHoliday.Rows[dgvHoliday.CurrentRow.Index].Selected = true;
             }
@@ -582,9 +582,9 @@ namespace TS_500PC
             {
                 dgvHoliday.AutoGenerateColumns = false;
                 BindingSource bindingSource = new BindingSource(_logic.GetDisplayHolidays(category), string.Empty);
-                dgvHoliday.DataSource = bindingSource;
                 ColumnDate.DataPropertyName = "DisplayDate";
                 ColumnHolidayName.DataPropertyName = "DisplayHolidayName";
+                dgvHoliday.DataSource = bindingSource;
 
                 // 選択を解除する
                 this.dgvHoliday.ClearSelection();

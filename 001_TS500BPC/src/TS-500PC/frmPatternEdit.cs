@@ -117,7 +117,6 @@ namespace TS_500PC
                 this.uctPatternList.DispPatternList();
 
                 this.dgvStepList.AutoGenerateColumns = false;
-                this.dgvStepList.DataSource = new BindingList<DgvStepList>(_ListStep);
                 this.dgvStepList.ImeMode = ImeMode.Disable;
                 this.colIndex.DataPropertyName = "StepIndex";
                 this.colStart.DataPropertyName = "StartTime";
@@ -132,6 +131,7 @@ namespace TS_500PC
                 this.colMessage.ValueMember = "MessageChannelId";
                 this.colMessage.DisplayMember = "MessageChannelIdName";
                 this.colMessage.MaxDropDownItems = 10;  // DropDownの最大件数
+                this.dgvStepList.DataSource = new BindingList<DgvStepList>(_ListStep);
 
                 this.dgvStepList.RowsDefaultCellStyle.BackColor = ProgramBase.LISTVIEW_EVENROW_COLOR;
                 this.dgvStepList.AlternatingRowsDefaultCellStyle.BackColor = ProgramBase.LISTVIEW_ODDROW_COLOR;
@@ -308,7 +308,7 @@ namespace TS_500PC
 
         private void dgvStepList_SelectionChanged(object sender, EventArgs e)
         {
-            if (this.dgvStepList.SelectedRows.Count == 0)
+            if (this.dgvStepList.SelectedRows.Count == 0 && this.dgvStepList.CurrentRow != null)
             {
                 this.dgvStepList.Rows[this.dgvStepList.CurrentRow.Index].Selected = true;
             }

@@ -518,17 +518,17 @@ namespace TS_500PC
 
                 this.rdoScheduleTypeWeekly.Checked = registry.RdoScheduleTypeWeeklyChecked;
                 this.cmbDayOfWeekWeekly.Enabled = registry.CmbDayOfWeekWeeklyEnabled;
-                this.cmbDayOfWeekWeekly.SelectedValue = (DayOfWeekOrg)registry.CmbDayOfWeekWeeklyValue;
+                this.cmbDayOfWeekWeekly.SelectedValue = registry.CmbDayOfWeekWeeklyValue;
                 this.rdoScheduleTypeMonthly.Checked = registry.RdoScheduleTypeMonthlyChecked;
                 this.cmbWeekNum.Enabled = registry.CmbWeekNumEnabled;
                 this.cmbWeekNum.SelectedValue = registry.CmbWeekNumValue;
                 this.cmbDayOfWeekMonthly.Enabled = registry.CmbDayOfWeekMonthlyEnabled;
-                this.cmbDayOfWeekMonthly.SelectedValue = (DayOfWeekOrg)registry.CmbDayOfWeekMonthlyValue;
+                this.cmbDayOfWeekMonthly.SelectedValue = registry.CmbDayOfWeekMonthlyValue;
                 this.rdoScheduleTypeHoliday.Checked = registry.RdoScheduleTypeHolidayChecked;
                 this.btnShowHolidayEdit.Enabled = registry.BtnShowHolidayEditEnabled;
                 this.rdoScheduleTypeSpecificDate.Checked = registry.RdoScheduleTypeSpecificDateChecked;
                 this.cmbSpecificDateType.Enabled = registry.CmbSpecificDateTypeEnabled;
-                this.cmbSpecificDateType.SelectedValue = (Priority)registry.CmbSpecificDateTypeValue;
+                this.cmbSpecificDateType.SelectedValue = registry.CmbSpecificDateTypeValue;
                 this.dtpSpecificDateFrom.CustomFormat = registry.DtpSpecificDateCustomFormat;
                 this.dtpSpecificDateFrom.ShowUpDown = registry.DtpSpecificDateShowUpDown;
                 this.dtpSpecificDateFrom.Enabled = registry.DtpSpecificDateFromEnabled;

@@ -73,7 +73,9 @@ namespace SoundApp
             this.Mode = ProgramBase._stInitSelect.ActMode;
             this._ChannelListTabVisible = (Program._BosaiMode == CDefines.BosaiMode.DEFAULT && this.Mode == ActionMode.TS500F_Select);
 
+            // チャンネル一覧（派生画面はこの一覧をもとに表示する）
             ReadChannel();
+            ShowListView();
 
             this.btnSend.Visible = (Program._BosaiMode != CDefines.BosaiMode.DEFAULT);
             this.tabChannelList.Visible = this._ChannelListTabVisible;
@@ -114,24 +116,27 @@ namespace SoundApp
                 return;
 
             // 防災案内：本体装置に接続し、防災案内を取得する（初回のみ）
-            if (BLogic != null && !BLogic.Connected)
-            {
-                this.Cursor = Cursors.WaitCursor;
-                BLogic.ChLogic = ChLogic;
-                BLogic.BosaiGuideFirstConnection();
-                this.Cursor = Cursors.Default;
-                if (!ShowBosaiError())
-                {
-                    NextForm = CSoundMenu.SoundFunc.Func_Exit;
-                    this.BeginInvoke(new Action(this.Close));
-                    return;
-                }
-                ReadChannel();
-            }
             if (BLogic != null)
+            {
+                if (!BLogic.Connected)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    BLogic.ChLogic = ChLogic;
+                    BLogic.BosaiGuideFirstConnection();
+                    this.Cursor = Cursors.Default;
+                    if (!ShowBosaiError())
+                    {
+                        NextForm = CSoundMenu.SoundFunc.Func_Exit;
+                        this.BeginInvoke(new Action(this.Close));
+                        return;
+                    }
+                    ReadChannel();
+                }
                 BLogic.ChLogic = ChLogic;
 
-            ShowListView();
+                // 本体装置の防災案内を一覧に加える
+                ShowListView();
+            }
 
             // 選択状態の復元
             DataGridView dgv = GetSelectedDataGridView();
@@ -330,8 +335,8 @@ namespace SoundApp
             dgv.CellValueChanged -= dgvChannel_CellValueChanged;
             while (dgv.Rows.Count > indexList.Count)
                 dgv.Rows.RemoveAt(dgv.Rows.Count - 1);
-            while (dgv.Rows.Count < indexList.Count)
-                dgv.Rows.Add();
+            if (dgv.Rows.Count < indexList.Count)
+                dgv.Rows.Add(indexList.Count - dgv.Rows.Count);
             for (int i = 0; i < indexList.Count; i++)
             {
                 var mes = ChLogic.MesTbl[indexList[i]];

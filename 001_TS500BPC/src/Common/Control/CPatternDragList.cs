@@ -649,7 +649,6 @@ namespace TS_500PC.Control
                 this.dgvPatternDragList.AutoGenerateColumns = false;
                 this.ListPattern = (List<DgvPatternList>)this.DataSource.DataSource;
                 this.ListPattern10 = (List<DgvPatternList>)this.DataSource10.DataSource;
-                this.dgvPatternDragList.DataSource = this.DataSource10;
                 this.colRowIndex.DataPropertyName = "RowIndex";
                 this.colHour.DataPropertyName = "Hour";
                 this.colMinute.DataPropertyName = "Minute";
@@ -667,6 +666,7 @@ namespace TS_500PC.Control
                 this.colSelEnd.DataPropertyName = "SelEnd";
                 this.colSelStartB.DataPropertyName = "SelStartB";
                 this.colSelEndB.DataPropertyName = "SelEndB";
+                this.dgvPatternDragList.DataSource = this.DataSource10;
 
                 SetBasicallyPartitionToPatternList();
             });

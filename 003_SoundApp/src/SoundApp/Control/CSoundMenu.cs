@@ -42,22 +42,23 @@ namespace SoundApp.Control
                 FuncButtons[i].FlatStyle = FlatStyle.Flat;
                 FuncButtons[i].FlatAppearance.BorderSize = 0;
                 FuncButtons[i].BackgroundImageLayout = ImageLayout.Stretch;
-                FuncButtons[i].Location = new Point(i * 110, 0);
-                FuncButtons[i].Size = new Size(110, 32);
+                FuncButtons[i].Location = new Point(i * 95, 0);
+                FuncButtons[i].Size = new Size(95, 32);
                 FuncButtons[i].Tag = (SoundFunc)i;
+                FuncButtons[i].Text = GetName((SoundFunc)i);
                 FuncButtons[i].Click += new EventHandler(this.FuncButton_Click);
                 FuncButtons[i].MouseEnter += new EventHandler(this.FuncButton_MouseEnter);
                 FuncButtons[i].MouseLeave += new EventHandler(this.FuncButton_MouseLeave);
                 this.Controls.Add(FuncButtons[i]);
             }
             btnExit = new Button();
-            btnExit.Location = new Point(FuncButtons.Length * 110 + 10, 4);
-            btnExit.Size = new Size(75, 24);
+            btnExit.Location = new Point(FuncButtons.Length * 95 + 5, 4);
+            btnExit.Size = new Size(60, 24);
             btnExit.Text = "戻る";
             btnExit.Tag = SoundFunc.Func_Exit;
             btnExit.Click += new EventHandler(this.FuncButton_Click);
             this.Controls.Add(btnExit);
-            this.Size = new Size(FuncButtons.Length * 110 + 95, 32);
+            this.Size = new Size(FuncButtons.Length * 95 + 65, 32);
             this.ResumeLayout(false);
             ShowButtons();
         }
@@ -76,19 +77,23 @@ namespace SoundApp.Control
         }
 
         // ボタン画像（通常:無印、マウスオーバー:02、選択中:03）
-        private Image GetImage(SoundFunc func, int kind)
+        private static string GetName(SoundFunc func)
         {
-            string name = "";
             switch (func)
             {
-                case SoundFunc.Func_VoiceCreate: name = "音声合成"; break;
-                case SoundFunc.Func_Record: name = "録音再生"; break;
-                case SoundFunc.Func_SoundImport: name = "音声取込"; break;
-                case SoundFunc.Func_LevelControl: name = "音量調整"; break;
-                case SoundFunc.Func_Mixing: name = "ミキシング"; break;
-                case SoundFunc.Func_ChannelDelete: name = "割付削除"; break;
+                case SoundFunc.Func_VoiceCreate: return "音声合成";
+                case SoundFunc.Func_Record: return "録音再生";
+                case SoundFunc.Func_SoundImport: return "音声取込";
+                case SoundFunc.Func_LevelControl: return "音量調整";
+                case SoundFunc.Func_Mixing: return "ミキシング";
+                case SoundFunc.Func_ChannelDelete: return "割付削除";
             }
-            return (Image)Properties.Resources.ResourceManager.GetObject("TS500上部タブ_メッセージ編集_" + name + (kind == 0 ? "" : "0" + kind.ToString()), Properties.Resources.Culture);
+            return "";
+        }
+
+        private Image GetImage(SoundFunc func, int kind)
+        {
+            return (Image)Properties.Resources.ResourceManager.GetObject("TS500上部タブ_メッセージ編集_" + GetName(func) + (kind == 0 ? "" : "0" + kind.ToString()), Properties.Resources.Culture);
         }
 
         private void ShowButtons()

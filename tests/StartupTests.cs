@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TS_500PC.Base;
+using TS_500PC.Logic;
+using Xunit;
+
+namespace TS_500PC.Tests
+{
+    public class StartupTests : IDisposable
+    {
+        private readonly FormDriver _Driver = new FormDriver();
+
+        public StartupTests()
+        {
+            TemplateDb.Fresh();
+            ProgramBase._stInitSelect = new stInitSelect();
+            ProgramBase._stLocalData = new stLocalData();
+            ProgramBase._stSequrity.init(ref ProgramBase._stSequrity);
+            Assert.True(new CSettingLogic().ReadSequrity(ref ProgramBase._stSequrity));
+        }
+
+        public void Dispose()
+        {
+            _Driver.Dispose();
+        }
+
+        private static string Encrypt(string pass)
+        {
+            return CCryptography.ToHexString(CCryptography.EncryptString(pass));
+        }
+
+        [Fact]
+        public void MainReadsSettingsAndShowsMainMenu()
+        {
+            string machineName = null;
+            bool visible = false;
+            Timer close = new Timer { Interval = 200 };
+            close.Tick += (s, e) =>
+            {
+                Form menu = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is frmMainMenu);
+                if (menu != null && menu.Visible)
+                {
+                    close.Stop();
+                    visible = true;
+                    machineName = FormDriver.Get<Label>(menu, "lblMachineName").Text;
+                    menu.Close();
+                }
+            };
+            close.Start();
+
+            typeof(frmMainMenu).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            close.Dispose();
+
+            Assert.True(visible);
+            Assert.Equal("TS-500B", machineName);
+            Assert.Equal(1, ProgramBase._stInitSelect.LastDataUse);
+            Assert.True(ProgramBase._stLocalData.LoginStatus);
+            Assert.NotNull(ProgramBase._IpcCli);
+        }
+
+        [Fact]
+        public void LoginRefusesWrongPasswordAndAcceptsUser()
+        {
+            ProgramBase._stSequrity.PassUse = "1";
+            ProgramBase._stSequrity.Pass = Encrypt("master1");
+            ProgramBase._stSequrity.stUser[0].UserUse = "1";
+            ProgramBase._stSequrity.stUser[0].Pass = Encrypt("user1");
+
+            using (frmLogin f = new frmLogin(false))
+            {
+                FormDriver.Get<TextBox>(f, "txtPassword").Text = "user2";
+                FormDriver.Call(f, "btnLogin_Click");
+                Assert.False(ProgramBase._stLocalData.LoginStatus);
+
+                FormDriver.Get<TextBox>(f, "txtPassword").Text = "user1";
+                FormDriver.Call(f, "btnLogin_Click");
+            }
+
+            Assert.Equal(new[] { "パスワードが正しくありません。" }, _Driver.Messages);
+            Assert.True(ProgramBase._stLocalData.LoginStatus);
+            Assert.Equal(LoginUserMode.User1, ProgramBase._stLocalData.LoginUser);
+        }
+
+        [Fact]
+        public void LoginIgnoresUnusedUserPassword()
+        {
+            ProgramBase._stSequrity.PassUse = "1";
+            ProgramBase._stSequrity.Pass = Encrypt("master1");
+            ProgramBase._stSequrity.stUser[1].UserUse = "0";
+            ProgramBase._stSequrity.stUser[1].Pass = Encrypt("user2");
+
+            using (frmLogin f = new frmLogin(false))
+            {
+                FormDriver.Get<TextBox>(f, "txtPassword").Text = "user2";
+                FormDriver.Call(f, "btnLogin_Click");
+                Assert.False(ProgramBase._stLocalData.LoginStatus);
+
+                FormDriver.Get<TextBox>(f, "txtPassword").Text = "master1";
+                FormDriver.Call(f, "btnLogin_Click");
+            }
+
+            Assert.True(ProgramBase._stLocalData.LoginStatus);
+            Assert.Equal(LoginUserMode.Master, ProgramBase._stLocalData.LoginUser);
+        }
+    }
+}
