@@ -2,9 +2,9 @@
 # 必要なものを入れ、ビルドし、全テストを Mono + Xvfb で実行する (README のテストコマンド)
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v gcc >/dev/null; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth gcc >/dev/null
 fi
 # テンプレート ts-500.db はビルド時に sqlite3 で作る。ts-500.db のパスワードは SQLCipher (libsqlcipher0)
 if ! command -v sqlite3 >/dev/null || ! ldconfig -p | grep -q libsqlcipher.so.0; then

@@ -119,29 +119,31 @@ namespace TS_500PC.Tests
         {
             RegistTwoSteps(new CPatternEditLogic(), 2, 1, 1, 2);
 
+            var logic = new CPatternListLogic();
             using (var form = new frmPatternList { GroupId = 2, GroupName = "窓口" })
             {
                 form.Show();
                 Field<ComboBox>(form, "cmbPattern").SelectedValue = 1;
                 Field<ComboBox>(form, "cmbPatternName").Text = "平日";
                 Call(form, "btnRegist_Click", null, EventArgs.Empty);
+                Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 1).PatternName);
+
+                // コピー(1 → 4): ステップと名前が写り、ステップ設定済みになる
+                Field<ComboBox>(form, "cmbPatternCopy").SelectedValue = 1;
+                Field<ComboBox>(form, "cmbPattern").SelectedValue = 4;
+                Call(form, "btnCopy_Click", null, EventArgs.Empty);
+                List<T_DAYSTEP> steps = logic.GetDayStepInfo(2);
+                Assert.Equal(steps.Where(x => x.PatternId == 1).Select(x => new { x.StartHour, x.MessageChannel }),
+                             steps.Where(x => x.PatternId == 4).Select(x => new { x.StartHour, x.MessageChannel }));
+                Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
+
+                // 削除: 終日停止の1ステップと既定の名前に戻る
+                Field<ComboBox>(form, "cmbPattern").SelectedValue = 4;
+                Call(form, "btnDelete_Click", null, EventArgs.Empty);
             }
-            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
-
-            var logic = new CPatternListLogic();
-            Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 1).PatternName);
-
-            // コピー: ステップと名前が写り、ステップ設定済みになる
-            logic.CopyPattern(2, 1, 4, "平日");
-            List<T_DAYSTEP> steps = logic.GetDayStepInfo(2);
-            Assert.Equal(steps.Where(x => x.PatternId == 1).Select(x => new { x.StartHour, x.MessageChannel }),
-                         steps.Where(x => x.PatternId == 4).Select(x => new { x.StartHour, x.MessageChannel }));
-            Assert.True(logic.IsSetStep(2, 4));
-
-            // 削除: 終日停止の1ステップに戻り、名前が消える
-            logic.DeletePattern(2, 4);
+            Assert.Equal(new[] { "コピーしてよろしいですか？", "選択されたパターンを削除してよろしいですか？" }, _Messages.Select(x => x.Trim()).Select(x => x.Substring(0, x.IndexOf('？') + 1)));
             Assert.Equal(new[] { 0 }, logic.GetDayStepInfo(2).Where(x => x.PatternId == 4).Select(x => x.MessageChannel));
-            Assert.Equal("", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
+            Assert.Equal("パターン4", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
 using System.Windows.Forms;
 using TS_500PC.Base;
 using TS_500PC.Logic;
@@ -30,6 +32,20 @@ namespace TS_500PC.Tests
             return CCryptography.ToHexString(CCryptography.EncryptString(pass));
         }
 
+        /// <summary>
+        /// IPC チャネルを外し、外したものを返す (Mono ではサーバーもクライアントも名前 "unix" で、同じプロセスには一つだけ:
+        /// Main が登録するクライアントと、MAG のテストが登録したサーバー)
+        /// </summary>
+        private static IChannel[] UnregisterIpcChannels()
+        {
+            IChannel[] channels = ChannelServices.RegisteredChannels.Where(x => x.ChannelName == "unix" || x is IpcClientChannel || x is IpcServerChannel).ToArray();
+            foreach (IChannel channel in channels)
+            {
+                ChannelServices.UnregisterChannel(channel);
+            }
+            return channels;
+        }
+
         [Fact]
         public void MainReadsSettingsAndShowsMainMenu()
         {
@@ -49,8 +65,15 @@ namespace TS_500PC.Tests
             };
             close.Start();
 
+            IChannel[] others = UnregisterIpcChannels();
             typeof(frmMainMenu).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
             close.Dispose();
+            UnregisterIpcChannels();
+            foreach (IChannel channel in others)
+            {
+                ChannelServices.RegisterChannel(channel, false);
+                (channel as IChannelReceiver)?.StartListening(null);
+            }
 
             Assert.True(visible);
             Assert.Equal("TS-500B", machineName);

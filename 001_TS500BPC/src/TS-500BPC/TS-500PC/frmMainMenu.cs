@@ -328,6 +328,8 @@ namespace TS_500PC
             if (_MagStart)
             {
                 this.Visible = false;
+                frmManualDownload.AutoDownload();   // 常駐 (MAG) からの起動: 自動集計して終了
+                this.Close();
             }
         }
 
