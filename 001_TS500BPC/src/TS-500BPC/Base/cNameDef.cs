@@ -3942,8 +3942,12 @@ namespace TS_500PC.Base
 
                 foreach (Process p in ps)
                 {
+                    // 一覧の後に終了したプロセスは名前を読めない (Mono は名前を後で読む): 飛ばす
+                    string ProcessName;
+                    try { ProcessName = p.ProcessName; } catch (InvalidOperationException) { continue; }
+
                     //指定したプロセスがあるとき
-                    if (p.ProcessName == ApplicationName)
+                    if (ProcessName == ApplicationName)
                     {
                         ExitCode = (int)APP_EXIT_CODE_CLOSE;
 

@@ -910,7 +910,9 @@ namespace TS_500PC
                 //プロセス配下に列記されていたら起動済として判定
                 foreach (Process p in processes)
                 {
-                    if (p.ProcessName == procName) return false;
+                    // 一覧の後に終了したプロセスは名前を読めない (Mono は名前を後で読む): 飛ばす
+                    try { if (p.ProcessName == procName) return false; }
+                    catch (InvalidOperationException) { }
                 }
 
                 if (!appRunning)
