@@ -116,7 +116,10 @@ namespace TS_500PC.Tests
             Directory.CreateDirectory(CDefines.SoundDirectory);
             foreach (int ch in channels)
             {
-                File.WriteAllBytes(string.Format(@"{0}\{1}", CDefines.SoundDirectory, mes.First(x => x.MessageChannelId == ch).WaveFile), new byte[1000]);
+                // プライベートヘッダ + 936 バイトの音声
+                byte[] header = new CWaveHeader(CWaveHeader.ProdactName.TS_500B, 936, CWaveHeader.FormatFlag.MU_LAW8, CWaveHeader.ChannelType.MESSAGE, ch,
+                    CWaveHeader.ChannelNum.MONORAL, CWaveHeader.ProtectFlag.NOT_PROTECT, CWaveHeader.HoyaFlag.NOT_HOYA, CWaveHeader.CreateFlag.PC_SOFTWARE).GetPrivateFileHeader();
+                File.WriteAllBytes(string.Format(@"{0}\{1}", CDefines.SoundDirectory, mes.First(x => x.MessageChannelId == ch).WaveFile), header.Concat(new byte[936]).ToArray());
             }
             List<stExportMes> check = channels.Select(x => new stExportMes { MesCh = x, MesCheck = true }).ToList();
             string dir = Path.Combine(_Unit.Root, "pc");
@@ -276,6 +279,12 @@ namespace TS_500PC.Tests
                     Assert.Contains("防災案内を取り込みました。", answer.Texts);
                 }
             }
+            // 取り込んだ音声ファイルとその行 (長さ・存在フラグ)
+            Assert.Equal(1000, new FileInfo(string.Format(@"{0}\ch201.bin", CDefines.SoundDirectory)).Length);
+            List<T_MESSAGE> read = new List<T_MESSAGE>();
+            Assert.True(new CDbTable_Message().ReadMessageTbl(ref read));
+            T_MESSAGE row = read.First(x => x.MessageChannelId == 201);
+            Assert.Equal(new[] { 936, 1 }, new[] { row.RecordLength, row.ExistFlag });
         }
 
         [Fact]

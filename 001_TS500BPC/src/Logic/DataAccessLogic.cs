@@ -292,7 +292,7 @@ namespace TS_500PC.Logic
             string combined = folder + "\\" + fileName;
             try
             {
-                string fullFolder = System.IO.Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+                string fullFolder = System.IO.Path.GetFullPath(folder + "\\");
                 string fullPath = System.IO.Path.GetFullPath(combined);
                 return fullPath.StartsWith(fullFolder, StringComparison.OrdinalIgnoreCase) ? combined : null;
             }
