@@ -132,6 +132,15 @@ namespace TS_500PC.Tests
                 Assert.True(File.Exists(unit.FtpFile("SETTEI", "ts500set.bin")));
                 Assert.True(File.Exists(unit.FtpFile("SCHEDULE", "ts500dpa.bin")));
                 Assert.True(File.Exists(unit.FtpFile("MESSAGE", "ts500mes.bin")));
+
+                // 装置のメッセージファイルはプログラム自身の読込 (送出チャネル切替・繰上げと同じ) で読める
+                stInitSelect sel = new stInitSelect();
+                List<T_LINEGROUP> lineGroups = new List<T_LINEGROUP>();
+                List<T_GROUP> groups = new List<T_GROUP>();
+                List<T_MESSAGE> read = new List<T_MESSAGE>();
+                CDataAccess da = new CDataAccess();
+                Assert.True(da.InitSetImport(Path.Combine(unit.Root, "ftp"), false, ref sel, ref lineGroups, ref groups, true, false), da.ErrorMessage);
+                Assert.True(da.MessageSetImport(Path.Combine(unit.Root, "ftp"), new List<stExportMes>(), 0, false, ref read, true, true, true), da.ErrorMessage);
             }
         }
 

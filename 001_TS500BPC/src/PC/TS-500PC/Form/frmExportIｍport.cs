@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TS_500PC.Base;
+using TS_500PC.Database;
 using TS_500PC.Entities;
 using TS_500PC.Logic;
 using TS_500PC.SoundLogic;
@@ -183,10 +184,15 @@ namespace TS_500PC
                     _ErrorMessage = "メッセージ情報の読み込みに失敗しました。" + ChLogic.ErrorMessage;
                     return false;
                 }
-                MesTbl = ChLogic.MesTbl;
-                MesCheck = MesTbl.Where(x => x.MessageId > 0)
+                MesCheck = ChLogic.MesTbl.Where(x => x.MessageId > 0)
                                  .Select(x => new stExportMes() { MesCh = x.MessageChannelId, MesCheck = (x.ExistFlag == 1) })
                                  .ToList();
+                // メッセージファイルは全チャンネルを書出す (読込側は全件を要する)
+                if (!new CDbTable_Message().ReadMessageTbl(ref MesTbl))
+                {
+                    _ErrorMessage = "メッセージ情報の読み込みに失敗しました。";
+                    return false;
+                }
 
                 if (!Da.InitSetExport(ExportPath) ||
                     !Da.ScheduleSetExport(ExportPath) ||
