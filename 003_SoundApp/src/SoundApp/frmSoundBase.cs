@@ -425,16 +425,13 @@ namespace SoundApp
         }
 
         /// <summary>
-        /// 割付先のプルダウンを作成する
+        /// 割付先のプルダウンを作成する (選択は呼出し側が決める)
         /// </summary>
         public void ShowChannelCmb(ComboBox cmb)
         {
-            int selected = cmb.SelectedIndex;
             cmb.Items.Clear();
             for (int i = 0; i < GetSelectedDataGridView().Rows.Count; i++)
                 cmb.Items.Add(GetChannelText(i));
-            if (0 <= selected && selected < cmb.Items.Count)
-                cmb.SelectedIndex = selected;
         }
 
         /// <summary>
