@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using OfficeOpenXml;
 using TS_500PC.Base;
 using TS_500PC.Logic;
@@ -46,21 +48,79 @@ namespace TS_500PC.Tests
             return ((byte[])makeHeader.Invoke(null, new object[] { DateTime.Now, "syu ", (uint)data.Length, sum })).Concat(data).ToArray();
         }
 
-        [Fact]
-        public void MagStartCollectsFromTheUnitIntoTheAutoAccountFolder()
+        public StatisticsUnitTests()
         {
             // 起動時と同じ: テンプレート DB、初期選択・セキュリティ構造体
             TemplateDb.Fresh();
             Assert.True(new CSettingLogic().ReadInitSelect(ref ProgramBase._stInitSelect));
             ProgramBase._stSequrity.init(ref ProgramBase._stSequrity);
+        }
 
+        /// <summary>
+        /// 装置に設定ファイル (SETTEI) と集計ファイル (SYUKEI) がある状態にする
+        /// </summary>
+        private void PrepareUnit(UnitStandIn unit)
+        {
+            Assert.True(new CDataAccess().InitSetExport(_Export));
+            Assert.True(new CFtpLogic(string.Empty, string.Empty).FtpSetUpload(_Export, null, new List<stExportMes>(), true, false, false));
+            File.WriteAllBytes(unit.FtpFile("SYUKEI", "ts500syu.bin"), SyuFile());
+        }
+
+        [Fact]
+        public void ManualDownloadFromTheUnitWritesTheWorkbooks()
+        {
+            using (var unit = new UnitStandIn())
+            using (var driver = new FormDriver { Answer = DialogResult.Yes })
+            using (var form = new frmManualDownload(false))
+            {
+                PrepareUnit(unit);
+                FormDriver.Call(form, "frmManualDownload_Load");
+                FormDriver.Get<CheckBox>(form, "chbDownload").Checked = true;
+                FormDriver.Get<TextBox>(form, "txbDestination").Text = _Out;
+                FormDriver.Call(form, "btnStartDownload_Click");
+                Assert.Equal("集計ファイルを作成しました。", driver.Messages.Last());
+            }
+            Assert.True(File.Exists(Path.Combine(_Out, "時集計", "時集計_2024年05月.xlsx")));
+        }
+
+        [Fact]
+        public void AutoDownloadStartSavesTheSettingsAndTellsMag()
+        {
+            // TS-500BPC の IPC クライアントの先は MAG (frmMain) の IPC サーバーのオブジェクト
+            Assert.NotNull(MagTests.Form);
+            ProgramBase._IpcCli = (CIpcClicent)FormatterServices.GetUninitializedObject(typeof(CIpcClicent));
+            ProgramBase._IpcCli.RemoteObject = ProgramBase._IpcSrv.RemoteObject;
+            try
+            {
+                using (var unit = new UnitStandIn())
+                using (var driver = new FormDriver())
+                using (var form = new frmAutolDownload())
+                {
+                    FormDriver.Call(form, "frmAutolDownload_Load");
+                    FormDriver.Get<RadioButton>(form, "rdbHour").Checked = true;
+                    FormDriver.Get<NumericUpDown>(form, "udMin").Value = 25;
+                    FormDriver.Call(form, "btnStartDownload_Click");
+                    Assert.Equal(new[] { "自動集計を開始しました。" }, driver.Messages);
+                }
+                Assert.True(ProgramBase._IpcSrv.RemoteObject.RegUpB);
+                stAutoAccount saved = new stAutoAccount();
+                Assert.True(new CSettingLogic().ReadAutoAccount(ref saved));
+                Assert.Equal(new object[] { true, AutoAccountMode.Time, 25 }, new object[] { saved.AutoAccount, saved.AutoStartMode, saved.AutoStartTimeMinute });
+            }
+            finally
+            {
+                ProgramBase._IpcSrv.RemoteObject.RegUpB = false;
+                ProgramBase._IpcCli = null;
+                ProgramBase._stAutoAccount = new stAutoAccount();
+            }
+        }
+
+        [Fact]
+        public void MagStartCollectsFromTheUnitIntoTheAutoAccountFolder()
+        {
             using (var unit = new UnitStandIn())
             {
-                // 装置に設定ファイル (SETTEI) と集計ファイル (SYUKEI) がある状態
-                Assert.True(new CDataAccess().InitSetExport(_Export));
-                Assert.True(new CFtpLogic(string.Empty, string.Empty).FtpSetUpload(_Export, null, new List<stExportMes>(), true, false, false));
-                File.WriteAllBytes(unit.FtpFile("SYUKEI", "ts500syu.bin"), SyuFile());
-
+                PrepareUnit(unit);
                 Properties.Settings.Default.AutoDownloadFilePathHistory = _Out + "\\";
                 Assert.True(frmManualDownload.AutoDownload());
             }

@@ -3885,6 +3885,21 @@ namespace TS_500PC.Base
         }
 
         /// <summary>
+        /// Excel のアプリケーション型 (未インストールは null)。ProgID を引けない実行環境 (Mono: COM なし) では Excel の代役 (stubs/Excel)
+        /// </summary>
+        public static Type GetExcelApplicationType()
+        {
+            try
+            {
+                return Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                return typeof(Microsoft.Office.Interop.Excel.ApplicationClass);
+            }
+        }
+
+        /// <summary>
         /// 外部アプリケーション実行
         /// </summary>
         /// <returns>true:正常終了 false:エラー発生</returns>

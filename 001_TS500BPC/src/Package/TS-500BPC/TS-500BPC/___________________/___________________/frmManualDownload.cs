@@ -104,7 +104,7 @@ namespace TS_500PC
                 }
 
                 //Excel起動チェック
-                if (System.Type.GetTypeFromProgID("Excel.Application") == null)
+                if (ProgramBase.GetExcelApplicationType() == null)
                 {
                     MessageBox.Show("Excelがインストールされていません。"
                         , "TS-500Bデータ入力ソフト"

@@ -111,7 +111,7 @@ namespace TS_500PC
 
             try
             {
-                if (Type.GetTypeFromProgID("Excel.Application") == null)
+                if (ProgramBase.GetExcelApplicationType() == null)
                 {
                     MessageBox.Show("Excelがインストールされていません。", "TS-500Bデータ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
