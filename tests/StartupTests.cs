@@ -83,6 +83,52 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
+        public void NewDataFromMenuRunsWizardAndShowsMenu()
+        {
+            // メニューの 新規／データ読込 -> 新規作成 -> 初期選択 (新しい名前で次へ) -> 初期設定 (戻る) -> 初期選択 (戻る) でウィザード終了
+            Type[] forms = { typeof(frmFileSelect), typeof(frmInitialSelect), typeof(frmInitialSetting), typeof(frmInitialSelect) };
+            string[] clicks = { "btnNew_Click", "btnNext_Click", "btnReturn_Click", "btnReturn_Click" };
+            int step = 0;
+            Timer click = new Timer { Interval = 200 };
+            click.Tick += (s, e) =>
+            {
+                Form f = step < forms.Length ? Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.GetType() == forms[step]) : null;
+                if (f == null) return;
+                if (step == 1)
+                {
+                    FormDriver.Get<TextBox>(f, "tbxMachineName").Text = "新庁舎";
+                    FormDriver.Get<TextBox>(f, "tbxDataName").Text = "新データ";
+                    // 画面は 127.x を受け付けないので空欄 (接続しない)
+                    FormDriver.Get<TS_500PC.Controls.UCIPTextBox>(f, "iptxbIpAdr").IPString = string.Empty;
+                }
+                string name = clicks[step++];
+                f.BeginInvoke((Action)(() => FormDriver.Call(f, name)));
+            };
+
+            // 前のデータ (選択モードなので初期選択画面の表示でテンプレートからの作り直しはしない: 作り直しは exe のフォルダの ts-500.db を使う)
+            Assert.True(new CSettingLogic().WriteInitSelect(new stInitSelect { MachineName = "旧庁舎", DataName = "旧データ", IpAdr = "127.0.0.1", Port = 55100, ActMode = ActionMode.TS500B_Select }));
+            ProgramBase._stInitSelect.LastDataUse = 1;     // 起動時のデータ選択は出さない (メニューから)
+            using (frmMainMenu menu = new frmMainMenu(false))
+            {
+                menu.Show();
+                click.Start();
+                FormDriver.Call(menu, "btnMachineChange_Click");
+                click.Dispose();
+
+                Assert.Equal(4, step);
+                Assert.True(menu.Visible);
+                Assert.Equal("新データ", FormDriver.Get<Label>(menu, "lblDataName").Text);
+            }
+
+            stInitSelect st = new stInitSelect();
+            Assert.True(new CSettingLogic().ReadInitSelect(ref st));
+            Assert.Equal("新庁舎", st.MachineName);
+            Assert.Equal("新データ", st.DataName);
+            Assert.False(ProgramBase._stInitSelect.NewSet);
+            Assert.Empty(_Driver.Messages);
+        }
+
+        [Fact]
         public void LoginRefusesWrongPasswordAndAcceptsUser()
         {
             ProgramBase._stSequrity.PassUse = "1";

@@ -21,9 +21,6 @@ namespace TS_500PC
         {
             bool MagStart = (args.Length > 0);
             TabForm next = TabForm.MAIN_MENU;
-            int GroupId = 1;
-            string GroupName = null;
-            bool FromInitSet = false;
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -71,7 +68,28 @@ namespace TS_500PC
             ProgramBase._stInitSelect.LastDataUse = ProgramBase.ToInt(lastData[0].KeyValue, 0);
             ProgramBase._stLocalData.LastAccessTime = DateTime.Now;
 
-            // 初回起動のウィザード (メインメニューの OpenNextForm が扱わない画面遷移)
+            // 初回起動のウィザード
+            if (!RunWizard(next))
+            {
+                return;
+            }
+
+            ProgramBase._IpcCli = new CIpcClicent();
+
+            Application.Run(new frmMainMenu(MagStart));
+        }
+
+        /// <summary>
+        /// 初回起動・新規作成のウィザード (メインメニューの OpenNextForm が扱わない画面遷移)
+        /// </summary>
+        /// <param name="next">最初の画面</param>
+        /// <returns>true:メインメニューへ false:終了</returns>
+        internal static bool RunWizard(TabForm next)
+        {
+            int GroupId = 1;
+            string GroupName = null;
+            bool FromInitSet = false;
+
             while (next != TabForm.MAIN_MENU && next != TabForm.NONE)
             {
                 frmWinProcBase Dialog;
@@ -104,7 +122,7 @@ namespace TS_500PC
                         break;
                     default:
                         // 終了
-                        return;
+                        return false;
                 }
 
                 using (Dialog)
@@ -121,9 +139,7 @@ namespace TS_500PC
                 }
             }
 
-            ProgramBase._IpcCli = new CIpcClicent();
-
-            Application.Run(new frmMainMenu(MagStart));
+            return true;
         }
     }
 }

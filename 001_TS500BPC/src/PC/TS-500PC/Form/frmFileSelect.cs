@@ -42,13 +42,14 @@ namespace TS_500PC
         }
 
         /// <summary>
-        /// 「新規作成」ボタン押下 (初期選択画面で新しいデータを作る)
+        /// 「新規作成」ボタン押下 (初回起動と同じく初期選択画面からのウィザードで新しいデータを作る)
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnNew_Click(object sender, EventArgs e)
         {
-            this.NextForm = TabForm.INITIAL_SELECT;
+            ProgramBase._stInitSelect.NewSet = true;
+            this.NextForm = Program.RunWizard(TabForm.INITIAL_SELECT) ? TabForm.NONE : TabForm.EXIT;
             this.Close();
         }
 
