@@ -16,8 +16,14 @@ if ! /usr/bin/python3 -c "import pyftpdlib" 2>/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq python3-pyftpdlib >/dev/null
 fi
+# フォームは Windows の日本語フォント (6x12) で配置されている: 同じ寸法の IPAGothic を fonts.conf で割り当てる
+if ! dpkg -s fonts-ipafont-gothic >/dev/null 2>&1; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-ipafont-gothic >/dev/null
+fi
 dotnet build TS-500BPC.slnx -nologo -v q
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 # テストのデータフォルダ (%APPDATA% = $XDG_CONFIG_HOME) は毎回新しく
 export XDG_CONFIG_HOME="$(mktemp -d)"
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
