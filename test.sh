@@ -16,10 +16,10 @@ if ! /usr/bin/python3 -c "import pyftpdlib" 2>/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq python3-pyftpdlib >/dev/null
 fi
-# フォームは Windows の日本語フォント (6x12) で配置されている: 同じ寸法の IPAGothic を fonts.conf で割り当てる
-if ! dpkg -s fonts-ipafont-gothic >/dev/null 2>&1; then
+# フォームは Windows の日本語フォント (6x12) で配置されている: 同じ寸法の梅ゴシック (Ume Gothic) を fonts.conf で割り当てる
+if ! dpkg -s fonts-horai-umefont >/dev/null 2>&1; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-ipafont-gothic >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-horai-umefont >/dev/null
 fi
 dotnet build TS-500BPC.slnx -nologo -v q
 export MONO_IOMAP=all
