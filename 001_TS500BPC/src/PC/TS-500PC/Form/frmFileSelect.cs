@@ -50,6 +50,8 @@ namespace TS_500PC
         {
             ProgramBase._stInitSelect.NewSet = true;
             this.NextForm = Program.RunWizard(TabForm.INITIAL_SELECT) ? TabForm.NONE : TabForm.EXIT;
+            // ウィザードの終了 (Application.Exit) でこの画面まで破棄された: Mono ではこの画面と呼び出し元のループが終わらないため、ここで終了する
+            if (this.IsDisposed) Environment.Exit(0);
             this.Close();
         }
 
