@@ -638,7 +638,6 @@ namespace TS_500PC
             this.upBusyOffDeley.Name = "upBusyOffDeley";
             this.upBusyOffDeley.Size = new System.Drawing.Size(52, 19);
             this.upBusyOffDeley.TabIndex = 1;
-            this.upBusyOffDeley.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upBusyOffDeley.Value = new decimal(new int[] {
             60,
             0,
@@ -692,7 +691,6 @@ namespace TS_500PC
             this.udBellOnDeley.Name = "udBellOnDeley";
             this.udBellOnDeley.Size = new System.Drawing.Size(52, 19);
             this.udBellOnDeley.TabIndex = 1;
-            this.udBellOnDeley.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.udBellOnDeley.Value = new decimal(new int[] {
             60,
             0,
@@ -806,7 +804,6 @@ namespace TS_500PC
             this.upBusyDetectFreq.Name = "upBusyDetectFreq";
             this.upBusyDetectFreq.Size = new System.Drawing.Size(52, 19);
             this.upBusyDetectFreq.TabIndex = 1;
-            this.upBusyDetectFreq.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upBusyDetectFreq.Value = new decimal(new int[] {
             400,
             0,

@@ -1691,7 +1691,6 @@ namespace TS_500PC
             this.upPauseTime.Name = "upPauseTime";
             this.upPauseTime.Size = new System.Drawing.Size(45, 19);
             this.upPauseTime.TabIndex = 1;
-            this.upPauseTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upPauseTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.upPauseTime.ValueChanged += new System.EventHandler(this.upPauseTime_ValueChanged);
             this.upPauseTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.upPauseTime_KeyDown);
@@ -1734,7 +1733,6 @@ namespace TS_500PC
             this.upRecStartDeleySec.Name = "upRecStartDeleySec";
             this.upRecStartDeleySec.Size = new System.Drawing.Size(45, 19);
             this.upRecStartDeleySec.TabIndex = 1;
-            this.upRecStartDeleySec.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upRecStartDeleySec.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.upRecStartDeleySec.ValueChanged += new System.EventHandler(this.upRecStartDeleySec_ValueChanged);
             this.upRecStartDeleySec.KeyDown += new System.Windows.Forms.KeyEventHandler(this.upRecStartDeleySec_KeyDown);
@@ -1797,7 +1795,6 @@ namespace TS_500PC
             this.upReservaTime.Name = "upReservaTime";
             this.upReservaTime.Size = new System.Drawing.Size(45, 19);
             this.upReservaTime.TabIndex = 1;
-            this.upReservaTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upReservaTime.Value = new decimal(new int[] { 30, 0, 0, 0 });
             this.upReservaTime.ValueChanged += new System.EventHandler(this.upReservaTime_ValueChanged);
             this.upReservaTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.upReservaTime_KeyDown);
@@ -1842,7 +1839,6 @@ namespace TS_500PC
             this.upMessageTime.Name = "upMessageTime";
             this.upMessageTime.Size = new System.Drawing.Size(45, 19);
             this.upMessageTime.TabIndex = 1;
-            this.upMessageTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.upMessageTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.upMessageTime.ValueChanged += new System.EventHandler(this.upMessageTime_ValueChanged);
             this.upMessageTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.upMessageTime_KeyDown);

@@ -218,7 +218,6 @@ namespace TS_500PC
 			// 
 			// lblMasterStartDay
 			// 
-			this.lblMasterStartDay.AutoSize = true;
 			this.lblMasterStartDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblMasterStartDay.Location = new System.Drawing.Point(326, 109);
 			this.lblMasterStartDay.Name = "lblMasterStartDay";
@@ -228,7 +227,6 @@ namespace TS_500PC
 			// 
 			// lblMasterPeriodDay
 			// 
-			this.lblMasterPeriodDay.AutoSize = true;
 			this.lblMasterPeriodDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblMasterPeriodDay.Location = new System.Drawing.Point(417, 109);
 			this.lblMasterPeriodDay.Name = "lblMasterPeriodDay";
@@ -329,7 +327,6 @@ namespace TS_500PC
 			// 
 			// lblUser2StartDay
 			// 
-			this.lblUser2StartDay.AutoSize = true;
 			this.lblUser2StartDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblUser2StartDay.Location = new System.Drawing.Point(118, 72);
 			this.lblUser2StartDay.Name = "lblUser2StartDay";
@@ -350,7 +347,6 @@ namespace TS_500PC
 			// 
 			// lblUser2PeriodDay
 			// 
-			this.lblUser2PeriodDay.AutoSize = true;
 			this.lblUser2PeriodDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblUser2PeriodDay.Location = new System.Drawing.Point(207, 72);
 			this.lblUser2PeriodDay.Name = "lblUser2PeriodDay";
@@ -658,7 +654,6 @@ namespace TS_500PC
 			// 
 			// lblUser1StartDay
 			// 
-			this.lblUser1StartDay.AutoSize = true;
 			this.lblUser1StartDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblUser1StartDay.Location = new System.Drawing.Point(118, 70);
 			this.lblUser1StartDay.Name = "lblUser1StartDay";
@@ -679,7 +674,6 @@ namespace TS_500PC
 			// 
 			// lblUser1PeriodDay
 			// 
-			this.lblUser1PeriodDay.AutoSize = true;
 			this.lblUser1PeriodDay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.lblUser1PeriodDay.Location = new System.Drawing.Point(208, 70);
 			this.lblUser1PeriodDay.Name = "lblUser1PeriodDay";

@@ -235,7 +235,6 @@ namespace TS_500PC
             this.nudBosaiRecordMax.Name = "nudBosaiRecordMax";
             this.nudBosaiRecordMax.Size = new System.Drawing.Size(37, 19);
             this.nudBosaiRecordMax.TabIndex = 1;
-            this.nudBosaiRecordMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudBosaiRecordMax.Value = new decimal(new int[] {
             6,
             0,
@@ -257,7 +256,6 @@ namespace TS_500PC
             this.nudRecordStartDelay.Name = "nudRecordStartDelay";
             this.nudRecordStartDelay.Size = new System.Drawing.Size(37, 19);
             this.nudRecordStartDelay.TabIndex = 2;
-            this.nudRecordStartDelay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudRecordStartDelay.ValueChanged += new System.EventHandler(this.nudRecordStartDelay_ValueChanged);
             this.nudRecordStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudRecordStartDelay_KeyDown);
             this.rdbDeleteTimerOne.AutoSize = true;
@@ -282,7 +280,6 @@ namespace TS_500PC
             this.udDeleteTimerOne.Name = "udDeleteTimerOne";
             this.udDeleteTimerOne.Size = new System.Drawing.Size(37, 19);
             this.udDeleteTimerOne.TabIndex = 0;
-            this.udDeleteTimerOne.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.udDeleteTimerOne.Value = new decimal(new int[] {
             1,
             0,

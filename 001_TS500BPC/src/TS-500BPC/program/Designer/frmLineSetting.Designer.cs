@@ -406,7 +406,6 @@ namespace TS_500PC
             this.udBellCount.Name = "udBellCount";
             this.udBellCount.Size = new System.Drawing.Size(52, 19);
             this.udBellCount.TabIndex = 6;
-            this.udBellCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.udBellCount.Value = new decimal(new int[] {
             1,
             0,

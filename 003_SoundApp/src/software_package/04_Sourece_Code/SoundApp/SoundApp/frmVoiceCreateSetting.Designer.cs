@@ -224,7 +224,6 @@ namespace SoundApp
             this.nudSpeed.Name = "nudSpeed";
             this.nudSpeed.Size = new System.Drawing.Size(60, 19);
             this.nudSpeed.TabIndex = 1;
-            this.nudSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudSpeed.Value = new decimal(new int[] { 100, 0, 0, 0 });
             this.nudSpeed.ValueChanged += new System.EventHandler(this.nudSpeed_ValueChanged);
             this.nudSpeed.Validated += new System.EventHandler(this.nudSpeed_Validated);
@@ -237,7 +236,6 @@ namespace SoundApp
             this.nudVolume.Name = "nudVolume";
             this.nudVolume.Size = new System.Drawing.Size(60, 19);
             this.nudVolume.TabIndex = 4;
-            this.nudVolume.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudVolume.Value = new decimal(new int[] { 100, 0, 0, 0 });
             this.nudVolume.ValueChanged += new System.EventHandler(this.nudVolume_ValueChanged);
             this.nudVolume.Validated += new System.EventHandler(this.nudVolume_Validated);
@@ -250,7 +248,6 @@ namespace SoundApp
             this.nudPitch.Name = "nudPitch";
             this.nudPitch.Size = new System.Drawing.Size(60, 19);
             this.nudPitch.TabIndex = 7;
-            this.nudPitch.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudPitch.Value = new decimal(new int[] { 100, 0, 0, 0 });
             this.nudPitch.ValueChanged += new System.EventHandler(this.nudPitch_ValueChanged);
             this.nudPitch.Validated += new System.EventHandler(this.nudPitch_Validated);
@@ -263,7 +260,6 @@ namespace SoundApp
             this.nudPauseShort.Name = "nudPauseShort";
             this.nudPauseShort.Size = new System.Drawing.Size(60, 19);
             this.nudPauseShort.TabIndex = 10;
-            this.nudPauseShort.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudPauseShort.Value = new decimal(new int[] { 300, 0, 0, 0 });
             this.nudPauseShort.ValueChanged += new System.EventHandler(this.nudPauseShort_ValueChanged);
             this.nudPauseShort.Validated += new System.EventHandler(this.nudPauseShort_Validated);
@@ -276,7 +272,6 @@ namespace SoundApp
             this.nudPauseMiddle.Name = "nudPauseMiddle";
             this.nudPauseMiddle.Size = new System.Drawing.Size(60, 19);
             this.nudPauseMiddle.TabIndex = 13;
-            this.nudPauseMiddle.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudPauseMiddle.Value = new decimal(new int[] { 500, 0, 0, 0 });
             this.nudPauseMiddle.ValueChanged += new System.EventHandler(this.nudPauseMiddle_ValueChanged);
             this.nudPauseMiddle.Validated += new System.EventHandler(this.nudPauseMiddle_Validated);
@@ -289,7 +284,6 @@ namespace SoundApp
             this.nudPauseLong.Name = "nudPauseLong";
             this.nudPauseLong.Size = new System.Drawing.Size(60, 19);
             this.nudPauseLong.TabIndex = 16;
-            this.nudPauseLong.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudPauseLong.Value = new decimal(new int[] { 800, 0, 0, 0 });
             this.nudPauseLong.ValueChanged += new System.EventHandler(this.nudPauseLong_ValueChanged);
             this.nudPauseLong.Validated += new System.EventHandler(this.nudPauseLong_Validated);
