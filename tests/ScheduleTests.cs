@@ -25,22 +25,10 @@ namespace TS_500PC.Tests
         private readonly stInitSelect _OldInitSelect = ProgramBase._stInitSelect;
 
         /// <summary>表示されたメッセージボックスの文言 (「はい」で閉じる)</summary>
-        private readonly List<string> _Messages = new List<string>();
-        private readonly Timer _MessageCloser = new Timer { Interval = 100 };
+        private readonly FormDriver _Driver = new FormDriver(DialogResult.Yes);
 
         public ScheduleTests()
         {
-            _MessageCloser.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    _Messages.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box))));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            _MessageCloser.Start();
-
             // 出荷時のテンプレート ts-500.db から新しいデータ
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ts-500.db"), _DbPath);
             ProgramBase._DataBaseFilePath = _DbPath;
@@ -52,21 +40,12 @@ namespace TS_500PC.Tests
 
         public void Dispose()
         {
-            _MessageCloser.Dispose();
+            _Driver.Dispose();
             ProgramBase._DataBaseFilePath = _OldDbPath;
             ProgramBase._stInitSelect = _OldInitSelect;
             File.Delete(_DbPath);
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
         private static void Sql(string sql)
         {
@@ -104,14 +83,14 @@ namespace TS_500PC.Tests
             using (var form = new frmGroupSelect())
             {
                 form.Show();
-                Field<ComboBox>(form, "cmbGroup").SelectedValue = 3;
-                Call(form, "btnNext_Click", null, EventArgs.Empty);
+                FormDriver.Get<ComboBox>(form, "cmbGroup").SelectedValue = 3;
+                FormDriver.Call(form, "btnNext_Click", null, EventArgs.Empty);
 
                 Assert.Equal(3, form.SelectedGroupId);
                 Assert.Equal("窓口", form.SelectedGroupName);
                 Assert.Equal(TabForm.PATTERN_LIST, form.NextForm);
             }
-            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
+            Assert.True(_Driver.Messages.Count == 0, string.Join("\n", _Driver.Messages));
         }
 
         [Fact]
@@ -123,25 +102,25 @@ namespace TS_500PC.Tests
             using (var form = new frmPatternList { GroupId = 2, GroupName = "窓口" })
             {
                 form.Show();
-                Field<ComboBox>(form, "cmbPattern").SelectedValue = 1;
-                Field<ComboBox>(form, "cmbPatternName").Text = "平日";
-                Call(form, "btnRegist_Click", null, EventArgs.Empty);
+                FormDriver.Get<ComboBox>(form, "cmbPattern").SelectedValue = 1;
+                FormDriver.Get<ComboBox>(form, "cmbPatternName").Text = "平日";
+                FormDriver.Call(form, "btnRegist_Click", null, EventArgs.Empty);
                 Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 1).PatternName);
 
                 // コピー(1 → 4): ステップと名前が写り、ステップ設定済みになる
-                Field<ComboBox>(form, "cmbPatternCopy").SelectedValue = 1;
-                Field<ComboBox>(form, "cmbPattern").SelectedValue = 4;
-                Call(form, "btnCopy_Click", null, EventArgs.Empty);
+                FormDriver.Get<ComboBox>(form, "cmbPatternCopy").SelectedValue = 1;
+                FormDriver.Get<ComboBox>(form, "cmbPattern").SelectedValue = 4;
+                FormDriver.Call(form, "btnCopy_Click", null, EventArgs.Empty);
                 List<T_DAYSTEP> steps = logic.GetDayStepInfo(2);
                 Assert.Equal(steps.Where(x => x.PatternId == 1).Select(x => new { x.StartHour, x.MessageChannel }),
                              steps.Where(x => x.PatternId == 4).Select(x => new { x.StartHour, x.MessageChannel }));
                 Assert.Equal("平日", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
 
                 // 削除: 終日停止の1ステップと既定の名前に戻る
-                Field<ComboBox>(form, "cmbPattern").SelectedValue = 4;
-                Call(form, "btnDelete_Click", null, EventArgs.Empty);
+                FormDriver.Get<ComboBox>(form, "cmbPattern").SelectedValue = 4;
+                FormDriver.Call(form, "btnDelete_Click", null, EventArgs.Empty);
             }
-            Assert.Equal(new[] { "コピーしてよろしいですか？", "選択されたパターンを削除してよろしいですか？" }, _Messages.Select(x => x.Trim()).Select(x => x.Substring(0, x.IndexOf('？') + 1)));
+            Assert.Equal(new[] { "コピーしてよろしいですか？", "選択されたパターンを削除してよろしいですか？" }, _Driver.Messages.Select(x => x.Trim()).Select(x => x.Substring(0, x.IndexOf('？') + 1)));
             Assert.Equal(new[] { 0 }, logic.GetDayStepInfo(2).Where(x => x.PatternId == 4).Select(x => x.MessageChannel));
             Assert.Equal("パターン4", logic.GetPattern(2).Single(x => x.PatternId == 4).PatternName);
         }
@@ -172,13 +151,13 @@ namespace TS_500PC.Tests
             using (var form = new frmChannelEdit())
             {
                 form.Show();
-                DataGridView grid = Field<DataGridView>(form, "dgvChannel");
+                DataGridView grid = FormDriver.Get<DataGridView>(form, "dgvChannel");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => (int)x.Cells[0].Value == 5);
                 row.Cells[1].Value = "昼休み";
-                Call(form, "btnRegist_Click", null, EventArgs.Empty);
+                FormDriver.Call(form, "btnRegist_Click", null, EventArgs.Empty);
             }
 
-            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
+            Assert.True(_Driver.Messages.Count == 0, string.Join("\n", _Driver.Messages));
             Assert.Contains(new CPatternEditLogic().GetMessageChannelInfo(), x => x.MessageChannelId == 5 && x.MessageChannelName == "昼休み");
         }
 
@@ -191,19 +170,19 @@ namespace TS_500PC.Tests
                 form.Show();
 
                 // 毎週 月曜日 → パターン2
-                Field<ComboBox>(form, "cmbDayOfWeekWeekly").SelectedValue = (int)DayOfWeekOrg.MONDAY;
-                Field<ComboBox>(form, "cmbPatternId").SelectedValue = 2;
-                Call(form, "btnAddYear_Click", null, EventArgs.Empty);
-                Assert.Equal("毎週　月　曜日", Field<DataGridView>(form, "dgvYear").Rows[0].Cells[0].Value);
+                FormDriver.Get<ComboBox>(form, "cmbDayOfWeekWeekly").SelectedValue = (int)DayOfWeekOrg.MONDAY;
+                FormDriver.Get<ComboBox>(form, "cmbPatternId").SelectedValue = 2;
+                FormDriver.Call(form, "btnAddYear_Click", null, EventArgs.Empty);
+                Assert.Equal("毎週　月　曜日", FormDriver.Get<DataGridView>(form, "dgvYear").Rows[0].Cells[0].Value);
 
                 // 同じものをもう一度: 登録済みのメッセージで止まる
-                Call(form, "btnAddYear_Click", null, EventArgs.Empty);
-                Assert.Equal(1, Field<DataGridView>(form, "dgvYear").Rows.Count);
+                FormDriver.Call(form, "btnAddYear_Click", null, EventArgs.Empty);
+                Assert.Equal(1, FormDriver.Get<DataGridView>(form, "dgvYear").Rows.Count);
             }
-            Assert.Equal(2, _Messages.Count);
-            Assert.Contains("登録してよろしいですか", _Messages[0]);
-            Assert.Contains("同じ日付のスケジュールが登録されています", _Messages[1]);
-            _Messages.Clear();
+            Assert.Equal(2, _Driver.Messages.Count);
+            Assert.Contains("登録してよろしいですか", _Driver.Messages[0]);
+            Assert.Contains("同じ日付のスケジュールが登録されています", _Driver.Messages[1]);
+            _Driver.Messages.Clear();
 
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             List<UctCalendar> calendars = new CScheduleEditLogic().GetCalendars(1, first.Year, first.Month, 6);
@@ -212,12 +191,12 @@ namespace TS_500PC.Tests
             using (var form = new frmCalendarList { GroupId = 1, SystemFirstDate = first, CalendarBaseDate = first })
             {
                 form.Show();
-                DataTable upper = Field<CMultiCalendar>(form, "uctMultiCalendarUpper").DataSource;
-                DataTable lower = Field<CMultiCalendar>(form, "uctMultiCalendarLower").DataSource;
+                DataTable upper = FormDriver.Get<CMultiCalendar>(form, "uctMultiCalendarUpper").DataSource;
+                DataTable lower = FormDriver.Get<CMultiCalendar>(form, "uctMultiCalendarLower").DataSource;
                 Assert.Equal(calendars.Select(x => x.PatternId),
                              upper.Rows.Cast<DataRow>().Concat(lower.Rows.Cast<DataRow>()).Select(x => (int)x["PatternId"]));
             }
-            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
+            Assert.True(_Driver.Messages.Count == 0, string.Join("\n", _Driver.Messages));
         }
 
         [Fact]
@@ -227,9 +206,9 @@ namespace TS_500PC.Tests
             using (var form = new frmHolidayEdit())
             {
                 form.Show();
-                Field<CheckBox>(form, "chkUseCompensationDayOff").Checked = false;
+                FormDriver.Get<CheckBox>(form, "chkUseCompensationDayOff").Checked = false;
             }
-            Assert.True(_Messages.Count == 0, string.Join("\n", _Messages));
+            Assert.True(_Driver.Messages.Count == 0, string.Join("\n", _Driver.Messages));
             Assert.False(logic.GetCompensationDayOff());
 
             // 文化の日を名前変更して初期値として保存し、削除してから初期値に戻す

@@ -19,17 +19,18 @@ namespace TS_500PC.Tests
     internal sealed class FormDriver : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
-        public DialogResult Answer = DialogResult.OK;
         private readonly Timer _Timer = new Timer { Interval = 50 };
 
-        public FormDriver()
+        /// <param name="answers">メッセージボックスへの答え (順に、最後の答えを繰り返す。省略時は OK)</param>
+        public FormDriver(params DialogResult[] answers)
         {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers.Length == 0 ? new[] { DialogResult.OK } : answers);
             _Timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = Answer;
+                    f.DialogResult = queue.Count > 1 ? queue.Dequeue() : queue.Peek();
                 }
             };
             _Timer.Start();

@@ -14,34 +14,6 @@ using Xunit;
 
 namespace TS_500PC.Tests
 {
-    /// <summary>
-    /// 表示されたメッセージボックスに答え、本文を記録する (UI スレッドのタイマー)
-    /// </summary>
-    internal sealed class DialogAnswer : IDisposable
-    {
-        private readonly Timer _Timer = new Timer { Interval = 100 };
-        public readonly List<string> Messages = new List<string>();
-
-        public DialogAnswer(params DialogResult[] answers)
-        {
-            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
-            _Timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = queue.Count > 1 ? queue.Dequeue() : queue.Peek();
-                }
-            };
-            _Timer.Start();
-        }
-
-        public void Dispose()
-        {
-            _Timer.Dispose();
-        }
-    }
-
     internal static class Priv
     {
         public static object Call(object target, string method, params object[] args)
@@ -50,16 +22,6 @@ namespace TS_500PC.Tests
             while (t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
                 t = t.BaseType;
             return t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(target, args);
-        }
-
-        public static T Field<T>(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(target);
-            }
-            throw new MissingFieldException(name);
         }
     }
 
@@ -147,7 +109,7 @@ namespace TS_500PC.Tests
             Assert.True(ch.WriteChannel());
 
             using (frmChannelDelete f = new frmChannelDelete())
-            using (DialogAnswer answer = new DialogAnswer(DialogResult.Yes))
+            using (FormDriver answer = new FormDriver(DialogResult.Yes))
             {
                 f.Show();
                 Application.DoEvents();
@@ -194,7 +156,7 @@ namespace TS_500PC.Tests
                 SoundApp.Program._BosaiMode = CDefines.BosaiMode.BOSAI_GUIDE;
                 CBosaiLogic blogic = new CBosaiLogic();
                 using (frmMixing f = new frmMixing(ref blogic))
-                using (DialogAnswer answer = new DialogAnswer(DialogResult.Yes, DialogResult.OK))
+                using (FormDriver answer = new FormDriver(DialogResult.Yes, DialogResult.OK))
                 {
                     // 表示時に本体へ接続し、防災案内を取得する
                     f.Show();

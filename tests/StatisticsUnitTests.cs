@@ -70,7 +70,7 @@ namespace TS_500PC.Tests
         public void ManualDownloadFromTheUnitWritesTheWorkbooks()
         {
             using (var unit = new UnitStandIn())
-            using (var driver = new FormDriver { Answer = DialogResult.Yes })
+            using (var driver = new FormDriver(DialogResult.Yes))
             using (var form = new frmManualDownload(false))
             {
                 PrepareUnit(unit);

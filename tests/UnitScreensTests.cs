@@ -13,33 +13,6 @@ using Xunit;
 
 namespace TS_500PC.Tests
 {
-    /// <summary>
-    /// 表示中のメッセージボックスに答え、その文言を記録する (UI スレッドのタイマーでモーダル中も動く)
-    /// </summary>
-    internal sealed class MessageBoxAnswer : IDisposable
-    {
-        private readonly Timer _Timer = new Timer { Interval = 100 };
-        public readonly List<string> Texts = new List<string>();
-
-        public MessageBoxAnswer(DialogResult answer)
-        {
-            _Timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = answer;
-                }
-            };
-            _Timer.Start();
-        }
-
-        public void Dispose()
-        {
-            _Timer.Dispose();
-        }
-    }
-
     public class UnitScreensTests : IDisposable
     {
         private readonly UnitStandIn _Unit;
@@ -169,10 +142,10 @@ namespace TS_500PC.Tests
                 Field<System.Timers.Timer>(form, "_Timer").Stop();
                 Assert.Equal("7件", Field<Label>(form, "lblBusyCount").Text);
 
-                using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.Yes))
+                using (FormDriver answer = new FormDriver(DialogResult.Yes))
                 {
                     Call(form, "btnAllClear_Click", null, EventArgs.Empty);
-                    Assert.Contains("着信データをクリアしました。", answer.Texts);
+                    Assert.Contains("着信データをクリアしました。", answer.Messages);
                 }
                 Assert.Contains("\"all_call_count\": 0", _Unit.State);
                 Assert.Equal("0件", Field<Label>(form, "lblBusyCount").Text);
@@ -192,10 +165,10 @@ namespace TS_500PC.Tests
                 Assert.Equal(1, message.Items.Count);
                 Assert.StartsWith(" 5ch：", (string)message.Items[0]);
 
-                using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+                using (FormDriver answer = new FormDriver(DialogResult.OK))
                 {
                     Call(form, "btnOk_Click", null, EventArgs.Empty);
-                    Assert.Contains("送出チャネルの切替に成功しました。", answer.Texts);
+                    Assert.Contains("送出チャネルの切替に成功しました。", answer.Messages);
                 }
                 Assert.Contains("\"group_channel\": [\n  5,", _Unit.State);
             }
@@ -273,10 +246,10 @@ namespace TS_500PC.Tests
                 Assert.Equal(new List<int> { 201 }, Field<List<int>>(form, "_ChNo"));
 
                 File.Delete(string.Format(@"{0}\ch201.bin", CDefines.SoundDirectory));
-                using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+                using (FormDriver answer = new FormDriver(DialogResult.OK))
                 {
                     Call(form, "btnSave_Click", null, EventArgs.Empty);
-                    Assert.Contains("防災案内を取り込みました。", answer.Texts);
+                    Assert.Contains("防災案内を取り込みました。", answer.Messages);
                 }
             }
             // 取り込んだ音声ファイルとその行 (長さ・存在フラグ)
@@ -297,7 +270,7 @@ namespace TS_500PC.Tests
                 Call(form, "frmEmergency_Load", null, EventArgs.Empty);
                 Assert.Equal("緊急案内解除中", Field<Label>(form, "lblStatus").Text);
 
-                using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.Yes))
+                using (FormDriver answer = new FormDriver(DialogResult.Yes))
                 {
                     Call(form, "btnStart_Click", null, EventArgs.Empty);
                 }

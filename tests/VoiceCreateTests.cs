@@ -48,7 +48,7 @@ namespace TS_500PC.Tests
             {
                 select.Mode = frmSentenceSelect.ViewMode.Select;
                 select.Show();
-                ListBox list = Priv.Field<ListBox>(select, "lstSentence");
+                ListBox list = FormDriver.Get<ListBox>(select, "lstSentence");
                 Assert.Equal(1, list.Items.Count);
                 list.SelectedIndex = 0;
                 Priv.Call(select, "btnOK_Click", select, EventArgs.Empty);
@@ -64,16 +64,16 @@ namespace TS_500PC.Tests
             {
                 template.Mode = frmSentenceSelect.ViewMode.Template;
                 template.Show();
-                Assert.Equal(CDefines.TemplateSentenceNum, Priv.Field<ListBox>(template, "lstSentence").Items.Count);
+                Assert.Equal(CDefines.TemplateSentenceNum, FormDriver.Get<ListBox>(template, "lstSentence").Items.Count);
             }
 
             // 削除
             using (frmSentenceSelect delete = new frmSentenceSelect())
             {
                 delete.Show();
-                Priv.Field<ListBox>(delete, "lstSentence").SelectedIndex = 0;
+                FormDriver.Get<ListBox>(delete, "lstSentence").SelectedIndex = 0;
                 Priv.Call(delete, "btnDelete_Click", delete, EventArgs.Empty);
-                Assert.Equal(0, Priv.Field<ListBox>(delete, "lstSentence").Items.Count);
+                Assert.Equal(0, FormDriver.Get<ListBox>(delete, "lstSentence").Items.Count);
             }
             CSentenceFileLogic back = new CSentenceFileLogic();
             Assert.True(back.OpenSentenceFile(CDefines.SentenceFile));
@@ -121,11 +121,11 @@ namespace TS_500PC.Tests
             using (frmDictionary dic = new frmDictionary(new CVoiceCreateLogic(), CDefines.Talker.RISA, CWaveHeader.FormatFlag.MU_LAW8))
             {
                 dic.Show();
-                TextBox word = Priv.Field<TextBox>(dic, "textWord");
-                TextBox pronun = Priv.Field<TextBox>(dic, "textPronun");
-                DataGridView grid = Priv.Field<DataGridView>(dic, "dgvWord");
+                TextBox word = FormDriver.Get<TextBox>(dic, "textWord");
+                TextBox pronun = FormDriver.Get<TextBox>(dic, "textPronun");
+                DataGridView grid = FormDriver.Get<DataGridView>(dic, "dgvWord");
 
-                using (DialogAnswer answer = new DialogAnswer(DialogResult.OK))
+                using (FormDriver answer = new FormDriver(DialogResult.OK))
                 {
                     // 半角の単語は登録できない
                     word.Text = "ABC";
@@ -153,7 +153,7 @@ namespace TS_500PC.Tests
                 Assert.Equal(3, grid.Rows.Count);
 
                 // 先に登録した 防災 を削除
-                using (DialogAnswer answer = new DialogAnswer(DialogResult.Yes))
+                using (FormDriver answer = new FormDriver(DialogResult.Yes))
                 {
                     grid.ClearSelection();
                     grid.Rows[0].Selected = true;
