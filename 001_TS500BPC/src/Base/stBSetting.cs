@@ -630,6 +630,7 @@ namespace TS_500PC.Base
             this.TimeStampUse = string.Empty;
             this.SelectSignalDigits = string.Empty;
             this.RecCount = string.Empty;
+            this.RecStart = string.Empty;
             this.SelectDisableStartTime = string.Empty;
             this.SelectDisableEndTime = string.Empty;
             this.EmergencyAllDelete = string.Empty;
