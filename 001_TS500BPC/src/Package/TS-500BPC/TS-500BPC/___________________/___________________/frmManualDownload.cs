@@ -232,7 +232,11 @@ namespace TS_500PC
                         {
                             if (sStatus != string.Empty)
                             {
-                                MessageBox.Show(this, sStatus, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                if (MessageBox.Show(this, sStatus, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                                {
+                                    bRet = false;
+                                    return;
+                                }
                             }
                         }
                         else
@@ -622,7 +626,10 @@ namespace TS_500PC
                     {
                         if (sStatus != string.Empty)
                         {
-                            MessageBox.Show(this, sStatus, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (MessageBox.Show(this, sStatus, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                            {
+                                return;
+                            }
                         }
                     }
                     else
