@@ -357,7 +357,7 @@ namespace TS_500PC.Database
                 
                 if (bRet)
                 {
-                    sqlLite.Commit();  // コミット
+                    sqlLite.Rollback();  // ロールバック
                 }
                 else
                 {
