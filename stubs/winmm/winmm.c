@@ -22,11 +22,11 @@ typedef struct {
 	void *lpData;
 	uint32_t dwBufferLength;
 	uint32_t dwBytesRecorded;
-	uint32_t dwUser;
+	uintptr_t dwUser;
 	uint32_t dwFlags;
 	uint32_t dwLoops;
 	void *lpNext;
-	uint32_t reserved;
+	uintptr_t reserved;
 } WAVEHDR;
 
 typedef struct {

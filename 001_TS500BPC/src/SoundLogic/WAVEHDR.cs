@@ -9,7 +9,7 @@ namespace TS_500PC.SoundLogic
         public IntPtr lpData;
         public uint dwBufferLength;
         public uint dwBytesRecorded;
-        public uint dwUser;
+        public IntPtr dwUser;
         public uint dwFlags;
         public uint dwLoops;
         public IntPtr lpNext;

@@ -200,7 +200,7 @@ namespace TS_500PC.SoundLogic {
         rfs.Close();
         rfs.Dispose();
         for ( int i = 0 ; i < RingBufferNum ; i++ ) {
-          WaveStructur[i].dwUser = 0; // リングバッファ用構造体の初期化
+          WaveStructur[i].dwUser = IntPtr.Zero; // リングバッファ用構造体の初期化
         }
       }
       else {
@@ -222,7 +222,7 @@ namespace TS_500PC.SoundLogic {
       }
       else {
         for ( int i = 0 ; i < RingBufferNum + 1 ; i++ ) {
-          WaveStructur[i].dwUser = 0; // リングバッファ用構造体の初期化
+          WaveStructur[i].dwUser = IntPtr.Zero; // リングバッファ用構造体の初期化
         }
         this.SetDataResult = true;
       }
@@ -256,11 +256,11 @@ namespace TS_500PC.SoundLogic {
             Marshal.Copy( SoundBuffer[i], 0, WaveStructur[i].lpData, length );
             WaveStructur[i].dwBufferLength = (uint)length;
             WaveStructur[i].dwFlags = 0;
-            WaveStructur[i].dwUser = 1;
+            WaveStructur[i].dwUser = (IntPtr)1;
             PlayPosition += (uint)length;
           }
         }
-        WaveStructur[RingBufferNum].dwUser = 0;
+        WaveStructur[RingBufferNum].dwUser = IntPtr.Zero;
         if ( CSoundFileRead.WAVE_DATA_READ_MAXSIZE * RingBufferNum < FormatInfo.SoundDataLength - INIPosition ) {
           length = (int)((FormatInfo.SoundDataLength - INIPosition) % CSoundFileRead.WAVE_DATA_READ_MAXSIZE);
           if ( length == 0 ) {
@@ -269,7 +269,7 @@ namespace TS_500PC.SoundLogic {
           WaveStructur[RingBufferNum].lpData = Marshal.AllocCoTaskMem( length );
           WaveStructur[RingBufferNum].dwBufferLength = (uint)length;
           WaveStructur[RingBufferNum].dwFlags = 0;
-          WaveStructur[RingBufferNum].dwUser = 1;
+          WaveStructur[RingBufferNum].dwUser = (IntPtr)1;
         }
 
         //waveOut 再生設定
@@ -291,7 +291,7 @@ namespace TS_500PC.SoundLogic {
         }
 
         for ( int i = 0 ; i < RingBufferNum + 1 ; i++ ) {
-          if ( WaveStructur[i].dwUser == 1 ) {
+          if ( WaveStructur[i].dwUser == (IntPtr)1 ) {
             Marshal.StructureToPtr( WaveStructur[i], WaveStructPtr[i], true );
             Result = waveOutPrepareHeader( WaveOutHandler, WaveStructPtr[i], (uint)Marshal.SizeOf( typeof( WAVEHDR ) ) );
             if ( Result != 0 ) {
@@ -302,7 +302,7 @@ namespace TS_500PC.SoundLogic {
           }
         }
         for ( int i = 0 ; i < RingBufferNum ; i++ ) {
-          if ( WaveStructur[i].dwUser == 1 ) {
+          if ( WaveStructur[i].dwUser == (IntPtr)1 ) {
             Result = waveOutWrite( WaveOutHandler, WaveStructPtr[i], (uint)Marshal.SizeOf( typeof( WAVEHDR ) ) );
             if ( Result != 0 ) {
               waveOutGetErrorText( Result, ErrorBuffer, (uint)ErrorBuffer.Capacity );
@@ -323,7 +323,7 @@ namespace TS_500PC.SoundLogic {
     /// </summary>
     public void Stop() {
       for ( int i = 0 ; i < RingBufferNum + 1 ; i++ ) {
-        WaveStructur[i].dwUser = 0;
+        WaveStructur[i].dwUser = IntPtr.Zero;
       }
       if ( !WaveOutHandler.Equals( IntPtr.Zero ) ) {
         waveOutReset( WaveOutHandler );
@@ -370,7 +370,7 @@ namespace TS_500PC.SoundLogic {
           WaveOutHandler = IntPtr.Zero;
           break;
         case WaveOutMessage.DONE:
-          if (WaveStructur[0].dwUser == 1 && WaveStructur[1].dwUser == 1) {
+          if (WaveStructur[0].dwUser == (IntPtr)1 && WaveStructur[1].dwUser == (IntPtr)1) {
             // ポインター更新
             this.PlayingBufferID = (this.PlayingBufferID + 1) % RingBufferNum;
             if ( PlayPosition < FormatInfo.SoundDataLength ) {
@@ -382,12 +382,12 @@ namespace TS_500PC.SoundLogic {
               }
               else {
                 length = (int)(FormatInfo.SoundDataLength - PlayPosition);
-                WaveStructur[(WritingBufferID + 1) % RingBufferNum].dwUser = 0;
+                WaveStructur[(WritingBufferID + 1) % RingBufferNum].dwUser = IntPtr.Zero;
                 WritingBufferID = RingBufferNum;
               }
               if ( !CSoundFileRead.ReadWaveData( WaveFile, FormatInfo, ref SoundBuffer[WritingBufferID], PlayPosition, length ) ) {
                 for ( int i = 0 ; i < RingBufferNum ; i++ ) {
-                  WaveStructur[i].dwUser = 0;
+                  WaveStructur[i].dwUser = IntPtr.Zero;
                 }
                 this._Playing = false;
               }
@@ -401,22 +401,22 @@ namespace TS_500PC.SoundLogic {
                 waveOutGetErrorText( result, ErrorBuffer, (uint)ErrorBuffer.Capacity );
                 ErrorMessage = "WaveOut ErrorCode : " + result.ToString() + "\r\n" + ErrorBuffer.ToString() + "\r\n";
                 for ( int i = 0 ; i < RingBufferNum ; i++ ) {
-                  WaveStructur[i].dwUser = 0;
+                  WaveStructur[i].dwUser = IntPtr.Zero;
                 }
                 this._Playing = false;
               }
               WritingBufferID = (WritingBufferID + 1) % RingBufferNum;
             }
             else {
-              WaveStructur[WritingBufferID].dwUser = 0;
+              WaveStructur[WritingBufferID].dwUser = IntPtr.Zero;
             }
           }
-          else if (WaveStructur[0].dwUser == 1 && WaveStructur[1].dwUser == 0 && WaveStructur[2].dwUser == 1) {
-            WaveStructur[0].dwUser = 0;
+          else if (WaveStructur[0].dwUser == (IntPtr)1 && WaveStructur[1].dwUser == IntPtr.Zero && WaveStructur[2].dwUser == (IntPtr)1) {
+            WaveStructur[0].dwUser = IntPtr.Zero;
             PlayingBufferID = RingBufferNum;
           }
-          else if (WaveStructur[0].dwUser == 0 && WaveStructur[1].dwUser == 1 && WaveStructur[2].dwUser == 1) {
-            WaveStructur[1].dwUser = 0;
+          else if (WaveStructur[0].dwUser == IntPtr.Zero && WaveStructur[1].dwUser == (IntPtr)1 && WaveStructur[2].dwUser == (IntPtr)1) {
+            WaveStructur[1].dwUser = IntPtr.Zero;
             PlayingBufferID = RingBufferNum;
           }
           else {
