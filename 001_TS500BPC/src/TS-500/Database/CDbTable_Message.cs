@@ -207,6 +207,17 @@ namespace TS_500PC.Database
         {
             IEnumerable<int> listUniqueChannel = dayStep.Select(x => x.MessageChannel).Distinct();
 
+            // 自動 DataBase 接続
+            if (this._ConnectMode)
+            {
+                this._Db = new CSqLite();
+                if (!this._Db.Open())
+                {
+                    this._ErrorMessage = this._Db.ErrorMessage;
+                    return;
+                }
+            }
+
             DataContext dc = new DataContext(this._Db.Conn);
             {
                 foreach(Entities.T_MESSAGE message in dc.GetTable<Entities.T_MESSAGE>().OrderBy(x => x.MessageChannelId).ToList())
@@ -223,6 +234,12 @@ namespace TS_500PC.Database
             }
             dc.Log = System.Console.Out;
             dc.SubmitChanges();
+
+            // 自動接続解放
+            if (this._ConnectMode)
+            {
+                this._Db.Close(true);
+            }
         }
 
         #endregion
