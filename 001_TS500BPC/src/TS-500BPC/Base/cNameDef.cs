@@ -3953,7 +3953,7 @@ namespace TS_500PC.Base
                 // 起動中のﾌﾟﾛｾｽを取得
                 Process[] ps = Process.GetProcesses();
                 bool IsProcess = false;
-                string ApplicationName = appPath.Substring(0, appPath.IndexOf("."));
+                string ApplicationName = System.IO.Path.GetFileNameWithoutExtension(appPath);
 
                 foreach (Process p in ps)
                 {
