@@ -887,7 +887,7 @@ namespace TS_500PC.Database
 				_ErrorMessage = service.ErrorMessage + ex.ToString();
 				if (ret)
 				{
-					service.Commit();
+					service.Rollback();
 				}
 				else
 				{
