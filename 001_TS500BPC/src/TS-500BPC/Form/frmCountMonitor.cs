@@ -294,7 +294,8 @@ namespace TS_500PC
             }
             
 
-			this.cbxGroup.SelectedIndex = 0;
+			if (this.cbxGroup.Items.Count > 0)
+				this.cbxGroup.SelectedIndex = 0;
 
             _Timer.Elapsed += OnElapsed_TimersTimer;
             _Timer.Interval = 500;
@@ -597,6 +598,10 @@ namespace TS_500PC
                         if (AfterStatus != string.Empty)
                         {
                             wk = MessageBox.Show(this, AfterStatus, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (wk == DialogResult.No)
+                            {
+                                return;
+                            }
                         }
                     }
                     else
