@@ -95,6 +95,11 @@ namespace TS_500PC.Tests
                 new T_DAYSTEP { GroupId = 1, PatternId = 1, StartHour = 0, StartMinute = 0, EndHour = 8, EndMinute = 30, MessageChannel = 0 },
                 new T_DAYSTEP { GroupId = 1, PatternId = 1, StartHour = 8, StartMinute = 30, EndHour = 17, EndMinute = 15, MessageChannel = 1 },
             }));
+            // リモコン表示用の名前 (PBS パターン名) はパターン名と別の欄
+            List<T_DAYPATTERN> patterns = new List<T_DAYPATTERN>();
+            Assert.True(new CDbTable_DayPattern().ReadDayPatternTbl(ref patterns));
+            patterns.First(x => x.GroupId == 1 && x.PatternId == 1).PatternNamePBS = "ヘイジツ";
+            Assert.True(new CDbTable_DayPattern().WriteDayPatternTbl(patterns));
 
             using (frmExportIｍport form = new frmExportIｍport(FileOperatMode.UsbWrite))
             {
@@ -116,6 +121,7 @@ namespace TS_500PC.Tests
             Assert.Equal("USBデータ", sel.DataName);
             // 取込みはファイルの 40 バイト欄をそのまま名前にする (末尾の \0 は元のコードのまま)
             Assert.Equal("平日", PatternName().TrimEnd('\0'));
+            Assert.Equal("ヘイジツ", new CPatternEditLogic().GetPatternInfo(1, 1).PatternNamePBS.TrimEnd('\0'));
             List<T_DAYSTEP> steps = new CPatternListLogic().GetDayStepInfo(1).Where(x => x.PatternId == 1).ToList();
             Assert.Contains(steps, x => x.StartHour == 8 && x.StartMinute == 30 && x.MessageChannel == 1);
         }

@@ -150,7 +150,7 @@ namespace TS_500PC.Logic
                                 GroupId = buf[i++],
                                 PatternId = buf[i++],
                                 PatternName = Encoding.GetEncoding("Shift_JIS").GetString(buf, i, 40),
-                                PatternNamePBS = Encoding.GetEncoding("Shift_JIS").GetString(buf, i, 40),
+                                PatternNamePBS = Encoding.GetEncoding("Shift_JIS").GetString(buf, i + 40, 40),
                                 StepFlag = buf[80 + i++],
                                 UseFlag = buf[80 + i++],
                             });
