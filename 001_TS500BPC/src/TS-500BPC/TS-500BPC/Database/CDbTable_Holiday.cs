@@ -409,7 +409,7 @@ namespace TS_500PC.Database
                 _ErrorMessage = SqlLite.ErrorMessage + ex.ToString();
                 if (blnSuccess == true)
                 {
-                    SqlLite.Commit();
+                    SqlLite.Rollback();
                 }
                 else
                 {
