@@ -449,7 +449,7 @@ namespace TS_500PC
             txbLogPage.Text = string.Format("{0} / {1}", _PageCount, DispRowMax);
 
             //ボタン活性処理
-            if(_PageCount == DispRowMax && _PageCount == 1)
+            if(DispRowMax <= 1 && _PageCount == 1)
             {
                 btnLogBack.Enabled = false;
                 btnLogNext.Enabled = false;
