@@ -1294,7 +1294,7 @@ namespace TS_500PC
                 }
                 else
                 {
-                    _LineGrpTbl[pos++].MessageChannelName = _MesTbl[_GrpTbl[0].MessageChannelId].MessageChannelName;
+                    _LineGrpTbl[pos++].MessageChannelName = _MesTbl.Where(x => x.MessageChannelId == _GrpTbl[0].MessageChannelId).Select(y => y.MessageChannelName).FirstOrDefault();
                 }
             }
 
