@@ -540,7 +540,7 @@ namespace TS_500PC.Database
 
                 if(ret)
                 {
-                    sql.Commit();
+                    sql.Rollback();
                 }
                 else
                 {
