@@ -390,6 +390,7 @@ namespace TS_500PC.SoundLogic {
                   WaveStructur[i].dwUser = IntPtr.Zero;
                 }
                 this._Playing = false;
+                break;
               }
               // 次のデータ読み込み
               Marshal.Copy( SoundBuffer[WritingBufferID], 0, WaveStructur[WritingBufferID].lpData, length );
