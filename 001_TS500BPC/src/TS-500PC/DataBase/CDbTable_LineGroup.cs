@@ -276,6 +276,7 @@ namespace TS_500PC.Database
                         if (GrpInit)
                         {
                             List<T_GROUP> GrpTbl = new List<T_GROUP>();
+                            bool blnConnectMode = _ConnectMode;
                             _ConnectMode = false;
                             if (!ReadGroupTbl(ref GrpTbl))
                             {
@@ -296,7 +297,7 @@ namespace TS_500PC.Database
                                 _ErrorMessage = string.Format("設定の書き込みに失敗しました。({0})", _ErrorMessage);
                                 blnRetCd = false;
                             }
-                            _ConnectMode = true;
+                            _ConnectMode = blnConnectMode;
                         }
 
                         if (blnRetCd)
