@@ -61,7 +61,7 @@ namespace TS_500PC.Logic
                     Logic.CreateCalendars(idx, SdtDate, Cal_Holidays);
                 }
             }
-            isSuccess = DbCalendar.ReadCalendarTbl(ref CalendarTbl);
+            if (isSuccess) { isSuccess = DbCalendar.ReadCalendarTbl(ref CalendarTbl); }
             if (isSuccess) { isSuccess = DbDayStep.ReadDayStepTbl(ref DayStepTbl); }
 
             if (!FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "SCHEDULE")))
