@@ -169,6 +169,9 @@ namespace TS_500PC
 				{
 					WaitTcpSend();
 					_TcpSending = true;
+					_TcpLogic.MachineMonitorLock(false);
+					_TcpSending = false;
+					_MachineLock = false;
 				}
 
 				if (_TcpLogic.TcpStatus() == true)
@@ -233,7 +236,10 @@ namespace TS_500PC
 					{
 						if (strMes != string.Empty)
 						{
-							MessageBox.Show(this, strMes, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+							if (MessageBox.Show(this, strMes, "TS-500Bデータ入力ソフト", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+							{
+								return;
+							}
 						}
 					}
 					else
