@@ -229,7 +229,7 @@ namespace TS_500PC
                     {
                         T_DAYSTEP nextStep = _Logic.GetNextStep(i + 1, _MachineTime.Hour, _MachineTime.Minute, uctMoveUpPatternList.DayStep);
 
-                        nextStep = _Logic.GetNextStep(i + 1, nextStep.StartHour, nextStep.StartMinute, uctMoveUpPatternList.DayStep);
+                        if (nextStep != null) nextStep = _Logic.GetNextStep(i + 1, nextStep.StartHour, nextStep.StartMinute, uctMoveUpPatternList.DayStep);
                         if (nextStep == null)
                         {
                             uctMoveUpPatternList.SetMoveUpAlready(i + 1, _MachineTime.Hour, (_MachineTime.Minute / 10) * 10, 24, 0);
