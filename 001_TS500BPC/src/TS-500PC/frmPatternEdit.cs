@@ -147,7 +147,7 @@ namespace TS_500PC
                 {
                     case ActionMode.TS500_Basic:
                         // ｻｳﾝﾄﾞﾌｧｲﾙ再生用ｺﾝﾄﾛｰﾙを機能させる.
-                        this.uctSoundPlayCmp.MessageChannel = (int)this.dgvStepList.CurrentRow.Cells[this.colMessage.Index].Value;
+                        this.uctSoundPlayCmp.MessageChannel = (int?)this.dgvStepList.CurrentRow.Cells[this.colMessage.Index].Value ?? 0;
                         this.uctSoundPlayCmp.Enabled = true;
                         this.btnMessageName.Enabled = true;
                         break;
@@ -158,7 +158,7 @@ namespace TS_500PC
                         break;
                     case ActionMode.TS500F_Basic:
                         // ｻｳﾝﾄﾞﾌｧｲﾙ再生用ｺﾝﾄﾛｰﾙを機能させる. 
-                        this.uctSoundPlayCmp.MessageChannel = (int)this.dgvStepList.CurrentRow.Cells[this.colMessage.Index].Value;
+                        this.uctSoundPlayCmp.MessageChannel = (int?)this.dgvStepList.CurrentRow.Cells[this.colMessage.Index].Value ?? 0;
                         this.uctSoundPlayCmp.Enabled = true;
                         this.btnMessageName.Enabled = true;
                         break;
