@@ -135,6 +135,28 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
+        public void RecordStopKeepsTheInputOfTheUnfinishedBuffer()
+        {
+            // 2 バッファ (1600 バイト) 前と同じにならない入力。無音 (0xFF) は含まない
+            byte[] mic = Enumerable.Range(0, 24000).Select(i => (byte)(i % 251)).ToArray();
+            File.WriteAllBytes(Path.Combine(Dir, "mic.raw"), mic);
+            string file = Path.Combine(Dir, "ch4.dat");
+            CSoundRecord recorder = new CSoundRecord(CWaveHeader.FormatFlag.MU_LAW8, CWaveHeader.ChannelNum.MONORAL);
+            recorder.MaxRecordLength = 24000;
+
+            // 100ms バッファの途中で停止
+            Assert.True(recorder.Record(), recorder.ErrorMessage);
+            Thread.Sleep(1250);
+            Assert.True(recorder.Stop(file, 4), recorder.ErrorMessage);
+
+            // 停止までの入力がそのまま入り、その後は1秒単位まで無音
+            byte[] data = File.ReadAllBytes(file).Skip(64).ToArray();
+            int recorded = Array.IndexOf(data, (byte)0xFF);
+            Assert.Equal(mic.Take(recorded), data.Take(recorded));
+            Assert.All(data.Skip(recorded), b => Assert.Equal(0xFF, b));
+        }
+
+        [Fact]
         public void ImportWaveIntoChannel()
         {
             // 44.1kHz 16bit ステレオ 1秒 の 440Hz

@@ -356,7 +356,8 @@ namespace SoundApp.SoundLogic
                 //終了時点で書き込み確定していない部分があれば、最後に書き込む
                 if ((int)TimeStructur.cb - SoundBuffer[RecordingBufferID].Length * RecordCount > 0)
                 {
-                    WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, (int)TimeStructur.cb - SoundBuffer[RecordingBufferID].Length * RecordCount);
+                    Marshal.Copy(WaveStructur[RecordingBufferID].lpData, SoundBuffer[RecordingBufferID], 0, SoundBuffer[RecordingBufferID].Length);
+                    WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, Math.Min((int)TimeStructur.cb - SoundBuffer[RecordingBufferID].Length * RecordCount, SoundBuffer[RecordingBufferID].Length));
                 }
                 //以下 終了時の無音区間補完処理
                 byte[] SilenceBuffer = CCommonLogic.NonSoundAlignment(TimeStructur.cb, FormatInfo.FormatId, FormatInfo.ChannelNum, FormatInfo.Frequency, FormatInfo.BitPerSample);
@@ -367,7 +368,12 @@ namespace SoundApp.SoundLogic
             }
             else
             {
-                RecordLength = _MaxRecordLength;
+                if (_MaxRecordLength - SoundBuffer[RecordingBufferID].Length * RecordCount > 0)
+                {
+                    Marshal.Copy(WaveStructur[RecordingBufferID].lpData, SoundBuffer[RecordingBufferID], 0, SoundBuffer[RecordingBufferID].Length);
+                    WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, Math.Min(_MaxRecordLength - SoundBuffer[RecordingBufferID].Length * RecordCount, SoundBuffer[RecordingBufferID].Length));
+                }
+                RecordLength = (int)Math.Min((long)_MaxRecordLength, WaveTempWriter.Length);
             }
             WaveTempWriter.Close();
 
@@ -381,7 +387,7 @@ namespace SoundApp.SoundLogic
             BufferBufferID = 0;
             while (BufferBufferID < RecordLength)
             {
-                res = fstemp.Read(SoundBuffer[0], 0, SoundBuffer[0].Length);
+                res = fstemp.Read(SoundBuffer[0], 0, Math.Min(SoundBuffer[0].Length, RecordLength - BufferBufferID));
                 if (res <= 0)
                 {
                     break;
