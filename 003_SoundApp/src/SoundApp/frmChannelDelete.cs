@@ -72,7 +72,7 @@ namespace SoundApp
             int ch = 0;
 
             //メッセージテーブル未選択時
-            if (this.dgvChannel.SelectedRows.Count == 0)
+            if (this.GetSelectedDataGridView().SelectedRows.Count == 0)
             {
                 CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.DeleteChannel_NotSelected, this.Text);
                 return;
