@@ -163,7 +163,7 @@ namespace SoundApp.SoundLogic
         #region "パラメータ無しメッセージボックス(タイトル無し)"
         public static DialogResult ShowMessageDialog(DialogMessage message)
         {
-            return ShowMessageDialog(message, string.Empty, string.Empty);
+            return ShowMessageDialog(message, string.Empty);
         }
         #endregion
 
@@ -750,7 +750,7 @@ namespace SoundApp.SoundLogic
                 #endregion
 
                 default:
-                    return DialogResult.Cancel;
+                    return ShowMessageDialog(message, string.Empty, title);
             }
         }
         #endregion
