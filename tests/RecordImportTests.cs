@@ -115,6 +115,23 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
+        public void ClosingDuringMonitorStopsTheDevice()
+        {
+            CSoundRecord recorder;
+            using (frmRecord form = new frmRecord())
+            {
+                form.Show();
+                Application.DoEvents();
+                SelectChannel(form, 2);
+                recorder = FormDriver.Get<CSoundRecord>(form, "Recorder");
+                Find<Button>(form, "btnMonitor").PerformClick();
+                Assert.True(recorder.Monitoring);
+                form.Close();
+            }
+            Assert.False(recorder.Monitoring);
+        }
+
+        [Fact]
         public void RecordStopsAtMaxLength()
         {
             string file = Path.Combine(Dir, "ch3.dat");

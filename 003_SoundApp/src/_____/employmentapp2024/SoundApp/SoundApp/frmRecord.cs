@@ -149,6 +149,13 @@ namespace SoundApp
             {
                 this.btnRecord_Click(sender, e);
             }
+
+            // 録音モニター中の場合、録音モニターを停止
+            if (this.Recorder.Monitoring == true)
+            {
+                this.timSound.Stop();
+                this.Recorder.Stop(null, 0);
+            }
         }
 
         #endregion
@@ -537,10 +544,10 @@ namespace SoundApp
                 CLastOperateCheck.OperateTimeOutEnable = true;
 
                 // 録音停止処理が正常の場合
-                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), this.SelectedChannelId) == true)
+                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId)) == true)
                 {
                     // チャンネルリストの状態を更新
-                    this.ChLogic.UpdateChannelList(this.SelectedChannelId, this.Recorder.RecordLength, 0, 1, (int)this.Format);
+                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
 
                     // メッセージテーブルを更新
                     this.UpdateMessageTbl();
@@ -614,7 +621,7 @@ namespace SoundApp
                 CLastOperateCheck.OperateTimeOutEnable = true;
 
                 // 録音停止処理
-                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), this.SelectedChannelId) == false)
+                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId)) == false)
                 {
                     // メッセージ出力
                     CMessageDialog.ShowMessageDialog(
@@ -625,7 +632,7 @@ namespace SoundApp
                 else
                 {
                     // チャンネルリストの状態を更新
-                    this.ChLogic.UpdateChannelList(this.SelectedChannelId, this.Recorder.RecordLength, 0, 1, (int)this.Format);
+                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
 
                     // メッセージテーブルを更新
                     this.UpdateMessageTbl();
