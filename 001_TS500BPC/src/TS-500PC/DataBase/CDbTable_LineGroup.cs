@@ -338,7 +338,7 @@ namespace TS_500PC.Database
                 {
                     if (blnRetCd)
                     {
-                        _Db.Commit();
+                        _Db.Rollback();
                     }
                     else
                     {
@@ -428,7 +428,7 @@ namespace TS_500PC.Database
                 {
                     if (blnRetCd)
                     {
-                        _Db.Commit();
+                        _Db.Rollback();
                     }
                     else
                     {

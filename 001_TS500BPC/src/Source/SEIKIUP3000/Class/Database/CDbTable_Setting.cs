@@ -472,7 +472,7 @@ namespace TS_500PC.Database
                     // データベースクローズ
                     if (_Result == true)
                     {
-                        _Db.Commit();
+                        _Db.Rollback();
                     }
                     else
                     {
