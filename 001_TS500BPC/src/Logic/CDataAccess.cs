@@ -1,437 +1,382 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using TS_500PC.Base;
-using TS_500PC.Entities;
-using TS_500PC.SoundLogic;
-using Microsoft.VisualBasic.FileIO;
+namespace TS_500PC.Logic {
+    using System;
+    using System.Data;
+    using System.Text;
+    using System.Windows.Forms;
+    using System.Data.Linq;
+    using System.Linq;
+    using TS_500PC.Base;
 
-namespace TS_500PC.Logic
-{
-    partial class CDataAccess
-    {
-        /// <summary>
-        /// 回線プロパティーデータを設定
-        /// </summary>
-        /// <param name="LineGrpTbl">回線・グループTable</param>
-        /// <param name="Number">項目番号</param>
-        /// <param name="Value">データ</param>
-        private void SetLineData(ref List<T_LINEGROUP> LineGrpTbl, string Number, string Value)
-        {
-            //  回線
-            var lineno = int.Parse(Number.Substring(0, 2)) - 1;
-
-            //  回線番号
-            var lineitem = Number.Substring(2, 2);
-
-            //  コード比較
-            switch (lineitem)
-            {
-                //  1（回線ＩＤ）
-                case "01":
-                    LineGrpTbl[lineno].LineId = int.Parse(Value);
-                    break;
-                //  2（使用フラグ）
-                case "02":
-                    LineGrpTbl[lineno].UseFlag = int.Parse(Value);
-                    break;
-                //  3（グループＩＤ）
-                case "03":
-                    LineGrpTbl[lineno].GroupId = int.Parse(Value);
-                    break;
-                //  4（放送チャンネル）
-                case "04":
-                    LineGrpTbl[lineno].MessageChannelId = int.Parse(Value);
-                    break;
-                //  5（回線種別設定）
-                case "05":
-                    LineGrpTbl[lineno].LineType = int.Parse(Value);
-                    break;
-                //  6（通話ベル　オン時間）
-                case "06":
-                    LineGrpTbl[lineno].BellOnTime = int.Parse(Value);
-                    break;
-                //  7（通話ベル　オフ時間）
-                case "07":
-                    LineGrpTbl[lineno].BellOffTime = int.Parse(Value);
-                    break;
-                //  8（通話ベル　応答無確定時間）
-                case "08":
-                    LineGrpTbl[lineno].BellNoFixTime = int.Parse(Value);
-                    break;
-                //  9（ダイヤルアクティブガード時間）
-                case "09":
-                    LineGrpTbl[lineno].DialActiveGuard = int.Parse(Value);
-                    break;
-                // 10（UNI-TL）
-                case "10":
-                    LineGrpTbl[lineno].ParaTel = int.Parse(Value);
-                    break;
-                // 11（UNI-TL 発信再送時間）
-                case "11":
-                    LineGrpTbl[lineno].ParaTelDeley = int.Parse(Value);
-                    break;
-                // 12（通話終了待ち時間）
-                case "12":
-                    LineGrpTbl[lineno].TalkEndDeley = int.Parse(Value);
-                    break;
-                // 13（放送待ち時間）
-                case "13":
-                    LineGrpTbl[lineno].MessageDeley = int.Parse(Value);
-                    break;
-                // 14（ＣＰＣ信号検出）
-                case "14":
-                    LineGrpTbl[lineno].Cpc = int.Parse(Value);
-                    break;
-                // 15（ＣＰＣ信号検出時間）
-                case "15":
-                    LineGrpTbl[lineno].CpcTime = int.Parse(Value);
-                    break;
-                // 16（話中検出方式）
-                case "16":
-                    LineGrpTbl[lineno].BusyDetectMethod = int.Parse(Value);
-                    break;
-                // 17（話中判定ＯＮ検出時間）
-                case "17":
-                    LineGrpTbl[lineno].BusyOnDeley = int.Parse(Value);
-                    break;
-                // 18（話中判定ＯＦＦ検出時間）
-                case "18":
-                    LineGrpTbl[lineno].BusyOffDeley = int.Parse(Value);
-                    break;
-                // 19（話中判定回数）
-                case "19":
-                    LineGrpTbl[lineno].BusyJudgCount = int.Parse(Value);
-                    break;
-                // 20（話中検出方式周波数）
-                case "20":
-                    LineGrpTbl[lineno].BusyDetectFreq = int.Parse(Value);
-                    break;
-                // 21（話中検出方式エコーキャンセル機能）
-                case "21":
-                    LineGrpTbl[lineno].BusyEchoCancel = int.Parse(Value);
-                    break;
-                // 22（切断判定機能）
-                case "22":
-                    LineGrpTbl[lineno].DisconnectCheck = int.Parse(Value);
-                    break;
-                // 23（受話レベル）
-                case "23":
-                    LineGrpTbl[lineno].LineLevel = int.Parse(Value);
-                    break;
-                // 24（呼び出し可能タイムアウト）
-                case "24":
-                    LineGrpTbl[lineno].BellCount = int.Parse(Value);
-                    break;
-                // 25（極性反転による切断検出機能）
-                case "25":
-                    LineGrpTbl[lineno].ReverseCheck = int.Parse(Value);
-                    break;
-                // 26（ビジートーン検出によるビジー検出機能）
-                case "26":
-                    LineGrpTbl[lineno].BusyToneCheck = int.Parse(Value);
-                    break;
-            }
-        }
+    /// <summary>
+    /// データアクセスクラス
+    /// </summary>
+    partial class CDataAccess {
 
         /// <summary>
-        /// 基本設定データを設定
+        /// ヘッダー情報管理クラス
         /// </summary>
-        /// <param name="stSel">基本設定</param>
-        /// <param name="Number">項目番号</param>
-        /// <param name="Value">データ</param>
-        private void InitSetPcData(ref stInitSelect stSel, string Number, string Value)
-        {
-            switch (Number)
-            {
-                //  1（機器名）
-                case "001":
-                    stSel.MachineName = Value;
-                    break;
-                //  2（データ名）
-                case "002":
-                    stSel.DataName = Value;
-                    break;
-            }
-        }
+        static class HeaderInfo {
+            private const Int32 PRODUCT_CODE_OFFSET = 0;
+            private const Int32 IDENT_OFFSET = 16;
+            private const Int32 VERSION_OFFSET = 20;
+            private const Int32 MAKE_TIME_OFFSET = 24;
+            private const Int32 DATA_OFFSET = 32;
+            private const Int32 SUM_OFFSET = 36;
+            private const Int32 ACTMODE_OFFSET = 38;
 
-        /// <summary>
-        /// 回線ＰＣプロパティーデータを設定
-        /// </summary>
-        /// <param name="LineGrpTbl">回線・グループTable</param>
-        /// <param name="GrpTbl">グループTable</param>
-        /// <param name="Number">項目番号</param>
-        /// <param name="Value">データ</param>
-        private void LineSetPcData(ref List<T_LINEGROUP> LineGrpTbl, ref List<T_GROUP> GrpTbl, string Number, string Value)
-        {
-            //  回線
-            var lineno = int.Parse(Number.Substring(0, 2)) - 1;
+            public const Int32 HEADER_SIZE = 64;
 
-            //  回線番号
-            var lineitem = Number.Substring(2, 2);
+            private const Int32 HEADER_CODE_SIZE = 16;
+            private const Int32 IDENT_SIZE = 4;
+            private const Int32 VERSION_SIZE = 4;
+            private const Int32 MAKE_TIME_SIZE = 8;
+            private const Int32 DATASIZE_SIZE = 4;
+            private const Int32 SUM_SIZE = 2;
+            private const Int32 ACTMODE_SIZE = 2;
+            private static readonly Byte[] VERSION = new Byte[] { 0x01, 0x00, 0x00, 0x00 };
+            private static readonly Byte[] RESERVE = new Byte[24];
+            private static readonly Byte[] RETURN_CODE = new Byte[] { 0x0A };
 
-            int GrpId = 0;
+            /// <summary>
+            /// ヘッダ情報作成
+            /// </summary>
+            /// <param name="now"></param>
+            /// <param name="Identifier"></param>
+            /// <param name="size"></param>
+            /// <param name="sum"></param>
+            /// <returns>ヘッダ情報</returns>
+            public static Byte[] MakeHeader( DateTime now, String Identifier,UInt32 size, UInt16 sum ) {
+                Byte[] code = System.Text.Encoding.GetEncoding("utf-8").GetBytes( "TS-500B" );
+                Byte[] ident = System.Text.Encoding.GetEncoding("utf-8").GetBytes( Identifier );
 
-            switch (lineitem)
-            {
-                //  10（グループ名称）
-                case "10":
-                    LineGrpTbl[lineno].GroupName = Value;
-                    //  グループ欄見直し
-                    GrpId = LineGrpTbl[lineno].GroupId;
-                    GrpTbl.Where(x => x.GroupId == GrpId).Select(x => x.GroupName = Value).ToArray();
-                    break;
-                //  11（チャンネル名称）
-                case "11":
-                    LineGrpTbl[lineno].MessageChannelName = Value;
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// 業務状態メッセージデータ
-        /// </summary>
-        /// <param name="LineGrpTbl">回線・グループTable</param>
-        /// <param name="GrpTbl">グループTable</param>
-        /// <param name="Number">項目番号</param>
-        /// <param name="Value">データ</param>
-        private void SetOpeMessageData(ref List<T_LINEGROUP> LineGrpTbl, ref List<T_GROUP> GrpTbl, string Number, string Value)
-        {
-            int Idx = int.Parse(Number.Substring(0, 2)) - 1;
-
-            switch (Number.Substring(2, 2))
-            {
-                //  グループ登録
-                case "01":
-                    GrpTbl[Idx].GroupId = Idx + 1;
-                    GrpTbl[Idx].MessageChannelId = int.Parse(Value);
-                    //  回線・グループ欄見直し
-                    LineGrpTbl.Where(x => x.GroupId == Idx + 1).Select(x => x.MessageChannelId = int.Parse(Value)).ToArray();
-                    break;
-            }
-        }
-
-
-        /// <summary>
-        /// ファイル削除
-        /// </summary>
-        /// <param name="DeleteFilePath">削除ファイル名</param>
-        public void DeleteFileSave(String DeleteFilePath)
-        {
-            if (FileSystem.FileExists(DeleteFilePath) == true)
-            {
-                FileSystem.DeleteFile(DeleteFilePath.ToString());
-            }
-        }
-
-
-        /// <summary>
-        /// データ削除
-        /// </summary>
-        /// <param name="MesTbl">メッセージデータTable</param>
-        /// <param name="OutFileName">対象ディレクトリ名</param>
-        /// <param name="InitSet">基本設定チェック</param>
-        /// <param name="LineSet">回線設定・スケジュール設定</param>
-        /// <param name="MesSet">メッセージ設定</param>
-        /// <param name="MesFile">メッセージファイル</param>
-        public void DeleteExportFile(List<T_MESSAGE> MesTbl, String OutFileName, Boolean InitSet, Boolean LineSet, Boolean MesSet, Boolean MesFile)
-        {
-            CChannelLogic clogic = new CChannelLogic();
-            String SetPath = String.Empty;
-
-            //  クラス変数
-            clogic.MesTbl = MesTbl;
-
-            //  対象ディレクトリ
-            String SelDir = OutFileName;
-
-            Boolean bRet = FileSystem.DirectoryExists(SelDir);
-            if(bRet == true)
-            {
-
-                //  対象ディレクトリの設定
-                if (InitSet == true)
-                {
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SETTEI", "ts500set.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SETTEI", "ts500lin.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SETTEI", "ts500opm.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SETTEI", "ts500setpc.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SETTEI", "ts500hid.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
+                // 製品コード領域（16byte）オーバーのチェック
+                if( code.Length > HEADER_CODE_SIZE ) {
+                    throw new Exception( "ファイルヘッダの規定値が異常です。" );
                 }
 
-                //  回線設定・スケジュール
-                if (LineSet == true)
-                {
-                    for (int i = 1; i <= 10; i++)
-                    {
-                        //  ファイル名取得 + 回線<xx>
-                        SetPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", OutFileName, "SCHEDULE", "ts500sch", i, ".bin");
-                        if (FileSystem.FileExists(SetPath) == true)
-                        {
-                            FileSystem.DeleteFile(string.Format(SetPath));
-                        }
+                // ヘッダー列作成
+                Byte[] list     = code
+                                    .Concat( new Byte[HEADER_CODE_SIZE - code.Length] )
+                                    .Concat( ident )                                            // 識別子（4byte）
+                                    .Concat( VERSION )                                          // バージョン（4byte）
+                                    .Concat( MakeBcdDate( now ) )                               // 作成日付（8byte）
+                                    .Concat( BitConverter.GetBytes(size) )                      // ﾃﾞｰﾀサイズ(4byte)
+                                    .Concat( BitConverter.GetBytes(sum) )                       // ﾃﾞｰﾀチェックサム(2byte)
+                                    .Concat( new Byte[] { (Byte)TS_500PC.Base.ProgramBase._stInitSelect.ActMode } )                   // 再入力後の動作モード(1byte)
+                                    .Concat( RESERVE )                                          // 予備領域（24byte）
+                                    .Concat( RETURN_CODE )                                      // リターンコード（1byte）
+                                    .ToArray();
 
-                        //  ファイル名取得 + 回線<xx>
-                        SetPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", OutFileName, "SCHEDULE", "ts500pat", i, ".bin");
-                        if (FileSystem.FileExists(SetPath) == true)
-                        {
-                            FileSystem.DeleteFile(string.Format(SetPath));
-                        }
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SCHEDULE", "ts500dpa.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SCHEDULE", "ts500hda.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
-                    SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "SCHEDULE", "ts500ysh.bin");
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
-
+                if( list.Length != HeaderInfo.HEADER_SIZE ) {
+                    throw new Exception( "ファイルヘッダの規定値が異常です。" );
                 }
 
-                //  メッセージ
-                if (MesSet == true || MesFile == true)
-                {
-                    foreach (var d in MesTbl)
-                    {
-                        if (int.Parse(d.MessageChannelId.ToString()) > 0)
-                        {
+                return list;
+            }
 
-                            if (MesFile)
-                            {
-                                SetPath = string.Format("{0}\\{1}", OutFileName, clogic.GetWaveFile(d.MessageChannelId));
-                            }
-                            else
-                            {
-                                SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "MESSAGE", clogic.GetWaveFile(d.MessageChannelId));
-                            }
-
-                            //ファイル存在チェック
-                            if (FileSystem.FileExists(SetPath) == true)
-                            {
-                                FileSystem.DeleteFile(string.Format(SetPath));
-                            }
-                        }
-                    }
-
-                    //  メッセージファイル設定
-                    if (MesFile)
-                    {
-                        SetPath = string.Format("{0}\\{1}", OutFileName, "ts500mes.bin");
-                    }
-                    else
-                    {
-                        SetPath = string.Format("{0}\\{1}\\{2}", OutFileName, "MESSAGE", "ts500mes.bin");
-                    }
-
-                    //ファイル存在チェック
-                    if (FileSystem.FileExists(SetPath) == true)
-                    {
-                        FileSystem.DeleteFile(string.Format(SetPath));
-                    }
+            /// <summary>
+            /// ヘッダ情報確認
+            /// </summary>
+            /// <param name="header"></param>
+            /// <param name="size"></param>
+            /// <param name="sum"></param>
+            /// <param name="Ident"></param>
+            /// <param name="VerCheck"></param>
+            /// <returns>動作モード</returns>
+            public static ActionMode CheckHeader( Byte[] header, UInt32 size, UInt16 sum, String Ident,Boolean VerCheck ) {
+                if( header.Length != HEADER_SIZE ) {
+                    throw new Exception( "ファイル情報が異常です。" );
                 }
+
+                String code = System.Text.Encoding.GetEncoding("utf-8").GetString( header, PRODUCT_CODE_OFFSET, HEADER_CODE_SIZE ).TrimEnd('\x0');       // 製品コード文字列
+                String ident = System.Text.Encoding.GetEncoding("utf-8").GetString( header, IDENT_OFFSET, IDENT_SIZE ).TrimEnd( '\x0' );                    // 識別子文字列
+                Byte[] ver      = header.Where( ( elm, index ) => VERSION_OFFSET <= index && index < MAKE_TIME_OFFSET )   // バージョン
+                                            .ToArray();
+                UInt32 dataSize = BitConverter.ToUInt32( header, DATA_OFFSET );                                     // データサイズ
+                UInt16 datasum  = BitConverter.ToUInt16( header, SUM_OFFSET );                                     // チェックサム
+                ActionMode actMode = (ActionMode)header[ACTMODE_OFFSET];
+
+                if( code != "TS-500B" ) {
+                    throw new Exception( "ファイル情報が確認できません。\n同一モデルのファイルを使用してください。" );
+                }
+                if( ident != Ident ) {
+                    throw new Exception( "識別子報が確認できません。\n同一モデルのファイルを使用してください。" );
+                }
+                if( dataSize != size || datasum != sum ) {
+                    throw new Exception( "ファイル情報が異常です。" );
+                }
+
+                return actMode;
             }
         }
 
-        /// <summary>
-        /// 日時をＢＣＤ形式へ変換
-        /// </summary>
-        /// <param name="src">日時</param>
-        /// <returns>ＢＣＤ日時</returns>
-        private static byte[] MakeBcdDate(DateTime src)
-        {
-            // BCD
-            return new byte[]
-            {
-                Bcd(src.Year / 100),
-                Bcd(src.Year % 100),
-                Bcd(src.Month),
-                Bcd(src.Day),
-                Bcd(src.Hour),
-                Bcd(src.Minute),
-                Bcd(src.Second),
-                Bcd((int) src.DayOfWeek)
-            };
-        }
 
         /// <summary>
-        /// ２桁のパック１０進数へ変換
+        /// TS500_LCD_ALM_INFOクラスの配列
         /// </summary>
-        /// <param name="src">１０進値（下２桁）</param>
-        /// <returns>パック１０進値</returns>
-        private static byte Bcd(int src)
-        {
-            return (byte) (src%10 + (src/10)*0x10);
-        }
+        private TS500_LCD_ALM_INFO[] _ts500_lcd_alm_info = {
+          new TS500_LCD_ALM_INFO((uint)0x00000100, (uint)0x00000000, (int)241, "システム起動", ""),
+          new TS500_LCD_ALM_INFO((uint)0x00000200, (uint)0x00000000, (int)241, "システム再起動", ""),
+          new TS500_LCD_ALM_INFO((uint)0x00000201, (uint)0x00000000, (int)241, "システム再起動", ""),
+          new TS500_LCD_ALM_INFO((uint)0x00000300, (uint)0x00000000, (int)241, "システム終了", ""),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000000, (int)241, "動作モード", "基本モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000001, (int)241, "動作モード", "外部音源モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000002, (int)241, "動作モード", "基本モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000003, (int)241, "動作モード", "選択モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000004, (int)241, "動作モード", "標準モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000400, (uint)0x00000005, (int)241, "動作モード", "選択モード" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000500, (uint)0x00000000, (int)241, "応答解除", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000501, (uint)0x00000000, (int)241, "応答セット", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000600, (uint)0x00000000, (int)241, "タイマー解除", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000601, (uint)0x00000000, (int)241, "タイマーセット", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000700, (uint)0x00000000, (int)241, "タイマー応答停止", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000701, (uint)0x00000000, (int)241, "タイマー応答", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000800, (uint)0x00000000, (int)241, "繰上げ応答", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000900, (uint)0x00000000, (int)241, "LAN通信切断", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00000901, (uint)0x00000000, (int)241, "LAN通信接続", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001000, (uint)0x00000000, (int)241, "シリアル通信録音・再生終了", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001001, (uint)0x00000000, (int)241, "シリアル通信接続", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001100, (uint)0x00000000, (int)241, "時刻修正成功 NTP", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001101, (uint)0x00000000, (int)241, "時刻修正失敗 NTP", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001110, (uint)0x00000000, (int)241, "時刻修正 接点入力（±30）", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001120, (uint)0x00000000, (int)241, "時刻修正 接点入力（±10）", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001130, (uint)0x00000000, (int)241, "時刻修正 本体操作", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001200, (uint)0x0F000000, (int)240, "IPアドレス変更", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001201, (uint)0x0F000000, (int)240, "サブネットマスク変更", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001202, (uint)0x0F000000, (int)240, "デフォルトゲートウェイ変更", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001203, (uint)0x0F000000, (int)240, "ポート番号変更", "xxxxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001210, (uint)0x0F000000, (int)240, "IPアドレス", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001211, (uint)0x0F000000, (int)240, "サブネットマスク", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001212, (uint)0x0F000000, (int)240, "デフォルトゲートウェイ", "xxx.xxx.xxx.xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001213, (uint)0x0F000000, (int)240, "ポート番号", "xxxxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001214, (uint)0x0F000000, (int)240, "MACアドレス", "xxxxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001300, (uint)0x0F000000, (int)240, "送出チャネル変更", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001301, (uint)0x0F000000, (int)240, "送出チャネル変更", "G：xx ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001400, (uint)0x0F000000, (int)  0, "メッセージ録音開始", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001401, (uint)0x0F000000, (int)  1, "メッセージ録音終了", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001410, (uint)0x0F000000, (int)  0, "メッセージ再生開始", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001411, (uint)0x0F000000, (int)  1, "メッセージ再生終了", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001420, (uint)0x00000010, (int)241, "メッセージ消去", "全て" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001421, (uint)0x0F000000, (int)240, "メッセージ消去", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001500, (uint)0x00000020, (int)241, "USBメモリ⇒TS 転送", "全て" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001500, (uint)0x00000021, (int)241, "USBメモリ⇒TS 転送", "設定" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001500, (uint)0x00000022, (int)241, "USBメモリ⇒TS 転送", "スケジュール" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001501, (uint)0x00000023, (int)241, "USBメモリ⇒TS 転送　メッセージ", "全て" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001501, (uint)0x0F000000, (int)240, "USBメモリ⇒TS 転送　メッセージ", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001600, (uint)0x00000030, (int)241, "TS⇒USBメモリ 転送", "全て" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001600, (uint)0x00000031, (int)241, "TS⇒USBメモリ 転送", "設定　スケジュール" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001601, (uint)0x00000032, (int)241, "TS⇒USBメモリ 転送  メッセージ", "全て" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001700, (uint)0x00000040, (int)241, "データ出力", "定時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001700, (uint)0x00000041, (int)241, "データ出力", "臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001700, (uint)0x00000042, (int)241, "データ出力", "定時集計　臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001720, (uint)0x00000050, (int)241, "データクリア", "定時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001720, (uint)0x00000051, (int)241, "データクリア", "臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001720, (uint)0x00000052, (int)241, "データクリア", "定時集計　臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001800, (uint)0x00000060, (int)241, "データ出力", "動作ログ" ),
+          new TS500_LCD_ALM_INFO((uint)0x00001900, (uint)0x00000000, (int)241, "バージョンアップ", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002000, (uint)0x00000000, (int)241, "初期化", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002100, (uint)0x00000000, (int)241, "即時切断", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002200, (uint)0x00000000, (int)241, "応答起動端子OFF", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002201, (uint)0x00000000, (int)241, "応答起動端子ON", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002320, (uint)0x00000000, (int)241, "着信件数クリア", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002321, (uint)0x00000000, (int)241, "着信データクリア", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002400, (uint)0x00000000, (int)241, "定時バックアップ", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002500, (uint)0x00000000, (int)241, "録音制御端子OFF", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002501, (uint)0x00000000, (int)241, "録音制御端子ON", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002600, (uint)0x00000000, (int)241, "防災案内一括消去", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002601, (uint)0x0F000000, (int)240, "防災案内個別消去", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002700, (uint)0x0F000000, (int)240, "シリアル通信再生開始", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002800, (uint)0x0F000000, (int)240, "シリアル通信録音開始", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002900, (uint)0x00000000, (int)241, "シリアル通信応答解除", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00002901, (uint)0x00000000, (int)241, "シリアル通信応答セット", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00003000, (uint)0x00000000, (int)240, "シリアル通信送出チャネル変更", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00003001, (uint)0x00000000, (int)240, "シリアル通信送出チャネル変更", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00003100, (uint)0x00000000, (int)241, "緊急案内解除", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00003101, (uint)0x00000000, (int)241, "緊急案内セット", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009141, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009151, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00009200, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00004EEA, (uint)0x01000001, (int)241, "装置書込要求", "終了" ),
+          new TS500_LCD_ALM_INFO((uint)0x00004EEC, (uint)0x01000001, (int)241, "緊急案内データ登録完了通知", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00004EEE, (uint)0x01000001, (int)241, "メッセージ登録完了通知", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00004EEF, (uint)0x0F000000, (int)241, "メッセージ消去要求", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x00004EEA, (uint)0x010000D9, (int)241, "装置書込要求", "未録音メッセージあり" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000759F, (uint)0x01010001, (int)241, "データクリア", "定時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000759F, (uint)0x01010002, (int)241, "データクリア", "臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000759F, (uint)0x01010003, (int)241, "データクリア", "定時集計　臨時集計" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000759F, (uint)0x01010004, (int)241, "データクリア", "着信件数" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000759F, (uint)0x01010008, (int)241, "データクリア", "一日データ" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020001, (int)241, "本体状態変更", "応答解除　タイマー解除" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020002, (int)241, "本体状態変更", "応答セット　タイマー解除" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020003, (int)241, "本体状態変更", "応答解除　タイマーセット" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020004, (int)241, "本体状態変更", "応答セット　タイマーセット" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020005, (int)241, "本体状態変更", "応答解除　緊急案内解除" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020006, (int)241, "本体状態変更", "応答セット　緊急案内解除" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020007, (int)241, "本体状態変更", "応答解除　緊急案内セット" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB29, (uint)0x01020008, (int)241, "本体状態変更", "応答セット　緊急案内セット" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EB8D, (uint)0x0F000000, (int)240, "送出チャネル切替", "ch：xxx" ),
+          new TS500_LCD_ALM_INFO((uint)0x0000EBF1, (uint)0x00000000, (int)241, "繰上げ応答", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00016000, (uint)0x00000000, (int)241, "時刻修正", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000600, (uint)0x00000000, (int)241, "外部音源接続なし", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000301, (uint)0x00000000, (int)241, "ラインボード1不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000302, (uint)0x00000000, (int)241, "ラインボード2不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000303, (uint)0x00000000, (int)241, "ラインボード3不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000304, (uint)0x00000000, (int)241, "ラインボード4不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000305, (uint)0x00000000, (int)241, "ラインボード5不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000306, (uint)0x00000000, (int)241, "ラインボード6不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000307, (uint)0x00000000, (int)241, "ラインボード7不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000308, (uint)0x00000000, (int)241, "ラインボード8不整合", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000600, (uint)0x00000000, (int)241, "外部音源接続復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000301, (uint)0x00000000, (int)241, "ラインボード1復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000302, (uint)0x00000000, (int)241, "ラインボード2復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000303, (uint)0x00000000, (int)241, "ラインボード3復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000304, (uint)0x00000000, (int)241, "ラインボード4復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000305, (uint)0x00000000, (int)241, "ラインボード5復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000306, (uint)0x00000000, (int)241, "ラインボード6復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000307, (uint)0x00000000, (int)241, "ラインボード7復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000308, (uint)0x00000000, (int)241, "ラインボード8復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x00018696, (uint)0x00000000, (int)241, "即時切断", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000101, (uint)0x00000000, (int)241, "回線1抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000102, (uint)0x00000000, (int)241, "回線2抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000103, (uint)0x00000000, (int)241, "回線3抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000104, (uint)0x00000000, (int)241, "回線4抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000105, (uint)0x00000000, (int)241, "回線5抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000106, (uint)0x00000000, (int)241, "回線6抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000107, (uint)0x00000000, (int)241, "回線7抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000108, (uint)0x00000000, (int)241, "回線8抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000109, (uint)0x00000000, (int)241, "回線9抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000110, (uint)0x00000000, (int)241, "回線10抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000111, (uint)0x00000000, (int)241, "回線11抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000112, (uint)0x00000000, (int)241, "回線12抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000113, (uint)0x00000000, (int)241, "回線13抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000114, (uint)0x00000000, (int)241, "回線14抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000115, (uint)0x00000000, (int)241, "回線15抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000116, (uint)0x00000000, (int)241, "回線16抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000117, (uint)0x00000000, (int)241, "回線17抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000118, (uint)0x00000000, (int)241, "回線18抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000119, (uint)0x00000000, (int)241, "回線19抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000120, (uint)0x00000000, (int)241, "回線20抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000121, (uint)0x00000000, (int)241, "回線21抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000122, (uint)0x00000000, (int)241, "回線22抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000123, (uint)0x00000000, (int)241, "回線23抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000124, (uint)0x00000000, (int)241, "回線24抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000125, (uint)0x00000000, (int)241, "回線25抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000126, (uint)0x00000000, (int)241, "回線26抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000127, (uint)0x00000000, (int)241, "回線27抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000128, (uint)0x00000000, (int)241, "回線28抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000129, (uint)0x00000000, (int)241, "回線29抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000130, (uint)0x00000000, (int)241, "回線30抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000131, (uint)0x00000000, (int)241, "回線31抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000132, (uint)0x00000000, (int)241, "回線32抜け", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000200, (uint)0x00000000, (int)241, "スケジュール期間外予告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000201, (uint)0x00000000, (int)241, "スケジュール期間外警告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000300, (uint)0x00000000, (int)241, "集計データ保存残量低下", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000301, (uint)0x00000000, (int)241, "集計データ保存残量なし", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000400, (uint)0x00000000, (int)241, "本体動作継続不能予告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000401, (uint)0x00000000, (int)241, "本体動作継続不能警告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02000500, (uint)0x00000000, (int)241, "使用可能回線なし", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000201, (uint)0x00000000, (int)241, "ラインボード1異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000202, (uint)0x00000000, (int)241, "ラインボード2異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000203, (uint)0x00000000, (int)241, "ラインボード3異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000204, (uint)0x00000000, (int)241, "ラインボード4異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000205, (uint)0x00000000, (int)241, "ラインボード5異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000206, (uint)0x00000000, (int)241, "ラインボード6異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000207, (uint)0x00000000, (int)241, "ラインボード7異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x06000208, (uint)0x00000000, (int)241, "ラインボード8異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x01000200, (uint)0x00000000, (int)241, "定時バックアップ失敗", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x01000300, (uint)0x00000000, (int)241, "バックアップ電圧異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x01000400, (uint)0x00000000, (int)241, "温度上昇", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x01000500, (uint)0x00000000, (int)241, "MACアドレス異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000101, (uint)0x00000000, (int)241, "回線1抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000102, (uint)0x00000000, (int)241, "回線2抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000103, (uint)0x00000000, (int)241, "回線3抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000104, (uint)0x00000000, (int)241, "回線4抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000105, (uint)0x00000000, (int)241, "回線5抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000106, (uint)0x00000000, (int)241, "回線6抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000107, (uint)0x00000000, (int)241, "回線7抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000108, (uint)0x00000000, (int)241, "回線8抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000109, (uint)0x00000000, (int)241, "回線9抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000110, (uint)0x00000000, (int)241, "回線10抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000111, (uint)0x00000000, (int)241, "回線11抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000112, (uint)0x00000000, (int)241, "回線12抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000113, (uint)0x00000000, (int)241, "回線13抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000114, (uint)0x00000000, (int)241, "回線14抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000115, (uint)0x00000000, (int)241, "回線15抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000116, (uint)0x00000000, (int)241, "回線16抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000117, (uint)0x00000000, (int)241, "回線17抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000118, (uint)0x00000000, (int)241, "回線18抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000119, (uint)0x00000000, (int)241, "回線19抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000120, (uint)0x00000000, (int)241, "回線20抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000121, (uint)0x00000000, (int)241, "回線21抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000122, (uint)0x00000000, (int)241, "回線22抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000123, (uint)0x00000000, (int)241, "回線23抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000124, (uint)0x00000000, (int)241, "回線24抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000125, (uint)0x00000000, (int)241, "回線25抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000126, (uint)0x00000000, (int)241, "回線26抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000127, (uint)0x00000000, (int)241, "回線27抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000128, (uint)0x00000000, (int)241, "回線28抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000129, (uint)0x00000000, (int)241, "回線29抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000130, (uint)0x00000000, (int)241, "回線30抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000131, (uint)0x00000000, (int)241, "回線31抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000132, (uint)0x00000000, (int)241, "回線32抜け復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000200, (uint)0x00000000, (int)241, "スケジュール更新", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000200, (uint)0x00000000, (int)241, "？", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000300, (uint)0x00000000, (int)241, "集計データ保存残量復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000300, (uint)0x00000000, (int)241, "？", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000400, (uint)0x00000000, (int)241, "本体動作継続不能復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000400, (uint)0x00000000, (int)241, "？", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x82000500, (uint)0x00000000, (int)241, "使用可能回線復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000201, (uint)0x00000000, (int)241, "ラインボード1復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000202, (uint)0x00000000, (int)241, "ラインボード2復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000203, (uint)0x00000000, (int)241, "ラインボード3復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000204, (uint)0x00000000, (int)241, "ラインボード4復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000205, (uint)0x00000000, (int)241, "ラインボード5復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000206, (uint)0x00000000, (int)241, "ラインボード6復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000207, (uint)0x00000000, (int)241, "ラインボード7復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x86000208, (uint)0x00000000, (int)241, "ラインボード8復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x81000300, (uint)0x00000000, (int)241, "バックアップ電圧復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x81000400, (uint)0x00000000, (int)241, "温度上昇復旧", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100100, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100102, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100103, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100104, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100105, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100106, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100107, (uint)0x00000000, (int)241, "録音残量警告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100108, (uint)0x00000000, (int)241, "録音残量警告", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100109, (uint)0x00000000, (int)241, "再生異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100110, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100111, (uint)0x00000000, (int)241, "録音異常", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100113, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100114, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100115, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100116, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100117, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100118, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100120, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100121, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100122, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100123, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100124, (uint)0x00000000, (int)255, "", "" ),
+          new TS500_LCD_ALM_INFO((uint)0x02100125, (uint)0x00000000, (int)255, "", "" )
+        };
+        private String _ErrorMessage = String.Empty;
 
         /// <summary>
-        /// サム値
+        /// コンストラクタ
         /// </summary>
-        /// <param name="src">親byte[]</param>
-        /// <returns></returns>
-        private UInt16 MakeSum(byte[] src)
-        {
-            UInt16 sum = 0;
-            foreach (var b in src)
-            {
-                sum += b;
-            }
-            return sum;
-        }
-
-        /// <summary>
-        /// byte[]Copy
-        /// </summary>
-        /// <param name="In">親byte[]</param>
-        /// <param name="Cnt">Copy cntのサイズ</param>
-        /// <returns>Copy先のbyte[]</returns>
-        private byte[] BytesCopy(byte[] In,int Cnt)
-        {
-            byte[] Out = new byte[Cnt];
-            if(In.Length > Cnt)
-            {
-                Array.Copy(In, Out, Cnt);
-            } 
-            else
-            {
-                Array.Copy(In, Out, In.Length);
-            }
-
-            return Out;
+        public CDataAccess() {
         }
     }
 }
