@@ -101,7 +101,7 @@ namespace TS_500PC.Tests
             patterns.First(x => x.GroupId == 1 && x.PatternId == 1).PatternNamePBS = "ヘイジツ";
             Assert.True(new CDbTable_DayPattern().WriteDayPatternTbl(patterns));
 
-            using (frmExportIｍport form = new frmExportIｍport(FileOperatMode.UsbWrite))
+            using (frmExportImport form = new frmExportImport(FileOperatMode.UsbWrite))
             {
                 Assert.True(form.UsbWrite(_Work), form.ErrorMessage);
             }
@@ -132,7 +132,7 @@ namespace TS_500PC.Tests
             MakeDataSet("装置データ", "平日", "開庁案内");
 
             using (UnitStandIn unit = new UnitStandIn())
-            using (frmExportIｍport form = new frmExportIｍport(FileOperatMode.MachineWrite))
+            using (frmExportImport form = new frmExportImport(FileOperatMode.MachineWrite))
             {
                 Assert.True(form.MachineWrite(), form.ErrorMessage);
                 Assert.True(File.Exists(unit.FtpFile("SETTEI", "ts500set.bin")));
@@ -157,7 +157,7 @@ namespace TS_500PC.Tests
             string file = Path.Combine(_Work, "file");
             File.WriteAllText(file, "x");
 
-            using (frmExportIｍport form = new frmExportIｍport(FileOperatMode.UsbWrite))
+            using (frmExportImport form = new frmExportImport(FileOperatMode.UsbWrite))
             {
                 Assert.False(form.UsbWrite(file));
                 Assert.False(string.IsNullOrEmpty(form.ErrorMessage));

@@ -206,9 +206,9 @@ namespace TS_500PC
         /// <param name="e">生成イベント</param>
         private void btnUsbWrite_Click(object sender, EventArgs e)
         {
-            using (frmExportIｍport objFrmExportIｍport = new frmExportIｍport(FileOperatMode.UsbWrite))
+            using (frmExportImport objFrmExportImport = new frmExportImport(FileOperatMode.UsbWrite))
             {
-                objFrmExportIｍport.ShowDialog(this);   // データ転送画面表示
+                objFrmExportImport.ShowDialog(this);   // データ転送画面表示
             }
         }
 
@@ -234,7 +234,7 @@ namespace TS_500PC
                 }
             }
 
-            using (frmExportIｍport objFrmExporI = new frmExportIｍport(FileOperatMode.MachineWrite))
+            using (frmExportImport objFrmExporI = new frmExportImport(FileOperatMode.MachineWrite))
             {
                 objFrmExporI.ShowDialog(this);   // データ転送画面表示
             }

@@ -14,7 +14,7 @@ namespace TS_500PC
     /// <summary>
     /// データ転送画面 (USB書込／装置書込)
     /// </summary>
-    public class frmExportIｍport : frmWinProcBase
+    public class frmExportImport : frmWinProcBase
     {
         /// <summary> 装置との送受信用作業フォルダ名 </summary>
         private const string EXPORT_DIR = "TS-500_TAK";
@@ -38,7 +38,7 @@ namespace TS_500PC
         /// コンストラクタ
         /// </summary>
         /// <param name="Mode">UsbWrite:USB書込 MachineWrite:装置書込</param>
-        public frmExportIｍport(FileOperatMode Mode)
+        public frmExportImport(FileOperatMode Mode)
         {
             this.InitializeComponent();
             _Mode = Mode;
@@ -49,7 +49,7 @@ namespace TS_500PC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmExportIｍport_Shown(object sender, EventArgs e)
+        private void frmExportImport_Shown(object sender, EventArgs e)
         {
             bool result = false;
             this.Refresh();
@@ -222,7 +222,7 @@ namespace TS_500PC
             this.lblMessage.Location = new System.Drawing.Point(24, 30);
             this.lblMessage.Text = "データを書込んでいます。しばらくお待ちください。";
             // 
-            // frmExportIｍport
+            // frmExportImport
             // 
             this.ClientSize = new System.Drawing.Size(320, 80);
             this.Controls.Add(this.lblMessage);
@@ -232,7 +232,7 @@ namespace TS_500PC
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "データ書込み";
-            this.Shown += new EventHandler(this.frmExportIｍport_Shown);
+            this.Shown += new EventHandler(this.frmExportImport_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
