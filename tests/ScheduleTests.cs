@@ -16,7 +16,7 @@ using Xunit;
 namespace TS_500PC.Tests
 {
     /// <summary>
-    /// スケジュール画面 (P8～P13): グループ選択、日課パターン、パターン編集、年間スケジュール、祝日、カレンダー
+    /// スケジュール画面: グループ選択、日課パターン、パターン編集、年間スケジュール、祝日、カレンダー
     /// </summary>
     public class ScheduleTests : IDisposable
     {
@@ -76,7 +76,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P10_GroupSelectHandsTheChosenGroupOnToThePatternList()
+        public void GroupSelectHandsTheChosenGroupOnToThePatternList()
         {
             Sql("UPDATE t_Group SET GroupName = '窓口' WHERE GroupId = 3");
 
@@ -94,7 +94,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P8_PatternListRegistersCopiesAndDeletesDayPatterns()
+        public void PatternListRegistersCopiesAndDeletesDayPatterns()
         {
             RegistTwoSteps(new CPatternEditLogic(), 2, 1, 1, 2);
 
@@ -126,7 +126,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P9_PatternEditSplitsTheDayIntoStepsOnChannels()
+        public void PatternEditSplitsTheDayIntoStepsOnChannels()
         {
             var logic = new CPatternEditLogic();
             RegistTwoSteps(logic, 1, 1, 5, 7);
@@ -146,7 +146,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P9_ChannelEditRenamesTheMessageChannel()
+        public void ChannelEditRenamesTheMessageChannel()
         {
             using (var form = new frmChannelEdit())
             {
@@ -162,7 +162,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P11_P13_YearScheduleFillsTheCalendarAndTheSixMonthViewAgrees()
+        public void YearScheduleFillsTheCalendarAndTheSixMonthViewAgrees()
         {
             using (var form = new frmScheduleEdit { GroupId = 1, GroupName = "代表" })
             {
@@ -200,7 +200,7 @@ namespace TS_500PC.Tests
         }
 
         [Fact]
-        public void P12_HolidayEditKeepsTheSubstituteFlagAndTheDefaultSet()
+        public void HolidayEditKeepsTheSubstituteFlagAndTheDefaultSet()
         {
             var logic = new CHolidayEditLogic();
             using (var form = new frmHolidayEdit())
