@@ -374,8 +374,8 @@ namespace TS_500PC
         {
             this.DbWriteMethodTryCatch(DbAccessor, () =>
             {
-                int startHourOld = (int)listDgvStep.Where(y => y.StepIndex == stepInedx).Select(y => (int?)y.StartHourOld).DefaultIfEmpty(-1).Max();
-                int startMinuteOld = (int)listDgvStep.Where(y => y.StepIndex == stepInedx).Select(y => (int?)y.StartMinuteOld).DefaultIfEmpty(-1).Max();
+                int startHourOld = (int)listDgvStep.Where(y => y.StepIndex == stepInedx).Select(y => y.StartHourOld).DefaultIfEmpty(-1).Max();
+                int startMinuteOld = (int)listDgvStep.Where(y => y.StepIndex == stepInedx).Select(y => y.StartMinuteOld).DefaultIfEmpty(-1).Max();
 
                 CDbTable_DayStep dbAccDayStep = new CDbTable_DayStep(DbAccessor.Conn);
                 dbAccDayStep.UpdateStepMessage(groupId, patternNo, startHourOld, startMinuteOld, 0);

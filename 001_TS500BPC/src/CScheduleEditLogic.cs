@@ -469,7 +469,7 @@ namespace TS_500PC
                         holidayDictionary[calendarBase.ToString(format)] = true;
 
                         // 振替休日計算
-                        if (holidayInLieuFlag && !Utility.IsVariableDate(holiday.Day) && ((DayOfWeek)calendarBase.DayOfWeek) == DayOfWeek.Sunday)
+                        if (holidayInLieuFlag && !Utility.IsVariableDate(holiday.Day) && calendarBase.DayOfWeek == DayOfWeek.Sunday)
                         {
                             compensationDayOff = GetCompensationDayOff(holidayRecords, calendarBase, endDate);
                             if (compensationDayOff != DateTime.MaxValue)
@@ -499,7 +499,7 @@ namespace TS_500PC
                                 nationalHoliday = calendarBase.AddDays(-1);
                             }
 
-                            if (DateTime.MaxValue != nationalHoliday && ((DayOfWeek)nationalHoliday.DayOfWeek) != DayOfWeek.Sunday)
+                            if (DateTime.MaxValue != nationalHoliday && nationalHoliday.DayOfWeek != DayOfWeek.Sunday)
                             {
                                 result.Add(CreateCalendarRecord(nationalHoliday, 0, (int)ScheduleType.Work, (int)TargetType.HolidayPattern,
                                    (int)Flag.ON, 0, COMMENT_NATIONAL_HOLIDAY));

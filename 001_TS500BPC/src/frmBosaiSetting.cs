@@ -46,7 +46,7 @@ namespace TS_500PC
                 this.btnLineSet.Visible = true;
                 this.btnReg.Visible = true;
                 this.WizardVisible = false;
-                this.BackgroundImage = (Image)Properties.Resources.TS500最上部帯;
+                this.BackgroundImage = Properties.Resources.TS500最上部帯;
                 this.btnNext.Visible = false;
                 this.btnReturn.Left = 658;
                 this.btnReturn.Text = "閉じる";
@@ -175,7 +175,7 @@ namespace TS_500PC
         /// <param name="e"></param>
         private void btnInitSet_MouseEnter(object sender, EventArgs e)
         {
-            this.btnInitSet.BackgroundImage = (Image)Properties.Resources.TS500上部タブ_初期設定03;
+            this.btnInitSet.BackgroundImage = Properties.Resources.TS500上部タブ_初期設定03;
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace TS_500PC
         /// <param name="e"></param>
         private void btnInitSet_MouseLeave(object sender, EventArgs e)
         {
-            this.btnInitSet.BackgroundImage = (Image)Properties.Resources.TS500上部タブ_初期設定02;
+            this.btnInitSet.BackgroundImage = Properties.Resources.TS500上部タブ_初期設定02;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace TS_500PC
         /// <param name="e"></param>
         private void btnLineSet_MouseEnter(object sender, EventArgs e)
         {
-            this.btnLineSet.BackgroundImage = (Image)Properties.Resources.TS500上部タブ_回線設定03;
+            this.btnLineSet.BackgroundImage = Properties.Resources.TS500上部タブ_回線設定03;
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace TS_500PC
         /// <param name="e"></param>
         private void btnLineSet_MouseLeave(object sender, EventArgs e)
         {
-            this.btnLineSet.BackgroundImage = (Image)Properties.Resources.TS500上部タブ_回線設定02;
+            this.btnLineSet.BackgroundImage = Properties.Resources.TS500上部タブ_回線設定02;
         }
 
         #endregion

@@ -172,8 +172,8 @@ namespace TS_500PC
                 }
 
                 byte[] nullByte = new byte[2];
-                nullByte[0] |= (byte)0x01;
-                nullByte[1] = (byte)0;
+                nullByte[0] |= 0x01;
+                nullByte[1] = 0;
 
 				//データ転送開始
 				if (!_TcpLogic.MachineStartCommand(nullByte, true))
@@ -572,7 +572,7 @@ namespace TS_500PC
             #endregion
 
             byte[] bClear = new byte[1];
-            bClear[0] |= (byte)0x04;
+            bClear[0] |= 0x04;
 
             var TcpLogic = new CTcpLogic(ProgramBase._stInitSelect.IpAdr, ProgramBase._stInitSelect.Port, 3000);
 

@@ -2391,7 +2391,7 @@ namespace TS_500PC
             // 
             // txbTrapPort
             // 
-            this.txbTrapPort.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txbTrapPort.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.txbTrapPort.Location = new System.Drawing.Point(158, 95);
             this.txbTrapPort.MaxLength = 5;
             this.txbTrapPort.Name = "txbTrapPort";
@@ -2403,7 +2403,7 @@ namespace TS_500PC
             // 
             // txbPollPort
             // 
-            this.txbPollPort.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txbPollPort.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.txbPollPort.Location = new System.Drawing.Point(495, 613);
             this.txbPollPort.MaxLength = 5;
             this.txbPollPort.Name = "txbPollPort";

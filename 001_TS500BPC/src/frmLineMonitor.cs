@@ -196,7 +196,7 @@ namespace TS_500PC
 
                 if (bRtn)
                 {
-                    int eCode = (int)Odata[(int)CommandIndex.RECEIVE_POS_STATUS];
+                    int eCode = Odata[(int)CommandIndex.RECEIVE_POS_STATUS];
 
                     if (!btnCountMonitor.Enabled)
                     {
@@ -341,7 +341,7 @@ namespace TS_500PC
                         }
                     }
 
-                    if (Odata[5] == (int)1)
+                    if (Odata[5] == 1)
                     {
                         if (!_frmClose)
                         {
@@ -350,7 +350,7 @@ namespace TS_500PC
                                 lblMode.Text = "外部音源モード";
                             }));
                         }
-                    } else if (Odata[5] == (int)4)
+                    } else if (Odata[5] == 4)
                     {
                         if (!_frmClose)
                         {
@@ -359,7 +359,7 @@ namespace TS_500PC
                                 lblMode.Text = "標準モード";
                             }));                        }
                     }
-                    else if (Odata[5] == (int)5)
+                    else if (Odata[5] == 5)
                     {
                         if (!_frmClose)
                         {
@@ -369,7 +369,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if(Odata[5] == (int)2)
+                    else if(Odata[5] == 2)
                     {
                         if (!_frmClose)
                         {
@@ -379,7 +379,7 @@ namespace TS_500PC
                             }));
                         }
                     }
-                    else if (Odata[5] == (int)3)
+                    else if (Odata[5] == 3)
                     {
                         if (!_frmClose)
                         {
@@ -437,42 +437,42 @@ namespace TS_500PC
 
                             changeObj = Odata[i] & 0xf0;
 
-                            if (changeObj == (int)0x10)
+                            if (changeObj == 0x10)
                             {
                                 Invoke(new Action(() =>
                                 {
                                     LabelItem[i - 4].Image = LineItem[1];
                                 }));
                             }
-                            else if (changeObj == (int)0x30)
+                            else if (changeObj == 0x30)
                             {
                                 Invoke(new Action(() =>
                                 {
                                     LabelItem[i - 4].Image = LineItem[3];
                                 }));
                             }
-                            else if (Odata[i] == (int)0x21)
+                            else if (Odata[i] == 0x21)
                             {
                                 Invoke(new Action(() =>
                                 {
                                     LabelItem[i - 4].Image = LineItem[2];
                                 }));
                             }
-                            else if(Odata[i] == (int)0x22)
+                            else if(Odata[i] == 0x22)
                             {
                                 Invoke(new Action(() =>
                                 {
                                     LabelItem[i - 4].Image = LineItem[LineItem.Count - 1];
                                 }));
                             }
-                            else if (Odata[i] == (int)0xE2)
+                            else if (Odata[i] == 0xE2)
                             {
                                 Invoke(new Action(() =>
                                 {
                                     LabelItem[i - 4].Image = LineItem[4];
                                 }));
                             }
-                            else if (Odata[i] == (int)0xE1)
+                            else if (Odata[i] == 0xE1)
                             {
                                 Invoke(new Action(() =>
                                 {
@@ -590,12 +590,12 @@ namespace TS_500PC
 
         private void btnCountMonitor_MouseEnter(object sender, EventArgs e)
         {
-            btnCountMonitor.BackgroundImage = (Bitmap)Properties.Resources.TS500上部タブ_件数モニタ03;
+            btnCountMonitor.BackgroundImage = Properties.Resources.TS500上部タブ_件数モニタ03;
         }
 
         private void btnCountMonitor_MouseLeave(object sender, EventArgs e)
         {
-            btnCountMonitor.BackgroundImage = (Bitmap)Properties.Resources.TS500上部タブ_件数モニタ02;
+            btnCountMonitor.BackgroundImage = Properties.Resources.TS500上部タブ_件数モニタ02;
         }
     }
 }

@@ -389,7 +389,7 @@ namespace TS_500PC
                 int num = 0;
 
                 // Mono: Rows.Add(値) は値を入れる前に SelectionChanged を起こす
-                if (row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value == null)
+                if (row.Cells[INDEX_LINEGROUP_LINEUSE].Value == null)
                 {
                     continue;
                 }
@@ -397,7 +397,7 @@ namespace TS_500PC
                 pos = row.Index;
                 lblLineNo.Text = string.Format("回線{0}", row.Index + 1);
                 
-                if (row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value.ToString() == "使用する")
+                if (row.Cells[INDEX_LINEGROUP_LINEUSE].Value.ToString() == "使用する")
                 {
                     cbxLine.SelectedIndex = 1;
                 }
@@ -406,12 +406,12 @@ namespace TS_500PC
                     cbxLine.SelectedIndex = 0;
                 }
 
-                cbxLineType.SelectedIndex = ConvertStrToLineType((string)row.Cells[(int)INDEX_LINEGROUP_LINETYPE].Value);
-                udBellCount.Value = int.Parse(row.Cells[(int)INDEX_LINEGROUP_BELLCOUNT].Value.ToString().TrimEnd('回'));
-                cbxDisconnectCheck.SelectedIndex = ConvertStrToUse((string)row.Cells[(int)INDEX_LINEGROUP_DISCONECTCHECK].Value);
+                cbxLineType.SelectedIndex = ConvertStrToLineType((string)row.Cells[INDEX_LINEGROUP_LINETYPE].Value);
+                udBellCount.Value = int.Parse(row.Cells[INDEX_LINEGROUP_BELLCOUNT].Value.ToString().TrimEnd('回'));
+                cbxDisconnectCheck.SelectedIndex = ConvertStrToUse((string)row.Cells[INDEX_LINEGROUP_DISCONECTCHECK].Value);
 
                 
-                string temp = row.Cells[(int)INDEX_LINEGROUP_GROUP].Value.ToString();
+                string temp = row.Cells[INDEX_LINEGROUP_GROUP].Value.ToString();
                 num = temp.IndexOf("：");
                 if (num >= 0)
                 {
@@ -431,7 +431,7 @@ namespace TS_500PC
                     cbxGroup.SelectedIndex = 0;
                 }
       
-                string temp1 = (string)row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value;
+                string temp1 = (string)row.Cells[INDEX_LINEGROUP_GUIDEMES].Value;
                 if ((temp1.IndexOf("防災案内なし") >= 0) || (temp1.IndexOf("選択案内") >= 0) ||
                     (temp1.IndexOf("選択アラーム") >= 0) || (temp1.IndexOf("操作案内") >= 0))
                 {
@@ -1038,7 +1038,7 @@ namespace TS_500PC
                 LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)Flag.OFF;
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value = "使用しない";
+                    Row.Cells[INDEX_LINEGROUP_LINEUSE].Value = "使用しない";
                 }
                 GrpUp = false;
                 LineGrpTbl[LineGrpTbl.Count - 1].GroupId = 0;
@@ -1046,13 +1046,13 @@ namespace TS_500PC
                 this.cbxGroup.SelectedIndex = 0;
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_GROUP].Value = string.Empty;
+                    Row.Cells[INDEX_LINEGROUP_GROUP].Value = string.Empty;
                 }
                 this.cbxGuideChannel.SelectedIndex = 0;
                 num = cbxGuideChannel.Text.IndexOf("：");
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value = string.Empty;
+                    Row.Cells[INDEX_LINEGROUP_GUIDEMES].Value = string.Empty;
                 }
             }
             else
@@ -1060,25 +1060,25 @@ namespace TS_500PC
                 LineGrpTbl[LineGrpTbl.Count - 1].UseFlag = (int)Flag.ON;
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value = "使用する";
+                    Row.Cells[INDEX_LINEGROUP_LINEUSE].Value = "使用する";
                 }
-                if ((string)Row.Cells[(int)INDEX_LINEGROUP_GROUP].Value != string.Format("{0, 2}：{1}", 
+                if ((string)Row.Cells[INDEX_LINEGROUP_GROUP].Value != string.Format("{0, 2}：{1}", 
                                                                                                 cbxGroup.Text, tbxGroupName.Text))
                 {
                     GrpUp = true;
                 }
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_GROUP].Value = string.Format("{0, 2}：{1}", cbxGroup.Text, tbxGroupName.Text);
+                    Row.Cells[INDEX_LINEGROUP_GROUP].Value = string.Format("{0, 2}：{1}", cbxGroup.Text, tbxGroupName.Text);
                 }
                 LineGrpTbl[LineGrpTbl.Count - 1].GroupId = this.cbxGroup.SelectedIndex + 1;
                 LineGrpTbl[LineGrpTbl.Count - 1].GroupName = this.tbxGroupName.Text;
                 if (DispUp)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value = this.cbxGuideChannel.Text;
+                    Row.Cells[INDEX_LINEGROUP_GUIDEMES].Value = this.cbxGuideChannel.Text;
                 }
                 num = cbxGuideChannel.Text.IndexOf("：");
-                if ((string)Row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value != this.cbxGuideChannel.Text)
+                if ((string)Row.Cells[INDEX_LINEGROUP_GUIDEMES].Value != this.cbxGuideChannel.Text)
                 {
                     GrpUp = true;
                 }
@@ -1140,51 +1140,51 @@ namespace TS_500PC
 
             if (DispUp)
             {
-                Row.Cells[(int)INDEX_LINEGROUP_LINETYPE].Value = this.cbxLineType.Text;
-                Row.Cells[(int)INDEX_LINEGROUP_BELLCOUNT].Value = string.Format("{0}回", (int)udBellCount.Value);
-                Row.Cells[(int)INDEX_LINEGROUP_DISCONECTCHECK].Value = this.cbxDisconnectCheck.Text;
-                Row.Cells[(int)INDEX_LINEGROUP_BELLDETECTON].Value = string.Format("{0}ms", _LineGrpTbl[Idx].BellOnTime); 
-                Row.Cells[(int)INDEX_LINEGROUP_BELLDETECTOFF].Value = string.Format("{0}ms", _LineGrpTbl[Idx].BellOffTime);
+                Row.Cells[INDEX_LINEGROUP_LINETYPE].Value = this.cbxLineType.Text;
+                Row.Cells[INDEX_LINEGROUP_BELLCOUNT].Value = string.Format("{0}回", (int)udBellCount.Value);
+                Row.Cells[INDEX_LINEGROUP_DISCONECTCHECK].Value = this.cbxDisconnectCheck.Text;
+                Row.Cells[INDEX_LINEGROUP_BELLDETECTON].Value = string.Format("{0}ms", _LineGrpTbl[Idx].BellOnTime); 
+                Row.Cells[INDEX_LINEGROUP_BELLDETECTOFF].Value = string.Format("{0}ms", _LineGrpTbl[Idx].BellOffTime);
                     
-                Row.Cells[(int)INDEX_LINEGROUP_BELLNOFIXTIME].Value = ConvertTime1ToStr(_LineGrpTbl[Idx].BellNoFixTime);
-                Row.Cells[(int)INDEX_LINEGROUP_DIALACTIVEGUARD].Value = ConvertUseToStr(_LineGrpTbl[Idx].DialActiveGuard);
-                Row.Cells[(int)INDEX_LINEGROUP_PARATEL].Value = ConvertUseToStr(_LineGrpTbl[Idx].ParaTel);
-                Row.Cells[(int)INDEX_LINEGROUP_PARATELDELEY].Value = 
+                Row.Cells[INDEX_LINEGROUP_BELLNOFIXTIME].Value = ConvertTime1ToStr(_LineGrpTbl[Idx].BellNoFixTime);
+                Row.Cells[INDEX_LINEGROUP_DIALACTIVEGUARD].Value = ConvertUseToStr(_LineGrpTbl[Idx].DialActiveGuard);
+                Row.Cells[INDEX_LINEGROUP_PARATEL].Value = ConvertUseToStr(_LineGrpTbl[Idx].ParaTel);
+                Row.Cells[INDEX_LINEGROUP_PARATELDELEY].Value = 
                                                        ConvertTime2ToStr((_LineGrpTbl[Idx].ParaTelDeley / 1000)-1);
 
                 if (_LineGrpTbl[Idx].MessageDeley > 0)
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_MESSAGEDELEY].Value = 
+                    Row.Cells[INDEX_LINEGROUP_MESSAGEDELEY].Value = 
                                     ConvertTime3ToStr(_LineGrpTbl[Idx].MessageDeley / 1000);
                 }
                 else
                 {
-                    Row.Cells[(int)INDEX_LINEGROUP_MESSAGEDELEY].Value = ConvertTime3ToStr(0);
+                    Row.Cells[INDEX_LINEGROUP_MESSAGEDELEY].Value = ConvertTime3ToStr(0);
                 }
 
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYDETECTMODE].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYDETECTMODE].Value = 
                                  ConvertDetectMethodtoStr(_LineGrpTbl[Idx].BusyDetectMethod);
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYJUDGCOUNT].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYJUDGCOUNT].Value = 
                                   ConvertCounttoStr(_LineGrpTbl[Idx].BusyJudgCount);
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYDETECTFREQ].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYDETECTFREQ].Value = 
                                   string.Format("{0}Hz", _LineGrpTbl[Idx].BusyDetectFreq);
-                Row.Cells[(int)INDEX_LINEGROUP_REVERSECHECK].Value = 
+                Row.Cells[INDEX_LINEGROUP_REVERSECHECK].Value = 
                                   ConvertUseToStr(_LineGrpTbl[Idx].ReverseCheck);
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYTONECHECK].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYTONECHECK].Value = 
                                   ConvertUseToStr(_LineGrpTbl[Idx].BusyToneCheck);
-                Row.Cells[(int)INDEX_LINEGROUP_TALKENDDELEY].Value = 
+                Row.Cells[INDEX_LINEGROUP_TALKENDDELEY].Value = 
                                       ConvertTime2ToStr((_LineGrpTbl[Idx].TalkEndDeley / 1000)-1);
-                Row.Cells[(int)INDEX_LINEGROUP_CPC].Value = 
+                Row.Cells[INDEX_LINEGROUP_CPC].Value = 
                                   ConvertUseToStr(_LineGrpTbl[Idx].Cpc);
-                Row.Cells[(int)INDEX_LINEGROUP_CPC_DELEY].Value = 
+                Row.Cells[INDEX_LINEGROUP_CPC_DELEY].Value = 
                                   ConvertTime4ToStr(_LineGrpTbl[Idx].CpcTime);
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYDETECTOONDELEY].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYDETECTOONDELEY].Value = 
                                   string.Format("{0}ms", _LineGrpTbl[Idx].BusyOnDeley);
-                Row.Cells[(int)INDEX_LINEGROUP_BUSYDETECTOOFFDELEY].Value = 
+                Row.Cells[INDEX_LINEGROUP_BUSYDETECTOOFFDELEY].Value = 
                                   string.Format("{0}ms", _LineGrpTbl[Idx].BusyOffDeley);
-                Row.Cells[(int)INDEX_LINEGROUP_DBUSYECHOCANCEL].Value = 
+                Row.Cells[INDEX_LINEGROUP_DBUSYECHOCANCEL].Value = 
                                   ConvertEchotoStr(_LineGrpTbl[Idx].BusyEchoCancel);
-                Row.Cells[(int)INDEX_LINEGROUP_LINELEVEL].Value = 
+                Row.Cells[INDEX_LINEGROUP_LINELEVEL].Value = 
                                   ConvertOutputLeveltoStr(_LineGrpTbl[Idx].LineLevel);
             }
 
@@ -1334,15 +1334,15 @@ namespace TS_500PC
 
             foreach (DataGridViewRow row in this.dgvLineList.Rows)
             {
-                if (row.Cells[(int)INDEX_LINEGROUP_LINEUSE].Value.ToString() == "使用する")
+                if (row.Cells[INDEX_LINEGROUP_LINEUSE].Value.ToString() == "使用する")
                 {
-                    row.Cells[(int)INDEX_LINEGROUP_GROUP].Value    = GroupName;
-                    row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value = MesName;
+                    row.Cells[INDEX_LINEGROUP_GROUP].Value    = GroupName;
+                    row.Cells[INDEX_LINEGROUP_GUIDEMES].Value = MesName;
                 }
                 else
                 {
-                    row.Cells[(int)INDEX_LINEGROUP_GROUP].Value    = string.Empty;
-                    row.Cells[(int)INDEX_LINEGROUP_GUIDEMES].Value = string.Empty;
+                    row.Cells[INDEX_LINEGROUP_GROUP].Value    = string.Empty;
+                    row.Cells[INDEX_LINEGROUP_GUIDEMES].Value = string.Empty;
                 }
             }  
 

@@ -908,7 +908,7 @@ namespace TS_500PC
             // 
             // Code
             // 
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Code.DefaultCellStyle = dataGridViewCellStyle1;
             this.Code.HeaderText = "コード";
             this.Code.Name = "Code";
@@ -916,7 +916,7 @@ namespace TS_500PC
             // 
             // Code_Det
             // 
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Code_Det.DefaultCellStyle = dataGridViewCellStyle2;
             this.Code_Det.HeaderText = "詳細コード";
             this.Code_Det.Name = "Code_Det";
@@ -933,7 +933,7 @@ namespace TS_500PC
             // 
             // Message
             // 
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Message.DefaultCellStyle = dataGridViewCellStyle3;
             this.Message.HeaderText = "内容";
             this.Message.Name = "Message";
@@ -943,7 +943,7 @@ namespace TS_500PC
             // 
             // Notes
             // 
-            dataGridViewCellStyle4.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Notes.DefaultCellStyle = dataGridViewCellStyle4;
             this.Notes.HeaderText = "詳細";
             this.Notes.Name = "Notes";

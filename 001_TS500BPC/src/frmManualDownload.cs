@@ -269,7 +269,7 @@ namespace TS_500PC
                     }
 
                     bDownLoad[0] = (byte)(bDownLoad[0] | 0x01);
-                    bDownLoad[1] = (byte)(0x00);
+                    bDownLoad[1] = 0x00;
 
                     bRet = objTCP.MachineStartCommand(bDownLoad, true);
 

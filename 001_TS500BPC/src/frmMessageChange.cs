@@ -231,7 +231,7 @@ namespace TS_500PC
 
 				if (rst)
 				{
-					int iMachSts = BitConverter.ToInt32(new Byte[] { (byte)byGetData[56], (byte)byGetData[57], (byte)byGetData[58], (byte)byGetData[59] }, 0);
+					int iMachSts = BitConverter.ToInt32(new Byte[] { byGetData[56], byGetData[57], byGetData[58], byGetData[59] }, 0);
 					if (ProgramBase.GetMachineStatus((MachineStatus)iMachSts, ref strMes, false) == DialogResult.OK)
 					{
 						if (strMes != string.Empty)
@@ -433,7 +433,7 @@ namespace TS_500PC
 
 				if (bTempRes)
 				{
-					int iMachSts = BitConverter.ToInt32(new Byte[] { (byte)byGetData[56], (byte)byGetData[57], (byte)byGetData[58], (byte)byGetData[59] }, 0);
+					int iMachSts = BitConverter.ToInt32(new Byte[] { byGetData[56], byGetData[57], byGetData[58], byGetData[59] }, 0);
 					if (ProgramBase.GetMachineStatus((MachineStatus)iMachSts, ref strMes, false) != DialogResult.OK)
 					{
 						bTempRes = false;

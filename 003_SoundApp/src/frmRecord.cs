@@ -43,7 +43,7 @@ namespace SoundApp
             this.SoundMenu.SelectedButton = CSoundMenu.SoundFunc.Func_Record;
 
             // フォーマット設定
-            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MU_LAW8;
+            this.Format = CWaveHeader.FormatFlag.MU_LAW8;
 
             // 再生オブジェクトを生成
             this.Player = new CSoundPlay();
@@ -105,7 +105,7 @@ namespace SoundApp
             this.SoundMenu.SelectedButton = CSoundMenu.SoundFunc.Func_Record;
 
             // フォーマット設定
-            this.Format = (CWaveHeader.FormatFlag)CWaveHeader.FormatFlag.MU_LAW8;
+            this.Format = CWaveHeader.FormatFlag.MU_LAW8;
 
             // 再生オブジェクトを生成
             this.Player = new CSoundPlay();
@@ -333,7 +333,7 @@ namespace SoundApp
                     Recorder.MaxRecordLength = CCommonLogic.GetMaxRecordLength(
                         Program._BosaiMode,
                         (int)this.BLogic.BosaiInfo.TotalRecordTime * 8000,
-                        (int)this.BLogic.BosaiInfo.RecordNum
+                        this.BLogic.BosaiInfo.RecordNum
                        );
                 }
                 else
@@ -565,7 +565,7 @@ namespace SoundApp
                     lengthMS = CCommonLogic.GetMaxRecordTime(
                             Program._BosaiMode,
                             (int)BLogic.BosaiInfo.TotalRecordTime * 1000,
-                            (int)BLogic.BosaiInfo.RecordNum
+                            BLogic.BosaiInfo.RecordNum
                            );
                 }
                 else

@@ -341,7 +341,7 @@ namespace SoundApp
             {
                 var mes = ChLogic.MesTbl[indexList[i]];
                 DataGridViewRow row = dgv.Rows[i];
-                row.Cells[0].Value = (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE && mes.MessageChannelId != 200) ? (object)(i) : mes.MessageChannelId;
+                row.Cells[0].Value = (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE && mes.MessageChannelId != 200) ? i : mes.MessageChannelId;
                 row.Cells[1].Value = (mes.ExistFlag == 1) ? "●" : "";
                 row.Cells[2].Value = mes.MessageChannelName;
                 row.Cells[3].Value = GetTimeText(mes.RecordLength, mes.Format);

@@ -136,7 +136,7 @@ namespace SoundApp
                 CSoundPlayCmp.IMPORT_CHECK_RESULT Result = CSoundPlayCmp.IMPORT_CHECK_RESULT.OK;
                 if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                 {
-                    Result = SoundPlayCmp.SetImportFileInfo((int)BLogic.BosaiInfo.TotalRecordTime, (int)BLogic.BosaiInfo.RecordNum);
+                    Result = SoundPlayCmp.SetImportFileInfo((int)BLogic.BosaiInfo.TotalRecordTime, BLogic.BosaiInfo.RecordNum);
                 }
                 else
                 {
@@ -159,7 +159,7 @@ namespace SoundApp
                         int MaxRecordTimeMS = 0;
                         if (Program._BosaiMode == CDefines.BosaiMode.BOSAI_GUIDE)
                         {
-                            MaxRecordTimeMS = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, (int)BLogic.BosaiInfo.TotalRecordTime * 1000, (int)BLogic.BosaiInfo.RecordNum);
+                            MaxRecordTimeMS = CCommonLogic.GetMaxRecordTime(Program._BosaiMode, (int)BLogic.BosaiInfo.TotalRecordTime * 1000, BLogic.BosaiInfo.RecordNum);
                         }
                         else
                         {

@@ -3937,7 +3937,7 @@ namespace TS_500PC.Base
         /// <returns>true:正常終了 false:エラー発生</returns>
         public static bool ExecuteOtherApplication(ref int ExitCode, bool isWaitClose, string appPath, string arguments)
         {
-            ExitCode = (int)APP_EXIT_CODE_CLOSE;
+            ExitCode = APP_EXIT_CODE_CLOSE;
 
             try
             {
@@ -3964,7 +3964,7 @@ namespace TS_500PC.Base
                     //指定したプロセスがあるとき
                     if (ProcessName == ApplicationName)
                     {
-                        ExitCode = (int)APP_EXIT_CODE_CLOSE;
+                        ExitCode = APP_EXIT_CODE_CLOSE;
 
                         return false;
                     }
@@ -4004,7 +4004,7 @@ namespace TS_500PC.Base
                         //非待ち合せ
                         else
                         {
-                            ExitCode = (int)APP_EXIT_CODE_RETURN;
+                            ExitCode = APP_EXIT_CODE_RETURN;
                         }
 
                     }//using
@@ -4370,7 +4370,7 @@ namespace TS_500PC.Base
 
             if (EmerMode)
             {
-                switch ((MachineStatus)MachineSta)
+                switch (MachineSta)
                 {
                     //正常
                     case MachineStatus.Status3:     //1:待受処理中(待受)
@@ -4451,7 +4451,7 @@ namespace TS_500PC.Base
             }
             else
             {
-                switch ((MachineStatus)MachineSta)
+                switch (MachineSta)
                 {
                     //正常
                     case MachineStatus.Status3:     //1:待受処理中(待受)

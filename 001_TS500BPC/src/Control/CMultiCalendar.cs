@@ -41,7 +41,7 @@ namespace TS_500PC.Control
             EventTryCatch(() =>
             {
                 SelectCalendar(sender);
-                OnCurrentCellChanged((object)sender, e);
+                OnCurrentCellChanged(sender, e);
             });
         }
 
@@ -55,7 +55,7 @@ namespace TS_500PC.Control
             EventTryCatch(() =>
             {
                 SelectCalendar(sender);
-                OnCellDoubleClick((object)sender, e);
+                OnCellDoubleClick(sender, e);
             });
         }
 
@@ -63,7 +63,7 @@ namespace TS_500PC.Control
         {
             EventTryCatch(() =>
             {
-                OnCellDoubleClick((object)sender, e);
+                OnCellDoubleClick(sender, e);
             });
         }
 
@@ -71,7 +71,7 @@ namespace TS_500PC.Control
         {
             EventTryCatch(() =>
             {
-                OnCurrentCellChanged((object)sender, e);
+                OnCurrentCellChanged(sender, e);
             });
         }
 
@@ -282,7 +282,7 @@ namespace TS_500PC.Control
         {
             if (this.CellDoubleClick != null)
             {
-                this.CellDoubleClick((object)this, e);
+                this.CellDoubleClick(this, e);
             }
         }
 
@@ -297,7 +297,7 @@ namespace TS_500PC.Control
         {
             if (this.CurrentCellChanged != null)
             {
-                this.CurrentCellChanged((object)this, e);
+                this.CurrentCellChanged(this, e);
             }
         }
 

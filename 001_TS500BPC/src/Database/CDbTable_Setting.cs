@@ -313,7 +313,7 @@ namespace TS_500PC.Database
             }
             try
             {
-                DataContext _Ctx = new DataContext((IDbConnection)_Db.Conn);
+                DataContext _Ctx = new DataContext(_Db.Conn);
                 _Ctx.Log = Console.Out;
 
                 // SectionとKeyNameの一致したデータを取得する。
@@ -365,7 +365,7 @@ namespace TS_500PC.Database
 
             try
             {
-                DataContext _Ctx = new DataContext((IDbConnection)_Db.Conn);
+                DataContext _Ctx = new DataContext(_Db.Conn);
                 _Ctx.Log = Console.Out;
                 SetTbl = new List<T_SETTING>();
 

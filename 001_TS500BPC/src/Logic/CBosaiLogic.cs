@@ -1213,7 +1213,7 @@ namespace TS_500PC.Logic
         {
             //表示するチャンネルリスト取得
             this._ViewChannelList.Clear();
-            int LastCh = 201 + (int)this._BosaiInfo.RecordNum - 1;
+            int LastCh = 201 + this._BosaiInfo.RecordNum - 1;
             string FileName;
             string RegPath = String.Format("{0}\\{1}", ProgramBase._RegPath, "MESSAGE");
 

@@ -80,7 +80,7 @@ namespace TS_500PC.Logic
                                         CalendarTbl.Add(new T_CALENDAR
                                         {
                                             GroupId = buf[num++],
-                                            Year = (int)buf[num++] + 2000,
+                                            Year = buf[num++] + 2000,
                                             Month = buf[num++],
                                             Day = buf[num++],
                                             WeekNum = buf[num++],

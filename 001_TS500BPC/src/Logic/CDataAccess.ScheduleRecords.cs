@@ -48,7 +48,7 @@ namespace TS_500PC.Logic
                         && TempDayStep.GroupId != 0xFF && TempDayStep.PatternId != 0xFF)
                 {
 
-                    rec = new byte[] { (byte)TempDayStep.GroupId, (byte)TempDayStep.PatternId, (byte)(DetailCount - 1), (byte)TempDayStep.StartHour, (byte)TempDayStep.StartMinute, (byte)24, (byte)0, 0x00 }.Concat(BitConverter.GetBytes(TempDayStep.MessageChannel)).ToArray();
+                    rec = new byte[] { (byte)TempDayStep.GroupId, (byte)TempDayStep.PatternId, (byte)(DetailCount - 1), (byte)TempDayStep.StartHour, (byte)TempDayStep.StartMinute, 24, 0, 0x00 }.Concat(BitConverter.GetBytes(TempDayStep.MessageChannel)).ToArray();
                     
                     //データの設定
                     bw.Write(rec);

@@ -388,8 +388,8 @@ namespace TS_500PC.Logic
 					(Byte)(Rec.Priority),				// 優先度
 					(Byte)(Rec.HolidayFlag),			// その日優先指定
 					(Byte)(Rec.PatternId),				// パターン番号
-					(Byte)(0x00),						// 予備
-					(Byte)(0x00)						// 予備
+					0x00,						// 予備
+					0x00						// 予備
 				};
 				// 実データwrite
 				bw.Write(mData);
@@ -401,18 +401,18 @@ namespace TS_500PC.Logic
 			{
 				mData = new Byte[]
 				{
-					(Byte)(0xFF),						// マルチチャネル番号(00～09)
-					(Byte)(0xFF),						// 年
-					(Byte)(0xFF),						// 月
-					(Byte)(0xFF),						// 日
-					(Byte)(0xFF),						// 第何週
-					(Byte)(0xFF),						// 曜日
-					(Byte)(0xFF),						// スケジュール属性
-					(Byte)(0xFF),						// 優先度
-					(Byte)(0xFF),						// その日優先指定
-					(Byte)(0xFF),						// パターン番号
-					(Byte)(0xFF),						// 予備
-					(Byte)(0xFF)						// 予備
+                    0xFF,						// マルチチャネル番号(00～09)
+					0xFF,						// 年
+					0xFF,						// 月
+					0xFF,						// 日
+					0xFF,						// 第何週
+					0xFF,						// 曜日
+					0xFF,						// スケジュール属性
+					0xFF,						// 優先度
+					0xFF,						// その日優先指定
+					0xFF,						// パターン番号
+					0xFF,						// 予備
+					0xFF						// 予備
 				};
 				// 実データwrite
 				bw.Write(mData);

@@ -190,7 +190,7 @@ namespace TS_500PC.Logic
 		/// </summary>
 		private static long GetCallCount(CStatisticDownloadData.CALL_HIS_RECORD_GROUP_INFO info)
 		{
-			return info.LineCallCount.Sum(c => (long)c);
+			return info.LineCallCount.Sum(c => c);
 		}
 
 		/// <summary>
@@ -214,7 +214,7 @@ namespace TS_500PC.Logic
 		/// </summary>
 		public static long GetTotalCallCount(CStatisticDownloadData.CALL_HIS_MONITOR_INFO info)
 		{
-			return info.GroupInfo.Sum(g => (long)g.LineCallCount);
+			return info.GroupInfo.Sum(g => g.LineCallCount);
 		}
 	}
 }

@@ -66,7 +66,7 @@ namespace TS_500PC.SoundLogic
                         }
                     }
                     //出力
-                    if (((long)i + buffer.Length) < header.DataSize)
+                    if ((i + buffer.Length) < header.DataSize)
                     {
                         output_stream.Write(buffer, 0, buffer.Length);
                     }

@@ -546,7 +546,7 @@ namespace TS_500PC.SoundLogic
             //データ本体シーク
             fin.Seek(size, SeekOrigin.Current);
             //文章データ
-            long text_length = fin.Length - 64 - (long)size;
+            long text_length = fin.Length - 64 - size;
             if (size < 0 || text_length < 0 || text_length > int.MaxValue)
             {
                 fin.Close();

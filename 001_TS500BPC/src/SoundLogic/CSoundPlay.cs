@@ -153,7 +153,7 @@ namespace TS_500PC.SoundLogic {
             break;
           }
           if ( FormatInfo.FormatId == CWaveHeader.FormatId.MU_LAW ) {
-            level = Math.Abs( (Int16)CCommonLogic.ULawToPCM( SoundBuffer[PlayingBufferID][pos] ) );
+            level = Math.Abs(CCommonLogic.ULawToPCM(SoundBuffer[PlayingBufferID][pos]));
           }
           else if ( FormatInfo.FormatId == CWaveHeader.FormatId.PCM ) {
             level = Math.Abs( BitConverter.ToInt16( SoundBuffer[PlayingBufferID], pos ) );

@@ -352,7 +352,7 @@ namespace TS_500PC.SoundLogic
     //-------------------------------------------------------------------------------
     //int型をBCD型に変換する
     public static byte NumberToBCD(int num) {
-      return (byte)((int)(num % 10) + (int)(num / 10) * 16);
+      return (byte)(num % 10 + num / 10 * 16);
     }
     private static uint GetVersion() {
       string[] str_ary = Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.');

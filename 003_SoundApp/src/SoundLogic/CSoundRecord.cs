@@ -152,7 +152,7 @@ namespace SoundApp.SoundLogic
                 int tmp = 0;
                 for (int counter = 0; counter < SoundBuffer[RecordingBufferID].Length; counter++)
                 {
-                    tmp = Math.Abs((short)CCommonLogic.ULawToPCM(SoundBuffer[RecordingBufferID][counter]));
+                    tmp = Math.Abs(CCommonLogic.ULawToPCM(SoundBuffer[RecordingBufferID][counter]));
                     if (max < tmp)
                     {
                         max = tmp;
@@ -373,7 +373,7 @@ namespace SoundApp.SoundLogic
                     Marshal.Copy(WaveStructur[RecordingBufferID].lpData, SoundBuffer[RecordingBufferID], 0, SoundBuffer[RecordingBufferID].Length);
                     WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, Math.Min(_MaxRecordLength - SoundBuffer[RecordingBufferID].Length * RecordCount, SoundBuffer[RecordingBufferID].Length));
                 }
-                RecordLength = (int)Math.Min((long)_MaxRecordLength, WaveTempWriter.Length);
+                RecordLength = (int)Math.Min(_MaxRecordLength, WaveTempWriter.Length);
             }
             WaveTempWriter.Close();
 
