@@ -115,8 +115,8 @@ namespace TS_500PC
 
 				if (hwnd != IntPtr.Zero)
 				{
-					SendMessage(hwnd, 273, new IntPtr(2), IntPtr.Zero);
-					SendMessage(hwnd, 273, new IntPtr(7), IntPtr.Zero);
+					SendMessage(hwnd, CLastOperateCheck.WM_COMMAND, new IntPtr(2), IntPtr.Zero);
+					SendMessage(hwnd, CLastOperateCheck.WM_COMMAND, new IntPtr(7), IntPtr.Zero);
 				}
 				else
 				{

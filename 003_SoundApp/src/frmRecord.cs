@@ -544,10 +544,10 @@ namespace SoundApp
                 CLastOperateCheck.OperateTimeOutEnable = true;
 
                 // 録音停止処理が正常の場合
-                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId)) == true)
+                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? CDefines.EmerMessageId : this.SelectedChannelId)) == true)
                 {
                     // チャンネルリストの状態を更新
-                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
+                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? CDefines.EmerMessageId : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
 
                     // メッセージテーブルを更新
                     this.UpdateMessageTbl();
@@ -621,7 +621,7 @@ namespace SoundApp
                 CLastOperateCheck.OperateTimeOutEnable = true;
 
                 // 録音停止処理
-                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId)) == false)
+                if (this.Recorder.Stop(CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), (Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? CDefines.EmerMessageId : this.SelectedChannelId)) == false)
                 {
                     // メッセージ出力
                     CMessageDialog.ShowMessageDialog(
@@ -632,7 +632,7 @@ namespace SoundApp
                 else
                 {
                     // チャンネルリストの状態を更新
-                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? 330 : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
+                    this.ChLogic.UpdateChannelList((Program._BosaiMode == CDefines.BosaiMode.EMERGENCY_GUIDE ? CDefines.EmerMessageId : this.SelectedChannelId), this.Recorder.RecordLength, 0, 1, (int)this.Format);
 
                     // メッセージテーブルを更新
                     this.UpdateMessageTbl();
