@@ -76,6 +76,10 @@ namespace TS_500PC.Tests
                 PrepareUnit(unit);
                 FormDriver.Call(form, "frmManualDownload_Load");
                 FormDriver.Get<CheckBox>(form, "chbDownload").Checked = true;
+                // 保存先が空 (初回) なら装置に触れる前に止まる
+                FormDriver.Get<TextBox>(form, "txbDestination").Text = string.Empty;
+                FormDriver.Call(form, "btnStartDownload_Click");
+                Assert.Equal(new[] { "Excelファイル保存先が選択されていません。" }, driver.Messages);
                 FormDriver.Get<TextBox>(form, "txbDestination").Text = _Out;
                 FormDriver.Call(form, "btnStartDownload_Click");
                 Assert.Equal("集計ファイルを作成しました。", driver.Messages.Last());

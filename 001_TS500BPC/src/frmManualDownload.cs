@@ -103,6 +103,19 @@ namespace TS_500PC
                     return;
                 }
 
+                //保存先の確認
+                if (string.IsNullOrEmpty(txbDestination.Text) == true)
+                {
+                    MessageBox.Show("Excelファイル保存先が選択されていません。"
+                        , "TS-500Bデータ入力ソフト"
+                        , MessageBoxButtons.OK
+                        , MessageBoxIcon.Exclamation
+                        );
+
+                    btnDestination.Focus();
+                    return;
+                }
+
                 //Excel起動チェック
                 if (ProgramBase.GetExcelApplicationType() == null)
                 {
