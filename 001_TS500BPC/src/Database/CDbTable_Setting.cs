@@ -572,7 +572,7 @@ namespace TS_500PC.Database
                     // データベースクローズ
                     if (_Result == true)
                     {
-                        _Db.Commit();
+                        _Db.Rollback();
                     }
                     else
                     {
@@ -582,6 +582,7 @@ namespace TS_500PC.Database
 
                     _Db.Close(true);
                 }
+                return false;
             }
 
             // コネクトモードならデータベースクローズ
